@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using ManagementSystem.OtherForm;
 using ManagementSystem.Utility;
-using static ManagementSystem.Utility.MouseKeyEvent;
 
 namespace ManagementSystem
 {

@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
+using ManagementSystem.OtherForm;
 using ManagementSystem.Utility;
 using System.Data.SqlClient;
 using System.Xml.Linq;
@@ -11,7 +12,6 @@ namespace ManagementSystem
 {
     public partial class PayPlanManagement : Form
     {
-        private DataGridViewTextBoxColumn cReceiptUnitPrice;
 
         private void btnArrangeProject_Click(object sender, EventArgs e)
         {

@@ -5,6 +5,7 @@ using System.Data.SqlClient;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml.Linq;
+using ManagementSystem.OtherForm;
 using ManagementSystem.Utility;
 
 namespace ManagementSystem

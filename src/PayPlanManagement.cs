@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using ManagementSystem.DataSet;
 using ManagementSystem.Utility;
 
 namespace ManagementSystem

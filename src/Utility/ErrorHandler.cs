@@ -1,5 +1,6 @@
 using System;
 using System.Configuration;
+using System.IO;
 
 namespace ManagementSystem.Utility
 {
@@ -21,6 +22,7 @@ namespace ManagementSystem.Utility
             // fits a file name, and every error of one day goes to the same file.
             string strErrorLogFilePath = ConfigurationManager.AppSettings["ErrorFilePath"] + "Err" + DateTime.Now.ToShortDateString().Replace("/", "-") + ".txt";
 
+            Directory.CreateDirectory(ConfigurationManager.AppSettings["ErrorFilePath"]);
             UtilityClass.WriteFile(strErrorLogFilePath, strArrLog);
         }
     }
