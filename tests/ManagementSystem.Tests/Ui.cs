@@ -1,0 +1,131 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ManagementSystem.Utility;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ManagementSystem.Tests
+{
+    /// <summary>
+    /// Drives the program's windows as a user would. Message boxes and dialogs block the thread
+    /// that shows them, so a timer on that thread answers them while an action runs.
+    /// </summary>
+    static class Ui
+    {
+        public const string Key = "12345678";
+
+        /// <summary>Texts of the message boxes shown during the last Modal call.</summary>
+        public static List<string> Messages = new List<string>();
+
+        /// <summary>How message boxes with a choice (Yes/No, OK/Cancel) are answered.</summary>
+        public static DialogResult Answer = DialogResult.Yes;
+
+        /// <summary>Runs action; each dialog it opens goes to the next handler, in order (a dialog
+        /// left open by its handler, or without one, is closed). Returns the dialogs seen.</summary>
+        public static List<Form> Modal(Action action, params Action<Form>[] handlers)
+        {
+            Messages = new List<string>();
+            var queue = new Queue<Action<Form>>(handlers);
+            var seen = new HashSet<Form>();
+            var dialogs = new List<Form>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (!f.Modal || !f.Visible || seen.Contains(f)) continue;
+                    seen.Add(f);
+                    if (f.GetType().Name == "MessageBoxForm")
+                    {
+                        Messages.Add((string)Field(f, "msgbox_text"));
+                        var buttons = (MessageBoxButtons)Field(f, "msgbox_buttons");
+                        f.DialogResult = buttons == MessageBoxButtons.OK ? DialogResult.OK
+                            : Answer == DialogResult.Yes && buttons == MessageBoxButtons.OKCancel ? DialogResult.OK : Answer;
+                        continue;
+                    }
+                    dialogs.Add(f);
+                    if (queue.Count > 0) queue.Dequeue()(f);
+                    if (f.Visible) f.Close();
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+            return dialogs;
+        }
+
+        static object Field(object o, string name)
+        {
+            for (var t = o.GetType(); t != null; t = t.BaseType)
+            {
+                var f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (f != null) return f.GetValue(o);
+            }
+            throw new MissingFieldException(o.GetType().Name, name);
+        }
+
+        /// <summary>A control or field of a form, by its name.</summary>
+        public static T Get<T>(object form, string name) => (T)Field(form, name);
+
+        /// <summary>Clicks a button, toolbar button or menu item of a form.</summary>
+        public static void Click(object form, string name)
+        {
+            var item = Field(form, name);
+            if (item is Button b) b.PerformClick();
+            else ((ToolStripItem)item).PerformClick();
+        }
+
+        public static void Type(object form, string name, string text) => Get<Control>(form, name).Text = text;
+
+        /// <summary>Starts the program as Program.Main does and logs in through LoginForm.</summary>
+        public static MainForm Start(string member = "A001", string book = "Lansalia", string key = Key)
+        {
+            var main = new MainForm();
+            Modal(() => main.Show(), login => Login(login, member, book, key));
+            return main;
+        }
+
+        public static void Login(Form login, string member, string book, string key)
+        {
+            Type(login, "txtMemberID", member);
+            Get<ComboBox>(login, "cbAccountingBook").SelectedValue = book;
+            Type(login, "txtKey", key);
+            Click(login, "btnOK");
+        }
+
+        /// <summary>Clicks a menu item of MainForm and returns the MDI child it opened.</summary>
+        public static T Open<T>(MainForm main, string menuItem) where T : Form
+        {
+            Click(main, menuItem);
+            Application.DoEvents();
+            return main.MdiChildren.OfType<T>().Last();
+        }
+
+        /// <summary>Reads the current book's database through the program's own connection.</summary>
+        public static DataTable Query(string sql, params object[] values)
+        {
+            using (var conn = UtilityClass.GetConn(MainForm.strAccountingBookID))
+            using (var adapter = new SqlDataAdapter(sql, conn))
+            {
+                for (int i = 0; i < values.Length; i++)
+                    adapter.SelectCommand.Parameters.AddWithValue("@p" + i, values[i]);
+                var table = new DataTable();
+                adapter.Fill(table);
+                return table;
+            }
+        }
+    }
+}
