@@ -15,4 +15,4 @@ if [ -z "${DISPLAY:-}" ]; then
   export DISPLAY=:97
 fi
 for i in $(seq 100); do (exec 3<>/dev/tcp/127.0.0.1/14331) 2>/dev/null && break; sleep 0.2; done
-dotnet test tests/ManagementSystem.Tests -nologo "$@"
+timeout 1800 dotnet test tests/ManagementSystem.Tests -nologo "$@"

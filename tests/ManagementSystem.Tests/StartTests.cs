@@ -26,7 +26,7 @@ namespace ManagementSystem.Tests
                 Application.DoEvents();
                 Assert.True(main.MdiChildren.Length == children + 1 || opened.Count == 1, item.Text + " opened no window");
             }
-            main.Close();
+            Ui.Close(main);
         }
     }
 }

@@ -50,8 +50,14 @@ namespace ManagementSystem.Tests
                         continue;
                     }
                     dialogs.Add(f);
-                    if (queue.Count > 0) queue.Dequeue()(f);
-                    if (f.Visible) f.Close();
+                    var handler = queue.Count > 0 ? queue.Dequeue() : null;
+                    // Runs from the dialog's own message loop, so that the message boxes the
+                    // handler causes are answered by later ticks.
+                    f.BeginInvoke(new Action(() =>
+                    {
+                        handler?.Invoke(f);
+                        if (f.Visible) f.Close();
+                    }));
                 }
             };
             timer.Start();
@@ -104,6 +110,14 @@ namespace ManagementSystem.Tests
             Get<ComboBox>(login, "cbAccountingBook").SelectedValue = book;
             Type(login, "txtKey", key);
             Click(login, "btnOK");
+        }
+
+        /// <summary>Closes the program's windows. MainForm's FormClosed ends the application,
+        /// which would end the message loops of the tests after this one, so it is let go first.</summary>
+        public static void Close(MainForm main)
+        {
+            main.FormClosed -= (FormClosedEventHandler)Delegate.CreateDelegate(typeof(FormClosedEventHandler), main, "MainForm_FormClosed");
+            main.Close();
         }
 
         /// <summary>Clicks a menu item of MainForm and returns the MDI child it opened.</summary>
