@@ -136,8 +136,8 @@ namespace ManagementSystem
 				cbHR_Class.SelectedValue = DT.Rows[0]["HR_Class"].ToString();
 
 				txtEffective.Text = DT.Rows[0]["Effective"].ToString();
-				dtpArriveDate.Text = DT.Rows[0]["ArriveDate"].ToString();
-				dtpLeaveDate.Text = DT.Rows[0]["LeaveDate"].ToString();
+				dtpArriveDate.Value = Convert.ToDateTime(DT.Rows[0]["ArriveDate"].ToString());
+				dtpLeaveDate.Value = Convert.ToDateTime(DT.Rows[0]["LeaveDate"].ToString());
 				((MainForm)this.ParentForm).SsStatus.Items["tsslModifyUser"].Text = DT.Rows[0]["Modify_User"].ToString().Trim();
 				((MainForm)this.ParentForm).SsStatus.Items["tsslModifyDate"].Text = DT.Rows[0]["Modify_Date"].ToString().Trim();
 				txtInsuranceLevel.Text = DT.Rows[0]["InsuranceLevel"].ToString();
@@ -444,6 +444,7 @@ namespace ManagementSystem
 			try
 			{
 				StringBuilder strSql = new StringBuilder("");
+				DataTable dtResult = null;
 				switch (strFrmStatus.ToString())
 				{
 					case "SEARCH":
@@ -468,15 +469,18 @@ namespace ManagementSystem
 							strSql.Append("And M.Effective = '" + txtEffective.Text.Trim().Replace("'", "''") + "' ");
 
 						if (cbDepartments.SelectedValue != null)
-							if (cbDepartments.SelectedValue.ToString() != "")
+							if (cbDepartments.SelectedValue.ToString().Trim() != "")
 								strSql.Append("And M.DepartmentID = '" + cbDepartments.SelectedValue.ToString().Replace("'", "''") + "' ");
 
 
-						dgvHRItem.DataSource = UtilityClass.GetSQLResult(strSql.ToString()).Tables[0];
+						dtResult = UtilityClass.GetSQLResult(strSql.ToString()).Tables[0];
 						break;
 				}
 
+				// StatusChange("None") rebinds the grid to every member, so the result is bound after it.
 				StatusChange("None");
+				if (dtResult != null)
+					dgvHRItem.DataSource = dtResult;
 				LockForm();
 			}
 			catch (Exception ex)

@@ -112,6 +112,8 @@ namespace ManagementSystem
         /// </summary>
         private void UnLockForm()
         {
+            // A column's ReadOnly = false has no effect while the grid itself is read-only.
+            dgvDataMaintain.ReadOnly = false;
             dgvDataMaintain.Columns["cGUIDCODE"].ReadOnly = false;
             dgvDataMaintain.Columns["cInsuranceLevel"].ReadOnly = false;
             dgvDataMaintain.Columns["cInsuranceAmountStart"].ReadOnly = false;
@@ -219,6 +221,7 @@ namespace ManagementSystem
                 case "DEL":
                     // Only the tick column becomes editable, so rows can be marked for deletion
                     // but not changed.
+                    dgvDataMaintain.ReadOnly = false;
                     dgvDataMaintain.Columns["cDelColumn"].ReadOnly = false;
 
                     //按鈕
@@ -661,7 +664,8 @@ namespace ManagementSystem
         /// </summary>
         private void dgvDataMaintain_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            if (dgvDataMaintain.CurrentRow != null)
+            // Setting the flag raises this event again for cUPDColumn itself, which is skipped.
+            if (dgvDataMaintain.CurrentRow != null && e.ColumnIndex != cUPDColumn.Index)
             {
                 DataGridViewCheckBoxCell chk = (DataGridViewCheckBoxCell)(dgvDataMaintain.CurrentRow.Cells["cUPDColumn"]);
 

@@ -96,6 +96,35 @@ namespace ManagementSystem.Tests
 
         public static void Type(object form, string name, string text) => Get<Control>(form, name).Text = text;
 
+        /// <summary>Runs a form's own event handler, such as a Leave that focus would raise.</summary>
+        public static void Raise(object form, string handler) =>
+            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
+
+        /// <summary>Clicks a grid cell: it becomes current and CellClick is raised.</summary>
+        public static void ClickCell(DataGridView grid, int row, string column)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns[column].Index, row) });
+        }
+
+        /// <summary>Types into a grid cell as a user does; a read-only cell refuses.</summary>
+        public static void Edit(DataGridView grid, int row, string column, string text)
+        {
+            var cell = grid.Rows[row].Cells[column];
+            Assert.False(cell.ReadOnly, column + " is read-only");
+            grid.CurrentCell = cell;
+            if (cell is DataGridViewCheckBoxCell check)
+            {
+                cell.Value = check.TrueValue ?? true;
+                return;
+            }
+            // EditOnEnter grids are already editing the cell that became current.
+            Assert.True(grid.IsCurrentCellInEditMode || grid.BeginEdit(true), column + " cannot be edited");
+            grid.EditingControl.Text = text;
+            Assert.True(grid.EndEdit());
+        }
+
         /// <summary>Starts the program as Program.Main does and logs in through LoginForm.</summary>
         public static MainForm Start(string member = "A001", string book = "Lansalia", string key = Key)
         {
