@@ -49,11 +49,11 @@ namespace ManagementSystem
             // 
             // dpAccountingDate
             // 
-            this.dpAccountingDate.CustomFormat = "yyyy/MM/dd";
+            this.dpAccountingDate.CustomFormat = "yyyy/MM/dd HH:mm:ss";
             this.dpAccountingDate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dpAccountingDate.Location = new System.Drawing.Point(85, 11);
             this.dpAccountingDate.Name = "dpAccountingDate";
-            this.dpAccountingDate.Size = new System.Drawing.Size(130, 25);
+            this.dpAccountingDate.Size = new System.Drawing.Size(150, 25);
             this.dpAccountingDate.TabIndex = 1;
             // 
             // label2
@@ -89,6 +89,7 @@ namespace ManagementSystem
             this.btnPickProject.TabIndex = 5;
             this.btnPickProject.Text = "...";
             this.btnPickProject.UseVisualStyleBackColor = true;
+            this.btnPickProject.Click += new System.EventHandler(this.btnPickProject_Click);
             // 
             // dgvDataMaintain
             // 
@@ -112,6 +113,8 @@ namespace ManagementSystem
             this.dgvDataMaintain.RowTemplate.Height = 24;
             this.dgvDataMaintain.Size = new System.Drawing.Size(860, 360);
             this.dgvDataMaintain.TabIndex = 6;
+            this.dgvDataMaintain.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvDataMaintain_CellContentClick);
+            this.dgvDataMaintain.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvDataMaintain_CellEndEdit);
             // 
             // cPickSubject
             // 
@@ -179,6 +182,7 @@ namespace ManagementSystem
             this.btnSave.TabIndex = 7;
             this.btnSave.Text = "儲存";
             this.btnSave.UseVisualStyleBackColor = true;
+            this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
             // 
             // btnClose
             // 
@@ -189,6 +193,7 @@ namespace ManagementSystem
             this.btnClose.TabIndex = 8;
             this.btnClose.Text = "關閉";
             this.btnClose.UseVisualStyleBackColor = true;
+            this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
             // 
             // AccountingEntries
             // 
@@ -204,6 +209,7 @@ namespace ManagementSystem
             this.Controls.Add(this.btnClose);
             this.Name = "AccountingEntries";
             this.Text = "分錄";
+            this.Load += new System.EventHandler(this.AccountingEntries_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dgvDataMaintain)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

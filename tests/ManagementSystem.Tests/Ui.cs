@@ -157,6 +157,19 @@ namespace ManagementSystem.Tests
             return main.MdiChildren.OfType<T>().Last();
         }
 
+        /// <summary>Writes setup rows into the current book's database.</summary>
+        public static void Exec(string sql, params object[] values)
+        {
+            using (var conn = UtilityClass.GetConn(MainForm.strAccountingBookID))
+            using (var cmd = new SqlCommand(sql, conn))
+            {
+                for (int i = 0; i < values.Length; i++)
+                    cmd.Parameters.AddWithValue("@p" + i, values[i]);
+                conn.Open();
+                cmd.ExecuteNonQuery();
+            }
+        }
+
         /// <summary>Reads the current book's database through the program's own connection.</summary>
         public static DataTable Query(string sql, params object[] values)
         {

@@ -1,0 +1,93 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using ManagementSystem.Utility;
+using Xunit;
+
+namespace ManagementSystem.Tests
+{
+    /// <summary>AccountingEntries (分錄), as its callers use it.</summary>
+    public class AccountingEntriesTests
+    {
+        static void Subject(string id, string name, string cls, string dc) =>
+            Ui.Exec("Insert Into OTB_FNC_AccountingSubjects (AccountingBookID, AccountingSubID, AccountingClass, DCClass, AccountingSubName, ToCarry) " +
+                    "Select @p0, @p1, @p2, @p3, @p4, 'N' Where Not Exists (Select * From OTB_FNC_AccountingSubjects Where AccountingBookID = @p0 And AccountingSubID = @p1)",
+                    MainForm.strAccountingBookID, id, cls, dc, name);
+
+        /// <summary>Adds a line as AccountingOpeningEntry and PayPlanManagement do.</summary>
+        static void Line(AccountingEntries entries, string id, string name, string debit, string credit)
+        {
+            var row = new DataGridViewRow();
+            row.CreateCells(entries.dgvDataMaintain);
+            row.Cells[(int)entries.ACCOUNTINGSUBID].Value = id;
+            row.Cells[(int)entries.ACCOUNTINGSUBNAME].Value = name;
+            row.Cells[(int)entries.MEMO].Value = "結轉分錄";
+            row.Cells[(int)entries.DEBIT].Value = debit;
+            row.Cells[(int)entries.CREDIT].Value = credit;
+            row.Cells[(int)entries.ISAUTOIMPORT].Value = "Y";
+            entries.dgvDataMaintain.Rows.Add(row);
+        }
+
+        [Fact]
+        public void ClosingVoucherIsSavedWithoutBeingShown()
+        {
+            Ui.Close(Ui.Start());
+            var entries = new AccountingEntries
+            {
+                strOwnerForm = "AccountingOpeningEntry",
+                strFrmStatus = "CLOSE",
+                strKey = MainForm.strKey,
+                strAccountingBookID = MainForm.strAccountingBookID,
+                strActiveUserID = MainForm.strActiveUserID,
+                strAccountingYear = "2024",
+            };
+            entries.dpAccountingDate.Text = "2024/12/31 23:59:59";
+            Line(entries, "4101", "銷貨收入", "12,345", "");
+            Line(entries, "3301", "本期損益", "", "12,345");
+            entries.SaveEvent();
+
+            var rows = Ui.Query("Select * From OTB_FNC_AccountingJournal Where AccountingID Like '2024%' Order By SeqNo").Rows.Cast<DataRow>().ToList();
+            Assert.Equal(2, rows.Count);
+            Assert.All(rows, r => Assert.Equal(new DateTime(2024, 12, 31, 23, 59, 59), r["AccountingDate"]));
+            Assert.All(rows, r => Assert.Equal("Y", r["ClosedAccounting"]));
+            Assert.Equal("12345", UtilityClass.DecryptDES((string)rows[0]["Debit"], Ui.Key));
+            Assert.Equal("", rows[0]["Credit"]);
+            Assert.Equal("12345", UtilityClass.DecryptDES((string)rows[1]["Credit"], Ui.Key));
+            Assert.Equal("4101", rows[0]["AccountingSubID"]);
+
+            var empty = new AccountingEntries { strFrmStatus = "CLOSE", strAccountingYear = "2024" };
+            empty.SaveEvent();
+            Assert.Equal(2, Ui.Query("Select * From OTB_FNC_AccountingJournal Where AccountingID Like '2024%'").Rows.Count);
+        }
+
+        [Fact]
+        public void VoucherTypedIntoTheDialogIsSavedWhenBalanced()
+        {
+            Ui.Close(Ui.Start());
+            Subject("1101", "現金", "A", "D");
+            Subject("4101", "銷貨收入", "I", "C");
+            var entries = new AccountingEntries { strFrmStatus = "ADD", strOwnerForm = "AccountingJournalMaintain" };
+            entries.dpAccountingDate.Value = new DateTime(2025, 3, 5);
+            entries.txtProjectNumber.Text = "P2026001";
+            Line(entries, "1101", "現金", "1,000", "");
+            Line(entries, "4101", "銷貨收入", "", "900");
+
+            DialogResult result = DialogResult.None;
+            Ui.Modal(() => result = entries.ShowDialog(), dialog =>
+            {
+                Ui.Click(dialog, "btnSave");
+                entries.dgvDataMaintain.Rows[1].Cells[(int)entries.CREDIT].Value = "1,000";
+                Ui.Click(dialog, "btnSave");
+            });
+            Assert.Equal(new[] { "借貸金額不平衡", "儲存成功" }, Ui.Messages);
+            Assert.Equal(DialogResult.OK, result);
+            var rows = Ui.Query("Select * From OTB_FNC_AccountingJournal Where AccountingID Like '202503%' Order By SeqNo").Rows.Cast<DataRow>().ToList();
+            Assert.Equal(2, rows.Count);
+            Assert.Equal("1000", UtilityClass.DecryptDES((string)rows[1]["Credit"], Ui.Key));
+            Assert.All(rows, r => Assert.Equal("P2026001", r["ProjectNumber"]));
+            Assert.All(rows, r => Assert.Equal("N", r["ClosedAccounting"]));
+            Assert.Equal("202503001", rows[0]["AccountingID"]);
+        }
+    }
+}
