@@ -443,13 +443,7 @@ namespace ManagementSystem
                         // adds no filter, so there is no way to search for "N" only.
                         if(cbToCarry.Checked)
                         {
-                            // This reads cbDCClass.SelectedValue, not the carry-forward box. If no
-                            // side is selected that value is null and ToString throws, which the
-                            // catch below logs and swallows.
-                            if (cbDCClass.SelectedValue.ToString() != "")
-                            {
-                                sbSql.Append("And ToCarry = 'Y' ");
-                            }
+                            sbSql.Append("And ToCarry = 'Y' ");
                         }
                         
                         // Tables[0] is used here while CleanForm reads Tables["Result"]. Both

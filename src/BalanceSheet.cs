@@ -143,12 +143,12 @@ namespace ManagementSystem
             {
                 strb.Append(" Select J.AccountingBookID, J.AccountingID, J.AccountingDate, J.AccountingSubID, J.AccountingSubName,");
                 strb.Append(" J.Debit, J.Credit, A.DCClass ");
-                strb.Append(" From DRARELIO_FNC_AccountingJournal J, DRARELIO_FNC_AccountingSubjects A ");
+                strb.Append(" From OTB_FNC_AccountingJournal J, OTB_FNC_AccountingSubjects A ");
                 strb.Append(" Where J.AccountingSubID = A.AccountingSubID And A.AccountingBookID = '" + SqlText(strAccountingBookID) + "'");
                 strb.Append(" And ISNULL(J.ClosedAccounting,'N') != 'Y' ");
                 strb.Append(" \tAnd J.AccountingBookID ='" + SqlText(strAccountingBookID) + "'  ");
                 strb.Append(" \tAnd Year(J.AccountingDate) = '" + SqlText(cbAccountingYear.SelectedValue.ToString()) + "'");
-                strb.Append(" And J.AccountingSubID IN (Select AccountingSubID From DRARELIO_FNC_AccountingSubjects Where AccountingBookID = '" + SqlText(strAccountingBookID) + "' And  AccountingClass = 'A') ");
+                strb.Append(" And J.AccountingSubID IN (Select AccountingSubID From OTB_FNC_AccountingSubjects Where AccountingBookID = '" + SqlText(strAccountingBookID) + "' And  AccountingClass = 'A') ");
                 strb.Append(" Order by J.AccountingSubID ");
 
                 using (DataTable dt = UtilityClass.GetSQLResult(strb.ToString()).Tables["Result"])
@@ -236,12 +236,12 @@ namespace ManagementSystem
             {
                 strb.Append(" Select J.AccountingBookID, J.AccountingID, J.AccountingDate, J.AccountingSubID, J.AccountingSubName,");
                 strb.Append(" J.Debit, J.Credit, A.DCClass ");
-                strb.Append(" From DRARELIO_FNC_AccountingJournal J, DRARELIO_FNC_AccountingSubjects A ");
+                strb.Append(" From OTB_FNC_AccountingJournal J, OTB_FNC_AccountingSubjects A ");
                 strb.Append(" Where J.AccountingSubID = A.AccountingSubID  And A.AccountingBookID = '" + SqlText(strAccountingBookID) + "'");
                 strb.Append(" And ISNULL(J.ClosedAccounting,'N') != 'Y' ");
                 strb.Append(" \tAnd J.AccountingBookID ='" + SqlText(strAccountingBookID) + "'  ");
                 strb.Append(" \tAnd Year(J.AccountingDate) = '" + SqlText(cbAccountingYear.SelectedValue.ToString()) + "'");
-                strb.Append(" And J.AccountingSubID IN (Select AccountingSubID From DRARELIO_FNC_AccountingSubjects Where AccountingBookID = '" + SqlText(strAccountingBookID) + "' And  AccountingClass = 'L') ");
+                strb.Append(" And J.AccountingSubID IN (Select AccountingSubID From OTB_FNC_AccountingSubjects Where AccountingBookID = '" + SqlText(strAccountingBookID) + "' And  AccountingClass = 'L') ");
                 strb.Append(" Order by J.AccountingSubID ");
 
                 using (DataTable dtLiabilities = UtilityClass.GetSQLResult(strb.ToString()).Tables["Result"])
@@ -329,12 +329,12 @@ namespace ManagementSystem
             {
                 strb.Append(" Select J.AccountingBookID, J.AccountingID, J.AccountingDate, J.AccountingSubID, J.AccountingSubName,");
                 strb.Append(" J.Debit, J.Credit, A.DCClass ");
-                strb.Append(" From DRARELIO_FNC_AccountingJournal J, DRARELIO_FNC_AccountingSubjects A ");
+                strb.Append(" From OTB_FNC_AccountingJournal J, OTB_FNC_AccountingSubjects A ");
                 strb.Append(" Where J.AccountingSubID = A.AccountingSubID  And A.AccountingBookID = '" + SqlText(strAccountingBookID) + "'");
                 strb.Append(" And ISNULL(J.ClosedAccounting,'N') != 'Y' ");
                 strb.Append(" \tAnd J.AccountingBookID ='" + SqlText(strAccountingBookID) + "'  ");
                 strb.Append(" \tAnd Year(J.AccountingDate) = '" + SqlText(cbAccountingYear.SelectedValue.ToString()) + "'");
-                strb.Append(" And J.AccountingSubID IN (Select AccountingSubID From DRARELIO_FNC_AccountingSubjects Where AccountingBookID = '" + SqlText(strAccountingBookID) + "' And  AccountingClass = 'O') ");
+                strb.Append(" And J.AccountingSubID IN (Select AccountingSubID From OTB_FNC_AccountingSubjects Where AccountingBookID = '" + SqlText(strAccountingBookID) + "' And  AccountingClass = 'O') ");
                 strb.Append(" Order by J.AccountingSubID, J.AccountingID ");
 
                 using (DataTable dtOwnerRight = UtilityClass.GetSQLResult(strb.ToString()).Tables["Result"])
@@ -348,7 +348,7 @@ namespace ManagementSystem
                                 strDebit = string.IsNullOrEmpty(dr["Debit"].ToString()) == true ? "0" : UtilityClass.DecryptDES(dr["Debit"].ToString(), strKey).Replace(",", ""); ;
                                 strCredit = string.IsNullOrEmpty(dr["Credit"].ToString()) == true ? "0" : UtilityClass.DecryptDES(dr["Credit"].ToString(), strKey).Replace(",", ""); ;
 
-                                strSubCountID = (Convert.ToInt32(strSubCountID) - Convert.ToInt32(strCredit) + Convert.ToInt32(strDebit)).ToString();
+                                strSubCountID = (dr["DCClass"].ToString() == "D" ? Convert.ToInt32(strSubCountID) - Convert.ToInt32(strCredit) + Convert.ToInt32(strDebit) : Convert.ToInt32(strSubCountID) + Convert.ToInt32(strCredit) - Convert.ToInt32(strDebit)).ToString();
                             }
                             else
                             {
@@ -375,7 +375,7 @@ namespace ManagementSystem
                                 }
                                 else
                                 {
-                                    strSubCountID = (Convert.ToInt32(strSubCountID) - Convert.ToInt32(strCredit) + Convert.ToInt32(strDebit)).ToString();
+                                    strSubCountID = (Convert.ToInt32(strSubCountID) + Convert.ToInt32(strCredit) - Convert.ToInt32(strDebit)).ToString();
                                 }
                             }
                         }
@@ -422,13 +422,13 @@ namespace ManagementSystem
             liabilities = string.IsNullOrEmpty(liabilities) ? "0" : liabilities.Replace(",", "");
             ownerright = string.IsNullOrEmpty(ownerright) ? "0" : ownerright.Replace(",", "");
 
-            ShowBalanceSheetChar();
+            ShowBalanceSheetChar(asset, liabilities, ownerright);
         }
 
-        private void ShowBalanceSheetChar()
+        private void ShowBalanceSheetChar(string asset, string liabilities, string ownerright)
         {
             string[] label = { "資產總計", "負債總計", "業主權益總計" };
-            int[] quantity = { Convert.ToInt32(lbAssets.Text.Replace(",", "")), Convert.ToInt32(lbLiabilities.Text.Replace(",", "")), Convert.ToInt32(lbOwnerRight.Text.Replace(",", "")) };
+            int[] quantity = { Convert.ToInt32(asset), Convert.ToInt32(liabilities), Convert.ToInt32(ownerright) };
 
             crBalanceSheet.Series["Series1"]["PieLabelStyle"] = "Inside";
             crBalanceSheet.Series["Series1"].Points.DataBindXY(label, quantity);

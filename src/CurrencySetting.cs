@@ -264,6 +264,10 @@ namespace ManagementSystem
             // A malformed file throws here; Load has no catch around it.
             XDocument XDoc1 = XDocument.Load(strPath);
 
+            // Under Mono the grid (EditOnEnter) has already turned its blank new row into a row
+            // by the time Load runs; it is cleared so only the saved rates are listed.
+            CleanForm();
+
             //直接呼叫linq方法,不必驗證root root結點
 
             foreach (var profile in XDoc1.Descendants("Currency"))

@@ -366,8 +366,7 @@ namespace ManagementSystem
                             }
                         }
                     }
-                    // lbExpense is later read back as a number by GoEvent and
-                    // ShowIncomeExpendChar.
+                    // lbExpense is later read back as a number by GoEvent.
                     lbExpense.Text = UtilityClass.MarkNumber(strSumResult);
                 }
 
@@ -402,17 +401,16 @@ namespace ManagementSystem
 
             lbNetAfterTax.Text = UtilityClass.MarkNumber(Convert.ToInt32(strIncome) - Convert.ToInt32(strExpense));
 
-            ShowIncomeExpendChar();
+            ShowIncomeExpendChar(strIncome, strExpense);
             ShowIncomeListChar();
             ShowExpendListChar();
         }
 
-        private void ShowIncomeExpendChar()
+        private void ShowIncomeExpendChar(string strIncome, string strExpense)
         {
             string[] strLabel = { "收入總計", "費用總計" };
-            // This reads the two total labels directly, so it depends on both counts having set
-            // them first.
-            int[] intValues = { Convert.ToInt32(lbIncome.Text.Replace(",", "")), Convert.ToInt32(lbExpense.Text.Replace(",", "")) };
+            // The totals come from GoEvent, where an empty label already counts as 0.
+            int[] intValues = { Convert.ToInt32(strIncome), Convert.ToInt32(strExpense) };
 
             crNet.Series["Series1"]["PieLabelStyle"] = "Inside";
             // DataBindXY pairs the two captions with the two totals to make a two-slice pie.

@@ -109,6 +109,7 @@ namespace ManagementSystem
                 PickAccountingSubject PickAccountingSubjectForm = new PickAccountingSubject();
                 PickAccountingSubjectForm.intIndex = e.RowIndex;
                 PickAccountingSubjectForm.strOwnerForm = "XMLSetting";
+                PickAccountingSubjectForm.strAccountingBookID = strAccountingBookID;
                 PickAccountingSubjectForm.Owner = this;
                 PickAccountingSubjectForm.StartPosition = FormStartPosition.CenterParent;
                 PickAccountingSubjectForm.ShowDialog();
@@ -336,6 +337,7 @@ namespace ManagementSystem
                     PickAccountingSubjectForm.txtAccountingSubID.Text = strIDValue;
                     PickAccountingSubjectForm.intIndex = e.RowIndex;
                     PickAccountingSubjectForm.strOwnerForm = "XMLSetting";
+                    PickAccountingSubjectForm.strAccountingBookID = strAccountingBookID;
                     PickAccountingSubjectForm.Owner = this;
                     PickAccountingSubjectForm.StartPosition = FormStartPosition.CenterParent;
                     PickAccountingSubjectForm.ShowDialog();
@@ -366,6 +368,7 @@ namespace ManagementSystem
                     PickAccountingSubjectForm.txtAccountingSubName.Text = strNameValue;
                     PickAccountingSubjectForm.intIndex = e.RowIndex;
                     PickAccountingSubjectForm.strOwnerForm = "XMLSetting";
+                    PickAccountingSubjectForm.strAccountingBookID = strAccountingBookID;
                     PickAccountingSubjectForm.Owner = this;
                     PickAccountingSubjectForm.StartPosition = FormStartPosition.CenterParent;
                     PickAccountingSubjectForm.ShowDialog();

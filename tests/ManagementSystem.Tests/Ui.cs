@@ -108,6 +108,23 @@ namespace ManagementSystem.Tests
                 .Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns[column].Index, row) });
         }
 
+        /// <summary>Clicks the content of a grid cell, such as a "..." button.</summary>
+        public static void ClickCellContent(DataGridView grid, int row, string column)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns[column].Index, row) });
+        }
+
+        /// <summary>Selects the grid row whose column holds value.</summary>
+        public static void Select(DataGridView grid, string column, object value)
+        {
+            var row = grid.Rows.Cast<DataGridViewRow>().First(r => Equals(r.Cells[column].Value?.ToString(), value.ToString()));
+            grid.CurrentCell = row.Cells[column];
+            grid.ClearSelection();
+            row.Selected = true;
+        }
+
         /// <summary>Types into a grid cell as a user does; a read-only cell refuses.</summary>
         public static void Edit(DataGridView grid, int row, string column, string text)
         {

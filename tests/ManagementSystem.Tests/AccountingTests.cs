@@ -1,0 +1,133 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using ManagementSystem.Utility;
+using Xunit;
+
+namespace ManagementSystem.Tests
+{
+    /// <summary>會計管理系統 and the reports on its journal.</summary>
+    public class AccountingTests
+    {
+        static void Subject(string id, string name, string cls, string dc) =>
+            Ui.Exec("Insert Into OTB_FNC_AccountingSubjects (AccountingBookID, AccountingSubID, AccountingClass, DCClass, AccountingSubName, ToCarry) " +
+                    "Select @p0, @p1, @p2, @p3, @p4, 'N' Where Not Exists (Select * From OTB_FNC_AccountingSubjects Where AccountingBookID = @p0 And AccountingSubID = @p1)",
+                    MainForm.strAccountingBookID, id, cls, dc, name);
+
+        /// <summary>A voucher written by AccountingEntries, as the journal's callers write it.</summary>
+        static void Voucher(DateTime date, string project, params (string id, string debit, string credit)[] lines)
+        {
+            var entries = new AccountingEntries { strFrmStatus = "ADD" };
+            entries.dpAccountingDate.Value = date;
+            entries.txtProjectNumber.Text = project;
+            foreach (var (id, debit, credit) in lines)
+            {
+                var row = new DataGridViewRow();
+                row.CreateCells(entries.dgvDataMaintain);
+                row.Cells[(int)entries.ACCOUNTINGSUBID].Value = id;
+                row.Cells[(int)entries.DEBIT].Value = debit;
+                row.Cells[(int)entries.CREDIT].Value = credit;
+                entries.dgvDataMaintain.Rows.Add(row);
+            }
+            entries.SaveEvent();
+        }
+
+        [Fact]
+        public void SubjectsAreSearchedEditedAndDeleted()
+        {
+            var main = Ui.Start();
+            Subject("1102", "零用金", "A", "D");
+            Subject("2101", "應付帳款", "L", "C");
+            Ui.Exec("Update OTB_FNC_AccountingSubjects Set ToCarry = 'Y' Where AccountingSubID = '1102'");
+            var form = Ui.Open<AccountingSubjectMaintain>(main, "tsmiAccountingItem");
+            var grid = Ui.Get<DataGridView>(form, "dgvAccountingSubjects");
+
+            Ui.Click(form, "tsbSearch");
+            Ui.Get<CheckBox>(form, "cbToCarry").Checked = true;
+            Ui.Click(form, "tsbOK");
+            Assert.Equal(new object[] { "1102" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["cAccountingSubID"].Value).ToArray());
+
+            Ui.Click(form, "tsbCancel");
+            Ui.ClickCell(grid, grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["cAccountingSubID"].Value == "2101").Index, "cAccountingSubID");
+            Ui.Click(form, "tsbEdit");
+            Ui.Type(form, "txtAccountingSubName", "");
+            Ui.Modal(() => Ui.Click(form, "tsbSave"));
+            Assert.Equal(new[] { "請輸入會計科目" }, Ui.Messages);
+            Ui.Type(form, "txtAccountingSubName", "應付票據");
+            Ui.Modal(() => Ui.Click(form, "tsbSave"));
+            Assert.Equal(new[] { "儲存成功" }, Ui.Messages);
+            Assert.Equal("應付票據", Ui.Query("Select * From OTB_FNC_AccountingSubjects Where AccountingSubID = '2101'").Rows[0]["AccountingSubName"]);
+
+            Ui.ClickCell(grid, grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["cAccountingSubID"].Value == "2101").Index, "cAccountingSubID");
+            Ui.Modal(() => Ui.Click(form, "tsbDelete"));
+            Assert.Equal("請問您確定要刪除本資料?", Ui.Messages.First());
+            Assert.Empty(Ui.Query("Select * From OTB_FNC_AccountingSubjects Where AccountingSubID = '2101'").Rows);
+            Ui.Close(main);
+        }
+
+        /// <summary>關帳作業 → 分錄設定 → a button of SetOpenAccountingSubID → XMLSetting, whose
+        /// "..." opens the subject picker of the book.</summary>
+        static void SetClosingSubject(MainForm main, string button, string subject, string side)
+        {
+            Ui.Modal(() => Ui.Click(main, "tsmiOpeningEntry"),
+                closing => Ui.Click(closing, "tsbSetup"),
+                setup => Ui.Click(setup, button),
+                setting =>
+                {
+                    var grid = Ui.Get<DataGridView>(setting, "dgvDataMaintain");
+                    grid.Rows.Add();
+                    Ui.ClickCellContent(grid, 0, "cAdd");
+                    grid.Rows[0].Cells["cDC"].Value = side;
+                    Ui.Click(setting, "btnConfirm");
+                },
+                picker =>
+                {
+                    var grid = Ui.Get<DataGridView>(picker, "dgvDataMaintain");
+                    Ui.Select(grid, "cAccountingSubID", subject);
+                    Ui.Click(picker, "btnPick");
+                });
+            Assert.Equal(new[] { "設定完成" }, Ui.Messages);
+        }
+
+        [Fact]
+        public void YearIsClosedAndTheNextOneOpened()
+        {
+            var main = Ui.Start(book: "LansaliaEnergy");
+            int year = DateTime.Now.Year - 1;
+            Subject("1101", "現金", "A", "D");
+            Subject("3301", "本期損益", "O", "C");
+            Subject("3351", "累積盈虧", "O", "C");
+            Subject("4101", "銷貨收入", "I", "C");
+            Subject("5101", "薪資支出", "E", "D");
+            Ui.Exec("Insert Into OTB_FNC_AccountingBookStatus (AccountingBookID, AccountingYear, IsOpen) Values (@p0, @p1, 'Y')", "LansaliaEnergy", year);
+            Voucher(new DateTime(year, 3, 1), "", ("1101", "50,000", ""), ("4101", "", "50,000"));
+            Voucher(new DateTime(year, 4, 1), "", ("5101", "20,000", ""), ("1101", "", "20,000"));
+            foreach (var f in new[] { "AccountingOpeningEntry.xml", "AccountingOpeningEntry_Cumulative.xml" })
+                File.Delete(Path.Combine("XML", f));
+
+            SetClosingSubject(main, "btnCurrentProfitAndLoss", "3301", "C");
+            SetClosingSubject(main, "btnCumulativeProfitAndLoss", "3351", "C");
+            Assert.Contains("3301", File.ReadAllText(Path.Combine("XML", "AccountingOpeningEntry.xml")));
+
+            Ui.Modal(() => Ui.Click(main, "tsmiOpeningEntry"), closing =>
+            {
+                Assert.Equal(year.ToString(), Ui.Get<TextBox>(closing, "txtAccountingYear").Text);
+                Ui.Click(closing, "btnOpen");
+            });
+            Assert.Equal(new[] { "請問是否要進行關帳及開帳作業?", "關帳成功!" }, Ui.Messages);
+
+            var closed = Ui.Query("Select * From OTB_FNC_AccountingJournal Where ClosedAccounting = 'Y'").Rows.Cast<DataRow>().ToList();
+            Assert.All(closed, r => Assert.StartsWith(year.ToString(), (string)r["AccountingID"]));
+            string Amount(DataRow r) => UtilityClass.DecryptDES((string)r["Debit"], Ui.Key) + "/" + UtilityClass.DecryptDES((string)r["Credit"], Ui.Key);
+            Assert.Equal("50000/", Amount(closed.Single(r => (string)r["AccountingSubID"] == "4101")));
+            Assert.Equal("/20000", Amount(closed.Single(r => (string)r["AccountingSubID"] == "5101")));
+            var opening = Ui.Query("Select * From OTB_FNC_AccountingJournal Where Memo = '期初轉入'").Rows.Cast<DataRow>().ToList();
+            Assert.Equal("30000/", Amount(opening.Single(r => (string)r["AccountingSubID"] == "1101")));
+            Assert.Equal("N", Ui.Query("Select IsOpen From OTB_FNC_AccountingBookStatus Where AccountingYear = @p0", year).Rows[0][0]);
+            Assert.Equal("Y", Ui.Query("Select IsOpen From OTB_FNC_AccountingBookStatus Where AccountingYear = @p0", year + 1).Rows[0][0]);
+            Ui.Close(main);
+        }
+    }
+}
