@@ -128,6 +128,18 @@ namespace ManagementSystem
                                     sqlTran = sqlConn.BeginTransaction();
                                     if (UtilityClass.IsExist(strExists) == true)
                                     {
+                                        // 更新訂單表頭(請款方式、結案狀態等)
+                                        using (SqlCommand sqlUpdate = new SqlCommand("Update OTB_SAL_OrderList Set CustomerID = @CustomerID, ProjectNumber = @ProjectNumber, PayType = @PayType, OrderStatus = @OrderStatus, ModifyDate = GetDate(), ModifyUser = @ModifyUser Where SalesOrderNo = @SalesOrderNo And AccountingBookID = @AccountingBookID", sqlConn, sqlTran))
+                                        {
+                                            sqlUpdate.Parameters.AddWithValue("@CustomerID", txtCustomerID.Text.Trim());
+                                            sqlUpdate.Parameters.AddWithValue("@ProjectNumber", txtProjectNumber.Text.Trim());
+                                            sqlUpdate.Parameters.AddWithValue("@PayType", strPayType);
+                                            sqlUpdate.Parameters.AddWithValue("@OrderStatus", strOrderStatus);
+                                            sqlUpdate.Parameters.AddWithValue("@ModifyUser", strActiveUserID);
+                                            sqlUpdate.Parameters.AddWithValue("@SalesOrderNo", strOrderID);
+                                            sqlUpdate.Parameters.AddWithValue("@AccountingBookID", strAccountingBookID);
+                                            sqlUpdate.ExecuteNonQuery();
+                                        }
                                         using (SqlDataAdapter sda = new SqlDataAdapter())
                                         {
                                             sbSql.Clear();

@@ -422,7 +422,11 @@ namespace ManagementSystem
                 //建立sql查詢訂單的採購項目  
                 string strSql = "Select OrderContent From OTB_SAL_OrderContent Where SalesOrderNo='" + this.txtSalesOrderNo.Text.Trim().Replace("'", "''") + "' And ItemNo = '" + strItemNo.Replace("'", "''") + "'";  
                 //傳進sql的條件判斷查詢結果放在strOrderContent變數上  
-                string strOrderContent = UtilityClass.GetSQLResult(strSql).Tables["Result"].Rows[0]["OrderContent"].ToString();  
+                DataTable dtOrderContent = UtilityClass.GetSQLResult(strSql).Tables["Result"];
+                // Under Mono a line typed in this session is reported here too; it has no saved row yet.
+                if (dtOrderContent.Rows.Count == 0)
+                    return;
+                string strOrderContent = dtOrderContent.Rows[0]["OrderContent"].ToString();  
                 //將結果放置在DataGridView的cell中  
                 DataGridViewComboBoxCell cc = (DataGridViewComboBoxCell)dgvOrderContent.Rows[e.RowIndex].Cells["cOrderContent"];  
                 cc.DataSource = UtilityClass.GetSystemArgument("PayItem", "zh-TW").Tables["Arguments"];  

@@ -164,7 +164,7 @@ namespace ManagementSystem
                                     strNextReceiptQuantity = (Convert.ToDouble(string.IsNullOrEmpty(strNextReceiptQuantity) ? "0" : strNextReceiptQuantity.Replace("%", "")) - Convert.ToDouble(string.IsNullOrEmpty(strQuantity) ? "0" : strQuantity.Replace("%", ""))).ToString() + "%";
                                     oDataGridViewRow.Cells[7].Value = strNextReceiptQuantity;
                                 }
-                                else if (!strTotalQuantity.IndexOf(",").Equals(-1))
+                                else
                                 {
                                     strNextReceiptQuantity = (Convert.ToDouble(string.IsNullOrEmpty(strNextReceiptQuantity) ? "0" : strNextReceiptQuantity.Replace(",", "")) - Convert.ToDouble(string.IsNullOrEmpty(strQuantity) ? "0" : strQuantity.Replace(",", ""))).ToString();
                                     oDataGridViewRow.Cells[7].Value = UtilityClass.MarkNumber(strNextReceiptQuantity, 2);
@@ -411,6 +411,9 @@ namespace ManagementSystem
             {
                 string strSQL = "Select OrderContent From OTB_SAL_OutSourcingContent Where SalesOrderNo='" + txtSalesOrderNo.Text.Trim().Replace("'", "''") + "' And ItemNo = '" + strItemNo.Replace("'", "''") + "'";
                 DataTable oDataTable = UtilityClass.GetSQLResult(strSQL).Tables["Result"];
+                // Under Mono a line typed in this session is reported here too; it has no saved row yet.
+                if (oDataTable.Rows.Count == 0)
+                    return;
                 string strValue = oDataTable.Rows[0]["OrderContent"].ToString();
                 oComboBoxCell = (DataGridViewComboBoxCell)this.dgvOutSourcingContent.Rows[e.RowIndex].Cells["cOutOrderContent"];
                 oComboBoxCell.DataSource = UtilityClass.GetSystemArgument("PayItem", "zh-TW").Tables["Arguments"];

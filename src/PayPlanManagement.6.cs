@@ -167,7 +167,7 @@ namespace ManagementSystem
                                     strRemainAmountMP = ((String.IsNullOrEmpty(strRemainAmountMP) ? 0 : Convert.ToDouble(strRemainAmountMP.Replace("%", ""))) - (String.IsNullOrEmpty(strQuantity) ? 0 : Convert.ToDouble(strQuantity.Replace("%", "")))).ToString() + "%";
                                     newRow.Cells[7].Value = strRemainAmountMP;
                                 }
-                                else if (strRemainAmountMP.IndexOf(",") != -1)
+                                else
                                 {
                                     strRemainAmountMP = ((String.IsNullOrEmpty(strRemainAmountMP) ? 0 : Convert.ToDouble(strRemainAmountMP.Replace(",", ""))) - (String.IsNullOrEmpty(strQuantity) ? 0 : Convert.ToDouble(strQuantity.Replace(",", "")))).ToString();
                                     newRow.Cells[7].Value = UtilityClass.MarkNumber(strRemainAmountMP, 2);
@@ -407,6 +407,9 @@ namespace ManagementSystem
         private void dgvToPayPlan_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
             string mDC = "";
+            // Header clicks have a row index of -1.
+            if (e.RowIndex < 0)
+                return;
             string strInvoice = (string)dgvToPayPlan.Rows[e.RowIndex].Cells["cInvoiceNo"].Value;
             string strPayAmount = (string)dgvToPayPlan.Rows[e.RowIndex].Cells["cPayAmount"].Value;
 
@@ -415,11 +418,6 @@ namespace ManagementSystem
                 DataGridView dgv1 = (DataGridView)sender;
                 if (dgv1.Columns[e.ColumnIndex] is DataGridViewButtonColumn)
                 {
-                    // Header clicks have a row index of -1. The cells read above, before this
-                    // check, use that index too.
-                    if (e.RowIndex < 0)
-                        return;
-
                     // An entry is only opened for an instalment that has an invoice.
                     if (string.IsNullOrEmpty(strInvoice))
                     {
