@@ -82,7 +82,7 @@ namespace ManagementSystem
                         {
                             if (!dgvReceiptPlan.Rows[i].IsNewRow)
                             {
-                                dgvReceiptPlan.Rows[i].Cells[3].Value = i + 1;
+                                dgvReceiptPlan.Rows[i].Cells[3].Value = (i + 1).ToString();
                             }
                         }
                     }
@@ -98,7 +98,7 @@ namespace ManagementSystem
                         {
                             if (!dgvReceiptPlan.Rows[i].IsNewRow)
                             {
-                                dgvReceiptPlan.Rows[i].Cells[3].Value = i + 1;
+                                dgvReceiptPlan.Rows[i].Cells[3].Value = (i + 1).ToString();
                             }
 
                             if (strItem == (string)dgvReceiptPlan.Rows[i].Cells[2].Value)
@@ -190,7 +190,7 @@ namespace ManagementSystem
                         {
                             if (!dgvToPayPlan.Rows[i].IsNewRow)
                             {
-                                dgvToPayPlan.Rows[i].Cells[3].Value = i + 1;
+                                dgvToPayPlan.Rows[i].Cells[3].Value = (i + 1).ToString();
                             }
                         }
                     }
@@ -204,7 +204,7 @@ namespace ManagementSystem
                         {
                             if (!dgvToPayPlan.Rows[i].IsNewRow)
                             {
-                                dgvToPayPlan.Rows[i].Cells[3].Value = i + 1;
+                                dgvToPayPlan.Rows[i].Cells[3].Value = (i + 1).ToString();
                             }
 
                             if (strItem == (string)dgvToPayPlan.Rows[i].Cells[2].Value)

@@ -41,13 +41,24 @@ namespace ManagementSystem.Tests
             return form;
         }
 
+        /// <summary>Saves the order, opens it again from the list and starts editing it: the plan
+        /// buttons are enabled for an order that has a number.</summary>
+        static void SaveAndEdit(PayPlanManagement form, string order)
+        {
+            Ui.Modal(() => Ui.Click(form, "tsbSave"));
+            Assert.Equal(new[] { "儲存成功" }, Ui.Messages);
+            var list = Ui.Get<DataGridView>(form, "dgvOrderList");
+            Ui.ClickCell(list, RowOf(list, "cOrderID", order), "cCustomerName");
+            Ui.Click(form, "tsbEdit");
+        }
+
         [Fact]
         public void OrderIsStartedForAProjectAndSaved()
         {
             var main = Ui.Start();
             var form = StartOrder(main, "P2026002", "C002");
             string order = Ui.Get<TextBox>(form, "txtSalesOrderNo").Text;
-            Assert.Equal("OTK" + DateTime.Now.ToString("yyyyMM") + "001", order);
+            Assert.Matches("^OTK" + DateTime.Now.ToString("yyyyMM") + @"\d{3}$", order);
             Assert.Equal("C002", Ui.Get<TextBox>(form, "txtCustomerID").Text);
 
             Line(Ui.Get<DataGridView>(form, "dgvOrderContent"), "01", "1000", "2");
@@ -66,5 +77,64 @@ namespace ManagementSystem.Tests
             Assert.Single(Ui.Query("Select * From OTB_SAL_OutSourcingContent Where SalesOrderNo = @p0", order).Rows);
             Ui.Close(main);
         }
-    }
+    
+        [Fact]
+        public void PlansAreGeneratedAndTheSavedOrderReopensAndKeepsItsHeader()
+        {
+            var main = Ui.Start();
+            var form = StartOrder(main, "P2026001", "C001");
+            string order = Ui.Get<TextBox>(form, "txtSalesOrderNo").Text;
+            Line(Ui.Get<DataGridView>(form, "dgvOrderContent"), "01", "800", "1");
+            Line(Ui.Get<DataGridView>(form, "dgvOutSourcingContent"), "02", "300", "1", "cOut");
+            SaveAndEdit(form, order);
+
+            Ui.Modal(() => Ui.Click(form, "btnArrangeProject"));
+            Ui.Modal(() => Ui.Click(form, "btnArrangToPayProject"));
+            var receipt = Ui.Get<DataGridView>(form, "dgvReceiptPlan");
+            var pay = Ui.Get<DataGridView>(form, "dgvToPayPlan");
+            Assert.Equal("840", receipt.Rows[0].Cells["cReceiptAmount"].Value);
+            Assert.Equal("0.00", receipt.Rows[0].Cells["cRestReceipt"].Value);
+            Assert.Equal("0.00", pay.Rows[0].Cells["cRestPayQuantity"].Value);
+            Ui.Modal(() => Ui.Click(form, "tsbSave"));
+            Assert.Equal(new[] { "儲存成功" }, Ui.Messages);
+
+            var list = Ui.Get<DataGridView>(form, "dgvOrderList");
+            Ui.ClickCell(list, RowOf(list, "cOrderID", order), "cCustomerName");
+            Assert.Equal("800", Ui.Get<DataGridView>(form, "dgvOrderContent").Rows[0].Cells["cUnitPrice"].Value);
+            Assert.Equal("840", receipt.Rows[0].Cells["cReceiptAmount"].Value);
+            Assert.Equal("300", pay.Rows[0].Cells["cPayAmount"].Value);
+            Assert.True(Ui.Get<RadioButton>(form, "rbPayType").Checked);
+
+            Ui.Click(form, "tsbEdit");
+            Ui.Get<RadioButton>(form, "rbOrderStatusClose").Checked = true;
+            Ui.Modal(() => Ui.Click(form, "tsbSave"));
+            Assert.Equal(new[] { "儲存成功" }, Ui.Messages);
+            Assert.Equal("C", Ui.Query("Select OrderStatus From OTB_SAL_OrderList Where SalesOrderNo = @p0", order).Rows[0][0]);
+            Ui.Close(main);
+        }
+
+        [Fact]
+        public void ManMonthPlansAskForTheHeadcountAndManDaysAreRefused()
+        {
+            var main = Ui.Start();
+            var form = StartOrder(main, "P2026003", "C003");
+            Line(Ui.Get<DataGridView>(form, "dgvOrderContent"), "01", "50000", "3");
+            Line(Ui.Get<DataGridView>(form, "dgvOutSourcingContent"), "02", "300", "1", "cOut");
+            SaveAndEdit(form, Ui.Get<TextBox>(form, "txtSalesOrderNo").Text);
+            Ui.Get<RadioButton>(form, "rbPayType1").Checked = true;
+            var dialogs = Ui.Modal(() => Ui.Click(form, "btnArrangeProject"), input =>
+            {
+                Ui.Type(input, "txtInput", "1");
+                Ui.Click(input, "btnOK");
+            });
+            Assert.IsType<OtherForm.InputDialog>(Assert.Single(dialogs));
+            Assert.Equal("請輸入每月請款人力數!", Ui.Get<Label>(dialogs[0], "lbQuestionMessage").Text);
+            Assert.Equal(3, Ui.Get<DataGridView>(form, "dgvReceiptPlan").Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+
+            Ui.Get<RadioButton>(form, "rbPayType2").Checked = true;
+            Ui.Modal(() => Ui.Click(form, "btnArrangToPayProject"));
+            Assert.Equal("人日無法產生付款計劃!", Ui.Messages.Last());
+            Ui.Close(main);
+        }
+}
 }

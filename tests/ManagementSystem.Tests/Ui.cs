@@ -90,6 +90,9 @@ namespace ManagementSystem.Tests
         public static void Click(object form, string name)
         {
             var item = Field(form, name);
+            // A button on another tab page cannot be clicked: its page is shown first.
+            for (var c = item as Control; c != null; c = c.Parent)
+                if (c is TabPage page) ((TabControl)page.Parent).SelectedTab = page;
             if (item is Button b) b.PerformClick();
             else ((ToolStripItem)item).PerformClick();
         }
