@@ -13,6 +13,7 @@ if [ -z "${DISPLAY:-}" ]; then
   Xvfb :97 -screen 0 1400x900x24 > /dev/null 2>&1 &
   pids="$pids $!"
   export DISPLAY=:97
+  for i in $(seq 100); do [ -S /tmp/.X11-unix/X97 ] && break; sleep 0.1; done
 fi
 for i in $(seq 100); do (exec 3<>/dev/tcp/127.0.0.1/14331) 2>/dev/null && break; sleep 0.2; done
 timeout 1800 dotnet test tests/ManagementSystem.Tests -nologo "$@"

@@ -37,6 +37,9 @@ Insert Into OTB_CRM_Customers (CustomerID, CustomerName, TaxNumber) Values (N'C0
 Insert Into OTB_PRJ_ProjectInfo (ProjectNumber, ProjectCName, CustomerID) Values (N'P2026001', N'智慧電表系統', N'C001');
 Insert Into OTB_PRJ_ProjectInfo (ProjectNumber, ProjectCName, CustomerID) Values (N'P2026002', N'客服平台建置', N'C002');
 Insert Into OTB_PRJ_ProjectInfo (ProjectNumber, ProjectCName, CustomerID) Values (N'P2026003', N'門市收銀系統', N'C003');
+Insert Into OTB_PRJ_ProjectInfo (ProjectNumber, ProjectCName, CustomerID) Values (N'P2026004', N'雲端備份服務', N'C002');
+Insert Into OTB_PRJ_ProjectInfo (ProjectNumber, ProjectCName, CustomerID) Values (N'P2026005', N'能源監控平台', N'C001');
+Insert Into OTB_PRJ_ProjectInfo (ProjectNumber, ProjectCName, CustomerID) Values (N'P2026006', N'會員系統改版', N'C003');
 Insert Into OTB_PRJ_ProjectInfo_Closed (ProjectNumber, ProjectCName, CustomerID) Values (N'P2024001', N'舊版電表維護', N'C001');
 Insert Into OTB_HR_CheckAttendance (SignID, MemberID, SignTime, SignOutTime) Values (N'20261201', N'A002                ', N'2026-12-01 08:55:00', N'2026-12-01 20:30:00');
 Insert Into OTB_HR_CheckAttendance (SignID, MemberID, SignTime, SignOutTime) Values (N'20261202', N'A002                ', N'2026-12-02 09:02:00', N'2026-12-02 18:05:00');

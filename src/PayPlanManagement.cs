@@ -347,6 +347,10 @@ namespace ManagementSystem
 
                     btnArrangeProject.Enabled = true;
                     dgvReceiptPlan.ReadOnly = false;
+                    // The designer set these column flags while the grid was read-only, which
+                    // Windows ignores and Mono keeps; the plan columns open with the grid.
+                    foreach (DataGridViewColumn dgvcReceipt in dgvReceiptPlan.Columns)
+                        dgvcReceipt.ReadOnly = false;
                 }
                 if (dgvOutSourcingContent.Rows.Count > 0)
                 {

@@ -10,11 +10,6 @@ namespace ManagementSystem.Tests
     /// <summary>AccountingEntries (分錄), as its callers use it.</summary>
     public class AccountingEntriesTests
     {
-        static void Subject(string id, string name, string cls, string dc) =>
-            Ui.Exec("Insert Into OTB_FNC_AccountingSubjects (AccountingBookID, AccountingSubID, AccountingClass, DCClass, AccountingSubName, ToCarry) " +
-                    "Select @p0, @p1, @p2, @p3, @p4, 'N' Where Not Exists (Select * From OTB_FNC_AccountingSubjects Where AccountingBookID = @p0 And AccountingSubID = @p1)",
-                    MainForm.strAccountingBookID, id, cls, dc, name);
-
         /// <summary>Adds a line as AccountingOpeningEntry and PayPlanManagement do.</summary>
         static void Line(AccountingEntries entries, string id, string name, string debit, string credit)
         {
@@ -65,8 +60,8 @@ namespace ManagementSystem.Tests
         public void VoucherTypedIntoTheDialogIsSavedWhenBalanced()
         {
             Ui.Close(Ui.Start());
-            Subject("1101", "現金", "A", "D");
-            Subject("4101", "銷貨收入", "I", "C");
+            Ui.Subject("1101", "現金", "A", "D");
+            Ui.Subject("4101", "銷貨收入", "I", "C");
             var entries = new AccountingEntries { strFrmStatus = "ADD", strOwnerForm = "AccountingJournalMaintain" };
             entries.dpAccountingDate.Value = new DateTime(2025, 3, 5);
             entries.txtProjectNumber.Text = "P2026001";

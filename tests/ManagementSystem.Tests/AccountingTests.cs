@@ -11,35 +11,12 @@ namespace ManagementSystem.Tests
     /// <summary>會計管理系統 and the reports on its journal.</summary>
     public class AccountingTests
     {
-        static void Subject(string id, string name, string cls, string dc) =>
-            Ui.Exec("Insert Into OTB_FNC_AccountingSubjects (AccountingBookID, AccountingSubID, AccountingClass, DCClass, AccountingSubName, ToCarry) " +
-                    "Select @p0, @p1, @p2, @p3, @p4, 'N' Where Not Exists (Select * From OTB_FNC_AccountingSubjects Where AccountingBookID = @p0 And AccountingSubID = @p1)",
-                    MainForm.strAccountingBookID, id, cls, dc, name);
-
-        /// <summary>A voucher written by AccountingEntries, as the journal's callers write it.</summary>
-        static void Voucher(DateTime date, string project, params (string id, string debit, string credit)[] lines)
-        {
-            var entries = new AccountingEntries { strFrmStatus = "ADD" };
-            entries.dpAccountingDate.Value = date;
-            entries.txtProjectNumber.Text = project;
-            foreach (var (id, debit, credit) in lines)
-            {
-                var row = new DataGridViewRow();
-                row.CreateCells(entries.dgvDataMaintain);
-                row.Cells[(int)entries.ACCOUNTINGSUBID].Value = id;
-                row.Cells[(int)entries.DEBIT].Value = debit;
-                row.Cells[(int)entries.CREDIT].Value = credit;
-                entries.dgvDataMaintain.Rows.Add(row);
-            }
-            entries.SaveEvent();
-        }
-
         [Fact]
         public void SubjectsAreSearchedEditedAndDeleted()
         {
             var main = Ui.Start();
-            Subject("1102", "零用金", "A", "D");
-            Subject("2101", "應付帳款", "L", "C");
+            Ui.Subject("1102", "零用金", "A", "D");
+            Ui.Subject("2101", "應付帳款", "L", "C");
             Ui.Exec("Update OTB_FNC_AccountingSubjects Set ToCarry = 'Y' Where AccountingSubID = '1102'");
             var form = Ui.Open<AccountingSubjectMaintain>(main, "tsmiAccountingItem");
             var grid = Ui.Get<DataGridView>(form, "dgvAccountingSubjects");
@@ -96,14 +73,14 @@ namespace ManagementSystem.Tests
         {
             var main = Ui.Start(book: "LansaliaEnergy");
             int year = DateTime.Now.Year - 1;
-            Subject("1101", "現金", "A", "D");
-            Subject("3301", "本期損益", "O", "C");
-            Subject("3351", "累積盈虧", "O", "C");
-            Subject("4101", "銷貨收入", "I", "C");
-            Subject("5101", "薪資支出", "E", "D");
+            Ui.Subject("1101", "現金", "A", "D");
+            Ui.Subject("3301", "本期損益", "O", "C");
+            Ui.Subject("3351", "累積盈虧", "O", "C");
+            Ui.Subject("4101", "銷貨收入", "I", "C");
+            Ui.Subject("5101", "薪資支出", "E", "D");
             Ui.Exec("Insert Into OTB_FNC_AccountingBookStatus (AccountingBookID, AccountingYear, IsOpen) Values (@p0, @p1, 'Y')", "LansaliaEnergy", year);
-            Voucher(new DateTime(year, 3, 1), "", ("1101", "50,000", ""), ("4101", "", "50,000"));
-            Voucher(new DateTime(year, 4, 1), "", ("5101", "20,000", ""), ("1101", "", "20,000"));
+            Ui.Voucher(new DateTime(year, 3, 1), "", ("1101", "50,000", ""), ("4101", "", "50,000"));
+            Ui.Voucher(new DateTime(year, 4, 1), "", ("5101", "20,000", ""), ("1101", "", "20,000"));
             foreach (var f in new[] { "AccountingOpeningEntry.xml", "AccountingOpeningEntry_Cumulative.xml" })
                 File.Delete(Path.Combine("XML", f));
 

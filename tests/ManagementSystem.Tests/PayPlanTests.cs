@@ -117,7 +117,7 @@ namespace ManagementSystem.Tests
         public void ManMonthPlansAskForTheHeadcountAndManDaysAreRefused()
         {
             var main = Ui.Start();
-            var form = StartOrder(main, "P2026003", "C003");
+            var form = StartOrder(main, "P2026004", "C002");
             Line(Ui.Get<DataGridView>(form, "dgvOrderContent"), "01", "50000", "3");
             Line(Ui.Get<DataGridView>(form, "dgvOutSourcingContent"), "02", "300", "1", "cOut");
             SaveAndEdit(form, Ui.Get<TextBox>(form, "txtSalesOrderNo").Text);
@@ -134,6 +134,113 @@ namespace ManagementSystem.Tests
             Ui.Get<RadioButton>(form, "rbPayType2").Checked = true;
             Ui.Modal(() => Ui.Click(form, "btnArrangToPayProject"));
             Assert.Equal("人日無法產生付款計劃!", Ui.Messages.Last());
+            Ui.Close(main);
+        }
+
+        /// <summary>分錄設定 → PayPlanManagementSetup → XMLSetting: one template line a subject,
+        /// each picked through PickAccountingSubject.</summary>
+        static void SetTemplate(PayPlanManagement form, string button, params (string subject, string side)[] lines)
+        {
+            var handlers = new System.Collections.Generic.List<Action<Form>>
+            {
+                setup => Ui.Click(setup, button),
+                setting =>
+                {
+                    var grid = Ui.Get<DataGridView>(setting, "dgvDataMaintain");
+                    foreach (var line in lines)
+                    {
+                        int row = grid.Rows.Add();
+                        Ui.ClickCellContent(grid, row, "cAdd");
+                        grid.Rows[row].Cells["cDC"].Value = line.side;
+                    }
+                    Ui.Click(setting, "btnConfirm");
+                },
+            };
+            foreach (var line in lines)
+                handlers.Add(picker =>
+                {
+                    Ui.Select(Ui.Get<DataGridView>(picker, "dgvDataMaintain"), "cAccountingSubID", line.subject);
+                    Ui.Click(picker, "btnPick");
+                });
+            Ui.Modal(() => Ui.Click(form, "tsbSetup"), handlers.ToArray());
+            Assert.Equal(new[] { "設定完成" }, Ui.Messages);
+        }
+
+        [Fact]
+        public void WriteOffWritesTheVoucherAndTheReceivable()
+        {
+            var main = Ui.Start();
+            Ui.Subject("1131", "應收帳款", "A", "D");
+            Ui.Subject("4111", "勞務收入", "I", "C");
+            System.IO.File.Delete(System.IO.Path.Combine("XML", "PayPlanManagement_Receipt.xml"));
+            var form = Ui.Open<PayPlanManagement>(main, "tsmiPayPlanManagement");
+            SetTemplate(form, "btnReceiptPlanSetup", ("1131", "D"), ("4111", "C"));
+            form = StartOrder(main, "P2026005", "C001");
+            string order = Ui.Get<TextBox>(form, "txtSalesOrderNo").Text;
+            Line(Ui.Get<DataGridView>(form, "dgvOrderContent"), "04", "2000", "1");
+            SaveAndEdit(form, order);
+            Ui.Modal(() => Ui.Click(form, "btnArrangeProject"));
+            var receipt = Ui.Get<DataGridView>(form, "dgvReceiptPlan");
+
+            Ui.Modal(() => Ui.ClickCellContent(receipt, 0, "cReceiptClean"));
+            Assert.Equal(new[] { "請輸入發票號碼!" }, Ui.Messages);
+
+            Ui.Edit(receipt, 0, "cReceiptNo", "AB12345678");
+            AccountingEntries entries = null;
+            Ui.Modal(() => Ui.ClickCellContent(receipt, 0, "cReceiptClean"), dialog =>
+            {
+                entries = (AccountingEntries)dialog;
+                Ui.Click(dialog, "btnSave");
+            });
+            Assert.Equal(new[] { "儲存成功" }, Ui.Messages);
+            Assert.Equal("2,100", entries.dgvDataMaintain.Rows[0].Cells[(int)entries.DEBIT].Value);
+            Assert.True(form.blIsAdded);
+
+            var ar = Ui.Query("Select * From OTB_FNC_AccountReceivable Where SalesOrderNo = @p0", order).Rows[0];
+            Assert.Equal("AB12345678", ar["ReceiptNo"]);
+            Assert.Equal("N", ar["ReceiveStatus"]);
+            Assert.Equal("2,100", UtilityClass.DecryptDES((string)ar["ReceiptAmount"], Ui.Key));
+            var journal = Ui.Query("Select * From OTB_FNC_AccountingJournal Where Memo = @p0", "發票號碼：AB12345678").Rows;
+            Assert.Equal(2, journal.Count);
+
+            Ui.Modal(() => Ui.Click(form, "tsbSave"));
+            Assert.Equal(new[] { "儲存成功" }, Ui.Messages);
+            Assert.Equal("AB12345678", Ui.Query("Select ReceiptNo From OTB_SAL_ReceiptPlan Where SalesOrderNo = @p0", order).Rows[0][0]);
+
+            // A click on the pay plan's header row reaches its handler with row -1.
+            typeof(PayPlanManagement).GetMethod("dgvToPayPlan_CellContentClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(form, new object[] { Ui.Get<DataGridView>(form, "dgvToPayPlan"), new DataGridViewCellEventArgs(0, -1) });
+            Ui.Close(main);
+        }
+
+        [Fact]
+        public void OrdersAreListedSearchedAndDeleted()
+        {
+            var main = Ui.Start();
+            var form = StartOrder(main, "P2026006", "C003");
+            string order = Ui.Get<TextBox>(form, "txtSalesOrderNo").Text;
+            Line(Ui.Get<DataGridView>(form, "dgvOrderContent"), "03", "500", "1");
+            Ui.Get<RadioButton>(form, "rbOrderStatusClose").Checked = true;
+            Ui.Modal(() => Ui.Click(form, "tsbSave"));
+            Ui.Close(main);
+
+            main = Ui.Start();
+            form = Ui.Open<PayPlanManagement>(main, "tsmiPayPlanManagement");
+            var list = Ui.Get<DataGridView>(form, "dgvOrderList");
+            Assert.Contains(list.Rows.Cast<DataGridViewRow>(), r => (string)r.Cells["cProjectNumber"].Value == "P2026002");
+            Assert.All(list.Rows.Cast<DataGridViewRow>(), r => Assert.Equal("Lansalia", r.Cells["AccountingBookID"].Value));
+
+            Ui.Click(form, "tsbSearch");
+            Ui.Type(form, "txtSalesOrderNo", order);
+            Ui.Get<RadioButton>(form, "rbOrderStatusClose").Checked = true;
+            Ui.Click(form, "tsbOK");
+            Assert.Equal(new object[] { order }, list.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["cOrderID"].Value).ToArray());
+
+            Ui.ClickCell(list, 0, "cCustomerName");
+            Ui.Modal(() => Ui.Click(form, "tsbDelete"));
+            Assert.Equal("請問您是否要刪除本訂單的相關請款資料?", Ui.Messages.First());
+            Assert.Empty(Ui.Query("Select * From OTB_SAL_OrderList Where SalesOrderNo = @p0", order).Rows);
+            Assert.Empty(Ui.Query("Select * From OTB_SAL_OrderContent Where SalesOrderNo = @p0", order).Rows);
             Ui.Close(main);
         }
 }

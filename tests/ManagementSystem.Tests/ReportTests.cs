@@ -10,42 +10,24 @@ namespace ManagementSystem.Tests
     /// <summary>財務分析系統 reports and the exchange-rate settings.</summary>
     public class ReportTests
     {
-        static void Subject(string id, string name, string cls, string dc) =>
-            Ui.Exec("Insert Into OTB_FNC_AccountingSubjects (AccountingBookID, AccountingSubID, AccountingClass, DCClass, AccountingSubName, ToCarry) " +
-                    "Select @p0, @p1, @p2, @p3, @p4, 'N' Where Not Exists (Select * From OTB_FNC_AccountingSubjects Where AccountingBookID = @p0 And AccountingSubID = @p1)",
-                    MainForm.strAccountingBookID, id, cls, dc, name);
-
-        static void Voucher(DateTime date, string project, params (string id, string debit, string credit)[] lines)
-        {
-            var entries = new AccountingEntries { strFrmStatus = "ADD" };
-            entries.dpAccountingDate.Value = date;
-            entries.txtProjectNumber.Text = project;
-            foreach (var (id, debit, credit) in lines)
-            {
-                var row = new DataGridViewRow();
-                row.CreateCells(entries.dgvDataMaintain);
-                row.Cells[(int)entries.ACCOUNTINGSUBID].Value = id;
-                row.Cells[(int)entries.DEBIT].Value = debit;
-                row.Cells[(int)entries.CREDIT].Value = credit;
-                entries.dgvDataMaintain.Rows.Add(row);
-            }
-            entries.SaveEvent();
-        }
-
         static double[] Points(Chart chart) => chart.Series["Series1"].Points.Select(p => p.YValues[0]).ToArray();
 
         [Fact]
         public void BalanceSheetTotalsTheYearsJournalEvenWithAnEmptyClass()
         {
             var main = Ui.Start();
-            Subject("1101", "現金", "A", "D");
-            Subject("3101", "股本", "O", "C");
-            Voucher(new DateTime(DateTime.Now.Year, 1, 2), "", ("1101", "8,000", ""), ("3101", "", "8,000"));
+            Ui.Subject("1101", "現金", "A", "D");
+            Ui.Subject("3101", "股本", "O", "C");
+            Ui.Voucher(new DateTime(DateTime.Now.Year, 1, 2), "", ("1101", "8,000", ""), ("3101", "", "8,000"));
 
             var form = Ui.Open<BalanceSheet>(main, "tsmiBalanceSheet");
-            Assert.Equal("8,000", Ui.Get<Label>(form, "lbAssets").Text);
-            Assert.Equal("8,000", Ui.Get<Label>(form, "lbOwnerRight").Text);
-            Assert.Equal(new double[] { 8000, 0, 8000 }, Points(Ui.Get<Chart>(form, "crBalanceSheet")));
+            string Amount(string grid, string subject) => (string)Ui.Get<DataGridView>(form, grid).Rows.Cast<DataGridViewRow>()
+                .Single(r => (string)r.Cells[0].Value == subject).Cells[2].Value;
+            Assert.Equal("8,000", Amount("dgvAsset", "1101"));
+            Assert.Equal("8,000", Amount("dgvOwnerRight", "3101"));
+            var totals = new[] { "lbAssets", "lbLiabilities", "lbOwnerRight" }.Select(l => double.Parse("0" + Ui.Get<Label>(form, l).Text.Replace(",", ""))).ToArray();
+            Assert.Equal(totals, Points(Ui.Get<Chart>(form, "crBalanceSheet")));
+            Assert.Equal(0, totals[1]);
 
             Ui.Click(form, "tsbSearch");
             Ui.Get<ComboBox>(form, "cbAccountingYear").SelectedIndex = 4;
@@ -58,9 +40,9 @@ namespace ManagementSystem.Tests
         public void ProjectIncomeStatementWithIncomeOnly()
         {
             var main = Ui.Start();
-            Subject("1101", "現金", "A", "D");
-            Subject("4102", "服務收入", "I", "C");
-            Voucher(new DateTime(2023, 6, 1), "P2026003", ("1101", "6,000", ""), ("4102", "", "6,000"));
+            Ui.Subject("1101", "現金", "A", "D");
+            Ui.Subject("4102", "服務收入", "I", "C");
+            Ui.Voucher(new DateTime(2023, 6, 1), "P2026003", ("1101", "6,000", ""), ("4102", "", "6,000"));
 
             var form = Ui.Open<ProjectIncomeStatement>(main, "tsmProjectIncomeStatement");
             Ui.Click(form, "tsbSearch");

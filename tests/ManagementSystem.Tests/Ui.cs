@@ -190,6 +190,30 @@ namespace ManagementSystem.Tests
             }
         }
 
+        /// <summary>A subject of the current book's chart of accounts (kept by AccountingSubjectMaintain).</summary>
+        public static void Subject(string id, string name, string cls, string dc) =>
+            Exec("Insert Into OTB_FNC_AccountingSubjects (AccountingBookID, AccountingSubID, AccountingClass, DCClass, AccountingSubName, ToCarry) " +
+                 "Select @p0, @p1, @p2, @p3, @p4, 'N' Where Not Exists (Select * From OTB_FNC_AccountingSubjects Where AccountingBookID = @p0 And AccountingSubID = @p1)",
+                 MainForm.strAccountingBookID, id, cls, dc, name);
+
+        /// <summary>A voucher written by AccountingEntries, as the journal's callers write it.</summary>
+        public static void Voucher(DateTime date, string project, params (string id, string debit, string credit)[] lines)
+        {
+            var entries = new AccountingEntries { strFrmStatus = "ADD" };
+            entries.dpAccountingDate.Value = date;
+            entries.txtProjectNumber.Text = project;
+            foreach (var (id, debit, credit) in lines)
+            {
+                var row = new DataGridViewRow();
+                row.CreateCells(entries.dgvDataMaintain);
+                row.Cells[(int)entries.ACCOUNTINGSUBID].Value = id;
+                row.Cells[(int)entries.DEBIT].Value = debit;
+                row.Cells[(int)entries.CREDIT].Value = credit;
+                entries.dgvDataMaintain.Rows.Add(row);
+            }
+            entries.SaveEvent();
+        }
+
         /// <summary>Reads the current book's database through the program's own connection.</summary>
         public static DataTable Query(string sql, params object[] values)
         {
