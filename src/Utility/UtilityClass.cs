@@ -403,6 +403,37 @@ namespace ManagementSystem.Utility
             }
         }
         /// <summary>
+        /// 送出帶參數的SQL語句取得結果
+        /// </summary>
+        public static DataSet GetSQLResult(string strSQL, params SqlParameter[] sqlParams)
+        {
+            DataSet dsSource = new DataSet();
+            using (SqlConnection objSQLConn = GetConn(MainForm.strAccountingBookID))
+            {
+                using (SqlDataAdapter objSQLAdp = new SqlDataAdapter(strSQL, objSQLConn))
+                {
+                    objSQLAdp.SelectCommand.Parameters.AddRange(sqlParams);
+                    objSQLAdp.Fill(dsSource, "Result");
+                }
+            }
+            return dsSource;
+        }
+        /// <summary>
+        /// 執行帶參數的SQL語句,不回傳資料
+        /// </summary>
+        public static void RunSQLNonReturn(string strSQL, params SqlParameter[] sqlParams)
+        {
+            using (SqlConnection objSQLConn = GetConn(MainForm.strAccountingBookID))
+            {
+                using (SqlCommand objSQLCmd = new SqlCommand(strSQL, objSQLConn))
+                {
+                    objSQLCmd.Parameters.AddRange(sqlParams);
+                    objSQLConn.Open();
+                    objSQLCmd.ExecuteNonQuery();
+                }
+            }
+        }
+        /// <summary>
         /// 檢查是否有資料
         /// </summary>
         /// <param name="strSQL">SQL語句</param>
