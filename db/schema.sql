@@ -316,3 +316,21 @@ CROSS JOIN OTB_SYS_Organization G
 LEFT JOIN OTB_CRM_Customers C ON C.CustomerID = P.CustomerID
 LEFT JOIN OTB_SAL_OrderList O ON O.ProjectNumber = P.ProjectNumber
 WHERE (O.SalesOrderNo IS NULL OR O.AccountingBookID = G.OrganizationID);
+
+-- Cash-flow forecast items entered by hand (CashFlowForecastEdit).
+CREATE TABLE OTB_FNC_CashFlowForecast (
+    ForecastID char(36) NOT NULL PRIMARY KEY,
+    AccountingBookID nvarchar(20) NOT NULL,
+    ExpectedDate datetime NOT NULL,
+    CashFlowType char(1) NOT NULL,
+    Amount nvarchar(100) NOT NULL,
+    CustomerID nvarchar(36) NULL,
+    CustomerName nvarchar(100) NULL,
+    ProjectNumber nvarchar(30) NULL,
+    ProjectCName nvarchar(200) NULL,
+    Memo nvarchar(500) NULL,
+    CreateDate datetime NULL,
+    CreateUser nvarchar(20) NULL,
+    ModifyDate datetime NULL,
+    ModifyUser nvarchar(20) NULL
+);
