@@ -85,7 +85,7 @@ namespace ManagementSystem.Tests
             var main = Ui.Start(book: "LansaliaEnergy");
             int year = DateTime.Now.Year - 1;
             foreach (var (customer, name, amount) in new[] { ("C001", "台灣電力公司", "3,000"), ("C002", "中華電信", "1,000"), ("C001", "台灣電力公司", "1,000") })
-                Ui.Exec("Insert Into OTB_FNC_AccountReceivable (AccountingBookID, SalesOrderNo, ReceiptNo, CustomerID, CustomerName, ActualReceiptDate, ReceiptAmount, ReceiveStatus) Values ('LansaliaEnergy', 'IPS000000002', 'YY00000001', @p0, @p1, @p2, @p3, 'N')",
+                Ui.Exec("Insert Into OTB_FNC_AccountReceivable (AccountingBookID, SalesOrderNo, ReceiptNo, CustomerID, CustomerName, ActualReceiptDate, ReceiptAmount, ReceiveStatus) Values ('LansaliaEnergy', 'IPS000000002', 'YY00000001', @p0, @p1, @p2, @p3, 'Y')",
                     customer, name, new DateTime(year, 3, 3), UtilityClass.EncryptDES(amount, Ui.Key));
             var form = Ui.Open<CustomerProvide>(main, "tsmiCustomerProvide");
             Ui.Get<ComboBox>(form, "cbAccountingYear").SelectedIndex = 1;
