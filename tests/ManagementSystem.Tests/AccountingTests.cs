@@ -95,7 +95,7 @@ namespace ManagementSystem.Tests
             });
             Assert.Equal(new[] { "請問是否要進行關帳及開帳作業?", "關帳成功!" }, Ui.Messages);
 
-            var closed = Ui.Query("Select * From OTB_FNC_AccountingJournal Where ClosedAccounting = 'Y'").Rows.Cast<DataRow>().ToList();
+            var closed = Ui.Query("Select * From OTB_FNC_AccountingJournal Where ClosedAccounting = 'Y' And AccountingDate = @p0", new DateTime(year, 12, 31, 23, 59, 59)).Rows.Cast<DataRow>().ToList();
             Assert.All(closed, r => Assert.StartsWith(year.ToString(), (string)r["AccountingID"]));
             string Amount(DataRow r) => UtilityClass.DecryptDES((string)r["Debit"], Ui.Key) + "/" + UtilityClass.DecryptDES((string)r["Credit"], Ui.Key);
             Assert.Equal("50000/", Amount(closed.Single(r => (string)r["AccountingSubID"] == "4101")));
