@@ -14,7 +14,7 @@ namespace ManagementSystem.Tests
             grid.Rows.Cast<DataGridViewRow>().First(r => Equals(r.Cells[column].Value?.ToString(), value.ToString())).Index;
 
         /// <summary>Opens 人事基本資料維護, picks a member and saves its HR detail as a user does.</summary>
-        static HRMembers SaveDetail(MainForm main, string member, string salary)
+        internal static HRMembers SaveDetail(MainForm main, string member, string salary)
         {
             var form = Ui.Open<HRMembers>(main, "tsmiHRDataMaintain");
             var grid = Ui.Get<DataGridView>(form, "dgvHRItem");

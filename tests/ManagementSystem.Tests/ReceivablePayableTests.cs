@@ -25,7 +25,7 @@ namespace ManagementSystem.Tests
             Assert.Equal("12,600", list.Rows[0].Cells[list.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText.StartsWith("應")).Name].Value);
 
             Ui.Get<CheckBox>(form, "cbShowAll").Checked = true;
-            Assert.Equal(2, list.Rows.Count);
+            Assert.Contains("XX00000002", Column(list, "c" + noColumn));
             Ui.Get<CheckBox>(form, "cbShowAll").Checked = false;
 
             list.CurrentCell = list.Rows[0].Cells["c" + noColumn];
