@@ -9,9 +9,6 @@ namespace ManagementSystem.Tests
     /// <summary>會計管理系統: 日記帳功能, 分類帳查詢; 系統管理設定: 帳本管理.</summary>
     public class AccountingMenuTests
     {
-        static object[] Column(DataGridView grid, string column) =>
-            grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[column].Value).ToArray();
-
         [Fact]
         public void JournalListsAddsAndDeletesVouchers()
         {
@@ -24,16 +21,8 @@ namespace ManagementSystem.Tests
 
             Ui.Modal(() => Ui.Click(form, "tsbAdd"), dialog =>
             {
-                var entries = (AccountingEntries)dialog;
-                foreach (var (id, debit, credit) in new[] { ("6101", "1,250", ""), ("1102", "", "1,250") })
-                {
-                    var row = new DataGridViewRow();
-                    row.CreateCells(entries.dgvDataMaintain);
-                    row.Cells[(int)entries.ACCOUNTINGSUBID].Value = id;
-                    row.Cells[(int)entries.DEBIT].Value = debit;
-                    row.Cells[(int)entries.CREDIT].Value = credit;
-                    entries.dgvDataMaintain.Rows.Add(row);
-                }
+                Ui.Line((AccountingEntries)dialog, "6101", "1,250", "");
+                Ui.Line((AccountingEntries)dialog, "1102", "", "1,250");
                 Ui.Click(dialog, "btnSave");
             });
             Assert.Equal(new[] { "儲存成功" }, Ui.Messages);
@@ -70,8 +59,8 @@ namespace ManagementSystem.Tests
             });
             Ui.Click(form, "tsbOK");
             var grid = Ui.Get<DataGridView>(form, "dgvLedger");
-            Assert.Equal(new object[] { "5,000", "3,800" }, Column(grid, "cBalance"));
-            Assert.Equal(new object[] { "", "1,200" }, Column(grid, "cDebit"));
+            Assert.Equal(new object[] { "5,000", "3,800" }, Ui.Column(grid, "cBalance"));
+            Assert.Equal(new object[] { "", "1,200" }, Ui.Column(grid, "cDebit"));
             Ui.Close(main);
         }
 
@@ -95,7 +84,7 @@ namespace ManagementSystem.Tests
 
             grid.CurrentCell = row.Cells["cAccountingYear"];
             Ui.Modal(() => Ui.Click(form, "tsbDelete"));
-            Assert.DoesNotContain(2030, Column(grid, "cAccountingYear"));
+            Assert.DoesNotContain(2030, Ui.Column(grid, "cAccountingYear"));
             Assert.Empty(Ui.Query("Select * From OTB_FNC_AccountingBookStatus Where AccountingYear = 2030").Rows);
             Ui.Close(main);
         }

@@ -9,9 +9,6 @@ namespace ManagementSystem.Tests
     /// <summary>財務分析系統: 損益表, 現金流預測表 (with CashFlowForecastEdit), 客戶營收貢獻度分析.</summary>
     public class AnalysisTests
     {
-        static object[] Column(DataGridView grid, string column) =>
-            grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[column].Value).ToArray();
-
         [Fact]
         public void IncomeStatementNetsTheYearWithoutClosingVouchers()
         {
@@ -23,18 +20,14 @@ namespace ManagementSystem.Tests
             Ui.Voucher(new DateTime(year, 5, 1), "", ("1101", "9,000", ""), ("4103", "", "9,000"));
             Ui.Voucher(new DateTime(year, 6, 1), "", ("6103", "2,500", ""), ("1101", "", "2,500"));
             var closing = new AccountingEntries { strFrmStatus = "CLOSE", strAccountingYear = year.ToString() };
-            var row = new DataGridViewRow();
-            row.CreateCells(closing.dgvDataMaintain);
-            row.Cells[(int)closing.ACCOUNTINGSUBID].Value = "4103";
-            row.Cells[(int)closing.DEBIT].Value = "9,000";
-            closing.dgvDataMaintain.Rows.Add(row);
+            Ui.Line(closing, "4103", "9,000", "");
             closing.SaveEvent();
 
             var form = Ui.Open<IncomeStatement>(main, "tsmIncomeStatement");
             Ui.Get<ComboBox>(form, "cbAccountingYear").SelectedIndex = 4;
             Ui.Click(form, "tsbOK");
-            Assert.Equal(new object[] { "9,000" }, Column(Ui.Get<DataGridView>(form, "dgvIncome"), "cInAccountingAmount"));
-            Assert.Equal(new object[] { "2,500" }, Column(Ui.Get<DataGridView>(form, "dgvExpense"), "cExAccountingAmount"));
+            Assert.Equal(new object[] { "9,000" }, Ui.Column(Ui.Get<DataGridView>(form, "dgvIncome"), "cInAccountingAmount"));
+            Assert.Equal(new object[] { "2,500" }, Ui.Column(Ui.Get<DataGridView>(form, "dgvExpense"), "cExAccountingAmount"));
             Assert.Equal("6,500", Ui.Get<Label>(form, "lbNetIncome").Text);
             Ui.Close(main);
         }
@@ -65,17 +58,17 @@ namespace ManagementSystem.Tests
             Assert.Equal(new[] { "請輸入預計日期", "金額只接受數值資料", "儲存成功" }, Ui.Messages);
 
             var months = Ui.Get<DataGridView>(form, "dgvForecast");
-            Assert.Equal(new object[] { now.ToString("yyyy/MM"), now.AddMonths(1).ToString("yyyy/MM"), next.ToString("yyyy/MM") }, Column(months, "cMonth"));
-            Assert.Equal(new object[] { "6,500", "0", "-2,000" }, Column(months, "cNet"));
-            Assert.Equal(new object[] { "6,500", "6,500", "4,500" }, Column(months, "cTotal"));
+            Assert.Equal(new object[] { now.ToString("yyyy/MM"), now.AddMonths(1).ToString("yyyy/MM"), next.ToString("yyyy/MM") }, Ui.Column(months, "cMonth"));
+            Assert.Equal(new object[] { "6,500", "0", "-2,000" }, Ui.Column(months, "cNet"));
+            Assert.Equal(new object[] { "6,500", "6,500", "4,500" }, Ui.Column(months, "cTotal"));
             var items = Ui.Get<DataGridView>(form, "dgvItems");
-            Assert.Equal(new object[] { "中華電信" }, Column(items, "cCustomerName"));
+            Assert.Equal(new object[] { "中華電信" }, Ui.Column(items, "cCustomerName"));
             Assert.Equal("支出", items.Rows[0].Cells["cCashFlowType"].Value);
 
             items.CurrentCell = items.Rows[0].Cells["cAmount"];
             Ui.Modal(() => Ui.Click(form, "tsbDelete"));
             Assert.Equal(new[] { "請問您確定要刪除本資料?" }, Ui.Messages);
-            Assert.Empty(Column(items, "cAmount"));
+            Assert.Empty(Ui.Column(items, "cAmount"));
             Ui.Close(main);
         }
 
@@ -91,8 +84,8 @@ namespace ManagementSystem.Tests
             Ui.Get<ComboBox>(form, "cbAccountingYear").SelectedIndex = 1;
             Ui.Click(form, "tsbOK");
             var grid = Ui.Get<DataGridView>(form, "dgvCustomer");
-            Assert.Equal(new object[] { "C001", "C002" }, Column(grid, "cCustomerID"));
-            Assert.Equal(new object[] { "80.00%", "20.00%" }, Column(grid, "cShare"));
+            Assert.Equal(new object[] { "C001", "C002" }, Ui.Column(grid, "cCustomerID"));
+            Assert.Equal(new object[] { "80.00%", "20.00%" }, Ui.Column(grid, "cShare"));
             Assert.Equal("5,000", Ui.Get<Label>(form, "lbTotal").Text);
             Ui.Close(main);
         }

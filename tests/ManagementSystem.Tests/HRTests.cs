@@ -10,15 +10,12 @@ namespace ManagementSystem.Tests
     /// <summary>人事管理模組: HRMembers, InsuranceMaintain, HRDataCorrect.</summary>
     public class HRTests
     {
-        static int RowOf(DataGridView grid, string column, object value) =>
-            grid.Rows.Cast<DataGridViewRow>().First(r => Equals(r.Cells[column].Value?.ToString(), value.ToString())).Index;
-
         /// <summary>Opens 人事基本資料維護, picks a member and saves its HR detail as a user does.</summary>
         internal static HRMembers SaveDetail(MainForm main, string member, string salary)
         {
             var form = Ui.Open<HRMembers>(main, "tsmiHRDataMaintain");
             var grid = Ui.Get<DataGridView>(form, "dgvHRItem");
-            Ui.ClickCell(grid, RowOf(grid, "cMemberID", member), "cMemberID");
+            Ui.ClickCell(grid, Ui.RowOf(grid, "cMemberID", member), "cMemberID");
             Ui.Click(form, "tsbEdit");
             Ui.Type(form, "txtSID", "A123456789");
             Ui.Get<ComboBox>(form, "cbHR_Class").SelectedValue = "F";
@@ -40,7 +37,7 @@ namespace ManagementSystem.Tests
             var form = SaveDetail(main, "A002", "42000");
 
             var grid = Ui.Get<DataGridView>(form, "dgvHRItem");
-            Ui.ClickCell(grid, RowOf(grid, "cMemberID", "A002"), "cMemberID");
+            Ui.ClickCell(grid, Ui.RowOf(grid, "cMemberID", "A002"), "cMemberID");
             var row = Ui.Query("Select * From OTB_HR_HRDetail Where MemberID = @p0", "A002").Rows[0];
             Assert.Equal("42000", UtilityClass.DecryptDES((string)row["Salary"], Ui.Key));
             Assert.NotEqual("42000", row["Salary"]);
@@ -79,7 +76,7 @@ namespace ManagementSystem.Tests
             var main = Ui.Start();
             var form = SaveDetail(main, "A003", "36000");
             var grid = Ui.Get<DataGridView>(form, "dgvHRItem");
-            Ui.ClickCell(grid, RowOf(grid, "cMemberID", "A003"), "cMemberID");
+            Ui.ClickCell(grid, Ui.RowOf(grid, "cMemberID", "A003"), "cMemberID");
             Ui.Modal(() => Ui.Click(form, "tsbDelete"));
             Assert.Equal(new[] { "請問您確定要刪除本資料?" }, Ui.Messages);
             Assert.Empty(Ui.Query("Select * From OTB_HR_HRDetail Where MemberID = @p0", "A003").Rows);
@@ -103,7 +100,7 @@ namespace ManagementSystem.Tests
             Assert.Equal(1000000m, Ui.Query("Select * From OTB_HR_Insurance Where InsuranceLevel = 9").Rows[0]["InsuranceAmountStart"]);
 
             Ui.Click(form, "tsbEdit");
-            Ui.Edit(grid, RowOf(grid, "cInsuranceLevel", 9), "cC_LaborProtection", "4100");
+            Ui.Edit(grid, Ui.RowOf(grid, "cInsuranceLevel", 9), "cC_LaborProtection", "4100");
             Ui.Modal(() => Ui.Click(form, "tsbSave"));
             Assert.Equal(new[] { "資料修改成功" }, Ui.Messages);
             Assert.Equal(4100m, Ui.Query("Select * From OTB_HR_Insurance Where InsuranceLevel = 9").Rows[0]["C_LaborProtection"]);
@@ -112,7 +109,7 @@ namespace ManagementSystem.Tests
             Ui.Modal(() => Ui.Click(form, "tsbOK"));
             Assert.Equal(new[] { "請先選取欲刪除的資料" }, Ui.Messages);
             Ui.Click(form, "tsbDelete");
-            Ui.Edit(grid, RowOf(grid, "cInsuranceLevel", 9), "cDelColumn", null);
+            Ui.Edit(grid, Ui.RowOf(grid, "cInsuranceLevel", 9), "cDelColumn", null);
             Ui.Modal(() => Ui.Click(form, "tsbOK"));
             Assert.Equal(new[] { "請問您確定要刪除本資料?", "資料刪除成功" }, Ui.Messages);
             Assert.Empty(Ui.Query("Select * From OTB_HR_Insurance Where InsuranceLevel = 9").Rows);
@@ -128,7 +125,7 @@ namespace ManagementSystem.Tests
             var tabs = Ui.Get<TabControl>(form, "tbPage");
             tabs.SelectedTab = tabs.TabPages[tab];
             var members = Ui.Get<DataGridView>(form, "dgvHRItem");
-            Ui.ClickCell(members, RowOf(members, "cMemberID", "A002"), "cMemberID");
+            Ui.ClickCell(members, Ui.RowOf(members, "cMemberID", "A002"), "cMemberID");
             return form;
         }
 
@@ -140,7 +137,7 @@ namespace ManagementSystem.Tests
             var detail = Ui.Get<DataGridView>(form, "dgvDetail");
             Assert.Subset(detail.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["cEventID"].Value).ToHashSet(),
                 new[] { "6F1D2C3B-0A4E-4B5C-9D8E-1F2A3B4C5D01", "6F1D2C3B-0A4E-4B5C-9D8E-1F2A3B4C5D02", "6F1D2C3B-0A4E-4B5C-9D8E-1F2A3B4C5D03" }.ToHashSet());
-            Ui.ClickCell(detail, RowOf(detail, "cEventID", "6F1D2C3B-0A4E-4B5C-9D8E-1F2A3B4C5D03"), "cSubject");
+            Ui.ClickCell(detail, Ui.RowOf(detail, "cEventID", "6F1D2C3B-0A4E-4B5C-9D8E-1F2A3B4C5D03"), "cSubject");
             Ui.Get<CheckBox>(form, "cbWorkType").Checked = true;
             Ui.Get<CheckBox>(form, "cbSubject").Checked = true;
             Ui.Type(form, "txtSubject", "專案會議");

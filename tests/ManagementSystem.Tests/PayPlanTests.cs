@@ -10,9 +10,6 @@ namespace ManagementSystem.Tests
     /// <summary>帳務管理 → 請款計劃維護 (PayPlanManagement).</summary>
     public class PayPlanTests
     {
-        static int RowOf(DataGridView grid, string column, object value) =>
-            grid.Rows.Cast<DataGridViewRow>().First(r => Equals(r.Cells[column].Value?.ToString(), value.ToString())).Index;
-
         /// <summary>Types a line into an order grid: a new row, its item, price and quantity.</summary>
         static void Line(DataGridView grid, string item, string price, string quantity, string prefix = "c")
         {
@@ -28,7 +25,7 @@ namespace ManagementSystem.Tests
         {
             var form = Ui.Open<PayPlanManagement>(main, "tsmiPayPlanManagement");
             var list = Ui.Get<DataGridView>(form, "dgvOrderList");
-            Ui.ClickCell(list, RowOf(list, "cProjectNumber", project), "cCustomerName");
+            Ui.ClickCell(list, Ui.RowOf(list, "cProjectNumber", project), "cCustomerName");
             Ui.Click(form, "tsbEdit");
             Ui.Modal(() => Ui.Click(form, "btnGetCustomer"), picker =>
             {
@@ -48,7 +45,7 @@ namespace ManagementSystem.Tests
             Ui.Modal(() => Ui.Click(form, "tsbSave"));
             Assert.Equal(new[] { "儲存成功" }, Ui.Messages);
             var list = Ui.Get<DataGridView>(form, "dgvOrderList");
-            Ui.ClickCell(list, RowOf(list, "cOrderID", order), "cCustomerName");
+            Ui.ClickCell(list, Ui.RowOf(list, "cOrderID", order), "cCustomerName");
             Ui.Click(form, "tsbEdit");
         }
 
@@ -99,7 +96,7 @@ namespace ManagementSystem.Tests
             Assert.Equal(new[] { "儲存成功" }, Ui.Messages);
 
             var list = Ui.Get<DataGridView>(form, "dgvOrderList");
-            Ui.ClickCell(list, RowOf(list, "cOrderID", order), "cCustomerName");
+            Ui.ClickCell(list, Ui.RowOf(list, "cOrderID", order), "cCustomerName");
             Assert.Equal("800", Ui.Get<DataGridView>(form, "dgvOrderContent").Rows[0].Cells["cUnitPrice"].Value);
             Assert.Equal("840", receipt.Rows[0].Cells["cReceiptAmount"].Value);
             Assert.Equal("300", pay.Rows[0].Cells["cPayAmount"].Value);

@@ -8,9 +8,6 @@ namespace ManagementSystem.Tests
     /// <summary>帳務管理: 應收帳款管理 and 應付帳款管理, on rows written as CreateAR and CreateAP write them.</summary>
     public class ReceivablePayableTests
     {
-        static object[] Column(DataGridView grid, string column) =>
-            grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[column].Value).ToArray();
-
         static void Row(string table, string no, string noColumn, string dateColumn, string amountColumn, string statusColumn, string amount, string status) =>
             Ui.Exec($"Insert Into {table} (AccountingBookID, SalesOrderNo, ProjectNumber, ProjectCName, {noColumn}, CustomerID, CustomerName, {dateColumn}, {amountColumn}, {statusColumn}, Memo, CreateDate, CreateUser, ModifyDate, ModifyUser) " +
                     "Values ('LansaliaEnergy', 'IPS202601001', 'P2026001', '智慧電表系統', @p0, 'C001', '台灣電力公司', '2026-01-15', @p1, @p2, '', GetDate(), 'A001', GetDate(), 'A001')",
@@ -21,17 +18,17 @@ namespace ManagementSystem.Tests
             var main = Ui.Start(book: "LansaliaEnergy");
             var form = Ui.Open<T>(main, menu);
             var list = Ui.Get<DataGridView>(form, grid);
-            Assert.Equal(new object[] { "XX00000001" }, Column(list, "c" + noColumn));
+            Assert.Equal(new object[] { "XX00000001" }, Ui.Column(list, "c" + noColumn));
             Assert.Equal("12,600", list.Rows[0].Cells[list.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText.StartsWith("應")).Name].Value);
 
             Ui.Get<CheckBox>(form, "cbShowAll").Checked = true;
-            Assert.Contains("XX00000002", Column(list, "c" + noColumn));
+            Assert.Contains("XX00000002", Ui.Column(list, "c" + noColumn));
             Ui.Get<CheckBox>(form, "cbShowAll").Checked = false;
 
             list.CurrentCell = list.Rows[0].Cells["c" + noColumn];
             Ui.Modal(() => Ui.Click(form, "tsbSave"));
             Assert.Equal(new[] { question }, Ui.Messages);
-            Assert.Empty(Column(list, "c" + noColumn));
+            Assert.Empty(Ui.Column(list, "c" + noColumn));
             var row = Ui.Query($"Select * From {table} Where {noColumn} = 'XX00000001'").Rows[0];
             Assert.Equal("Y", row[statusColumn]);
 

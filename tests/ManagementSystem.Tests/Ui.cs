@@ -196,6 +196,17 @@ namespace ManagementSystem.Tests
                  "Select @p0, @p1, @p2, @p3, @p4, 'N' Where Not Exists (Select * From OTB_FNC_AccountingSubjects Where AccountingBookID = @p0 And AccountingSubID = @p1)",
                  MainForm.strAccountingBookID, id, cls, dc, name);
 
+        /// <summary>Adds a voucher line to AccountingEntries' grid, as its callers fill it.</summary>
+        public static void Line(AccountingEntries entries, string id, string debit, string credit)
+        {
+            var row = new DataGridViewRow();
+            row.CreateCells(entries.dgvDataMaintain);
+            row.Cells[(int)entries.ACCOUNTINGSUBID].Value = id;
+            row.Cells[(int)entries.DEBIT].Value = debit;
+            row.Cells[(int)entries.CREDIT].Value = credit;
+            entries.dgvDataMaintain.Rows.Add(row);
+        }
+
         /// <summary>A voucher written by AccountingEntries, as the journal's callers write it.</summary>
         public static void Voucher(DateTime date, string project, params (string id, string debit, string credit)[] lines)
         {
@@ -203,16 +214,17 @@ namespace ManagementSystem.Tests
             entries.dpAccountingDate.Value = date;
             entries.txtProjectNumber.Text = project;
             foreach (var (id, debit, credit) in lines)
-            {
-                var row = new DataGridViewRow();
-                row.CreateCells(entries.dgvDataMaintain);
-                row.Cells[(int)entries.ACCOUNTINGSUBID].Value = id;
-                row.Cells[(int)entries.DEBIT].Value = debit;
-                row.Cells[(int)entries.CREDIT].Value = credit;
-                entries.dgvDataMaintain.Rows.Add(row);
-            }
+                Line(entries, id, debit, credit);
             entries.SaveEvent();
         }
+
+        /// <summary>The values of one grid column, top to bottom.</summary>
+        public static object[] Column(DataGridView grid, string column) =>
+            grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[column].Value).ToArray();
+
+        /// <summary>The index of the first grid row whose column holds value.</summary>
+        public static int RowOf(DataGridView grid, string column, object value) =>
+            grid.Rows.Cast<DataGridViewRow>().First(r => Equals(r.Cells[column].Value?.ToString(), value.ToString())).Index;
 
         /// <summary>Reads the current book's database through the program's own connection.</summary>
         public static DataTable Query(string sql, params object[] values)
