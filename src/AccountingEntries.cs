@@ -236,6 +236,7 @@ namespace ManagementSystem
             frmPick.Owner = this;
             frmPick.StartPosition = FormStartPosition.CenterParent;
             frmPick.ShowDialog();
+            frmPick.Dispose();
         }
 
         /// <summary>
@@ -249,6 +250,7 @@ namespace ManagementSystem
             frmPick.Owner = this;
             frmPick.StartPosition = FormStartPosition.CenterParent;
             frmPick.ShowDialog();
+            frmPick.Dispose();
         }
         #endregion
 

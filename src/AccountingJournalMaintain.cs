@@ -83,6 +83,7 @@ namespace ManagementSystem
             frmEntries.Owner = this;
             frmEntries.StartPosition = FormStartPosition.CenterParent;
             frmEntries.ShowDialog();
+            frmEntries.Dispose();
             StatusChange("");
             GoEvent();
         }

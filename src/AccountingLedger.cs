@@ -93,6 +93,7 @@ namespace ManagementSystem
             frmPick.Owner = this;
             frmPick.StartPosition = FormStartPosition.CenterParent;
             frmPick.ShowDialog();
+            frmPick.Dispose();
         }
 
         private void tsbOK_Click(object sender, EventArgs e)

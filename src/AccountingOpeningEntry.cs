@@ -397,6 +397,7 @@ namespace ManagementSystem
                         }
                     }
                     ObjAccountingEntries.SaveEvent();
+                    ObjAccountingEntries.Dispose();
                 }
             }
             catch (Exception ex)
@@ -483,6 +484,7 @@ namespace ManagementSystem
                         }
                     }
                     ObjAccountingEntries.SaveEvent();
+                    ObjAccountingEntries.Dispose();
                 }
             }
             catch (Exception ex)
@@ -676,6 +678,9 @@ namespace ManagementSystem
                 ObjAccountingEntries.SaveEvent();
                 ObjAccountingEntriesSubAccounting.SaveEvent();
                 ObjAccountingEntriesOpen.SaveEvent();
+                ObjAccountingEntries.Dispose();
+                ObjAccountingEntriesSubAccounting.Dispose();
+                ObjAccountingEntriesOpen.Dispose();
             }
             catch (Exception ex)
             {

@@ -110,6 +110,7 @@ namespace ManagementSystem
             frmEdit.Owner = this;
             frmEdit.StartPosition = FormStartPosition.CenterParent;
             frmEdit.ShowDialog();
+            frmEdit.Dispose();
             GoEvent();
         }
 

@@ -81,6 +81,7 @@ namespace ManagementSystem
             frmPick.Owner = this;
             frmPick.StartPosition = FormStartPosition.CenterParent;
             frmPick.ShowDialog();
+            frmPick.Dispose();
         }
 
         private void btnPickProject_Click(object sender, EventArgs e)
@@ -90,6 +91,7 @@ namespace ManagementSystem
             frmPick.Owner = this;
             frmPick.StartPosition = FormStartPosition.CenterParent;
             frmPick.ShowDialog();
+            frmPick.Dispose();
         }
 
         private void btnSave_Click(object sender, EventArgs e)

@@ -114,7 +114,6 @@ namespace ManagementSystem
             this.MinimizeBox = false;
             this.Name = "LoginForm";
             this.Text = "登入";
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.LoginForm_FormClosed);
             this.Load += new System.EventHandler(this.LoginForm_Load);
             this.ResumeLayout(false);
             this.PerformLayout();

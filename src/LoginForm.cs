@@ -106,17 +106,6 @@ namespace ManagementSystem
         {
             this.Close();
         }
-
-        /// <summary>
-        /// 未登入即關閉時結束程式
-        /// </summary>
-        private void LoginForm_FormClosed(object sender, FormClosedEventArgs e)
-        {
-            if (this.DialogResult != DialogResult.OK)
-            {
-                Application.Exit();
-            }
-        }
         #endregion
     }
 }

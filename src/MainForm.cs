@@ -22,14 +22,19 @@ namespace ManagementSystem
         /// <summary>
         /// The login dialog is modal and opens from Load, before the main window is first shown, so
         /// no menu can be used until it closes. Owner is set so that CenterParent has a window to
-        /// center on.
+        /// center on. Without a login the main window closes once Load has returned, which ends
+        /// the program.
         /// </summary>
         private void MainForm_Load(object sender, EventArgs e)
         {
             LoginForm login = new LoginForm();
             login.Owner = this;
             login.StartPosition = FormStartPosition.CenterParent;
-            login.ShowDialog();
+            if (login.ShowDialog() != DialogResult.OK)
+            {
+                this.BeginInvoke(new Action(this.Close));
+            }
+            login.Dispose();
         }
 
         #region 會計科目管理
@@ -116,6 +121,7 @@ namespace ManagementSystem
             AccountingOpeningEntry frmOpen = new AccountingOpeningEntry();
             frmOpen.StartPosition = FormStartPosition.CenterParent;
             frmOpen.ShowDialog();
+            frmOpen.Dispose();
         }
         #endregion
 

@@ -252,6 +252,7 @@ namespace ManagementSystem
             frmSalesAction.StartPosition = FormStartPosition.CenterParent;  
             //以Modal的方式秀出frmSalesAction視窗  
             frmSalesAction.ShowDialog();  
+            frmSalesAction.Dispose();
         }  
    
         private void tsbClean_Click(object sender, EventArgs e)  

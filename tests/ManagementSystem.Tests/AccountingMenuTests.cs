@@ -19,13 +19,15 @@ namespace ManagementSystem.Tests
             var grid = Ui.Get<DataGridView>(form, "dgvJournal");
             int before = grid.Rows.Count;
 
-            Ui.Modal(() => Ui.Click(form, "tsbAdd"), dialog =>
+            var dialogs = Ui.Modal(() => Ui.Click(form, "tsbAdd"), dialog =>
             {
                 Ui.Line((AccountingEntries)dialog, "6101", "1,250", "");
                 Ui.Line((AccountingEntries)dialog, "1102", "", "1,250");
                 Ui.Click(dialog, "btnSave");
             });
             Assert.Equal(new[] { "儲存成功" }, Ui.Messages);
+            // An undisposed dialog's finalizer crashes Mono when the program ends.
+            Assert.True(dialogs.Single().IsDisposed);
             Assert.Equal(before + 2, grid.Rows.Count);
             var added = grid.Rows.Cast<DataGridViewRow>().Last();
             Assert.Equal("1,250", added.Cells["cCredit"].Value);
@@ -52,11 +54,12 @@ namespace ManagementSystem.Tests
             Ui.Modal(() => Ui.Click(form, "tsbOK"));
             Assert.Equal(new[] { "請選擇會計科目" }, Ui.Messages);
 
-            Ui.Modal(() => Ui.Click(form, "btnPickSubject"), picker =>
+            var pickers = Ui.Modal(() => Ui.Click(form, "btnPickSubject"), picker =>
             {
                 Ui.Select(Ui.Get<DataGridView>(picker, "dgvDataMaintain"), "cAccountingSubID", "2109");
                 Ui.Click(picker, "btnPick");
             });
+            Assert.True(pickers.Single().IsDisposed);
             Ui.Click(form, "tsbOK");
             var grid = Ui.Get<DataGridView>(form, "dgvLedger");
             Assert.Equal(new object[] { "5,000", "3,800" }, Ui.Column(grid, "cBalance"));

@@ -1,3 +1,6 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
 using Xunit;
 
 namespace ManagementSystem.Tests
@@ -13,6 +16,20 @@ namespace ManagementSystem.Tests
             Assert.Equal("abcdefgh", MainForm.strKey);
             Assert.Equal("星岳能源", main.tsslAccountingBook.Text);
             Ui.Close(main);
+        }
+
+        [Fact]
+        public void CancelClosesTheMainWindow()
+        {
+            var main = new MainForm();
+            bool ended = false;
+            main.FormClosed += (s, e) => ended = true;
+            // MainForm's own FormClosed ends the application, and with it the later tests' loops.
+            main.FormClosed -= (FormClosedEventHandler)Delegate.CreateDelegate(typeof(FormClosedEventHandler), main, "MainForm_FormClosed");
+            var dialogs = Ui.Modal(() => main.Show(), login => Ui.Click(login, "btnCancel"));
+            Application.DoEvents();
+            Assert.True(ended);
+            Assert.True(dialogs.Single().IsDisposed);
         }
 
         [Fact]
