@@ -200,7 +200,19 @@ namespace ManagementSystem
 
             try
             {
-               
+                // Mono never raises RowValidating: the same checks run here before the file is
+                // written, on the rows as the user left them.
+                dgvDataMaintain.EndEdit();
+                foreach (DataGridViewRow dr in dgvDataMaintain.Rows)
+                {
+                    DataGridViewCellCancelEventArgs eValidate = new DataGridViewCellCancelEventArgs(0, dr.Index);
+                    dgvDataMaintain_RowValidating(dgvDataMaintain, eValidate);
+                    if (eValidate.Cancel)
+                    {
+                        MessageBox.Show(dr.ErrorText, "提示");
+                        return;
+                    }
+                }
 
                 // XMLFilePath is a folder prefix joined straight to the file name, so it must end
                 // with a separator: "C:\Data\" gives "C:\Data\CurrencySetting.xml".
@@ -256,6 +268,10 @@ namespace ManagementSystem
         {
             //匯入設定檔格式,帶入設定資訊
             string strPath = ConfigurationManager.AppSettings["XMLFilePath"].ToString() + strXMLName + ".xml";
+
+            // Under Mono the grid (EditOnEnter) has already turned its blank new row into a row
+            // by the time Load runs; it is cleared so only the saved rates are listed.
+            CleanForm();
             if (!File.Exists(strPath))
             {
                 return;
@@ -263,10 +279,6 @@ namespace ManagementSystem
 
             // A malformed file throws here; Load has no catch around it.
             XDocument XDoc1 = XDocument.Load(strPath);
-
-            // Under Mono the grid (EditOnEnter) has already turned its blank new row into a row
-            // by the time Load runs; it is cleared so only the saved rates are listed.
-            CleanForm();
 
             //直接呼叫linq方法,不必驗證root root結點
 
@@ -311,7 +323,7 @@ namespace ManagementSystem
         private void InitializeComponent()
         {
             this.dgvDataMaintain = new System.Windows.Forms.DataGridView();
-            this.cCurrency = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.cCurrency = new ManagementSystem.Utility.ListColumn();
             this.cCurrencyRate = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.btnConfirm = new System.Windows.Forms.Button();
             this.btnCancle = new System.Windows.Forms.Button();

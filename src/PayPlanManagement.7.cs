@@ -64,7 +64,7 @@ namespace ManagementSystem
             this.rbPayType2 = new System.Windows.Forms.RadioButton();
             this.dgvReceiptPlan = new System.Windows.Forms.DataGridView();
             this.cReceiptClean = new System.Windows.Forms.DataGridViewButtonColumn();
-            this.cReceiptItem = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.cReceiptItem = new ManagementSystem.Utility.ListColumn();
             this.cItemNo = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.cPhase = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.cReceiptNo = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -92,7 +92,7 @@ namespace ManagementSystem
             this.groupBox2 = new System.Windows.Forms.GroupBox();
             this.dgvOrderContent = new System.Windows.Forms.DataGridView();
             this.cOrderItem = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.cOrderContent = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.cOrderContent = new ManagementSystem.Utility.ListColumn();
             this.cUnitPrice = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.cQuantity = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.cTax = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -102,7 +102,7 @@ namespace ManagementSystem
             this.groupBox3 = new System.Windows.Forms.GroupBox();
             this.dgvToPayPlan = new System.Windows.Forms.DataGridView();
             this.cCheckToPay = new System.Windows.Forms.DataGridViewButtonColumn();
-            this.cPayItem = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.cPayItem = new ManagementSystem.Utility.ListColumn();
             this.cPayItemNo = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.cPayPhase = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.cInvoiceNo = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -117,7 +117,7 @@ namespace ManagementSystem
             this.btnArrangToPayProject = new System.Windows.Forms.Button();
             this.dgvOutSourcingContent = new System.Windows.Forms.DataGridView();
             this.cOutOrderItem = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.cOutOrderContent = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.cOutOrderContent = new ManagementSystem.Utility.ListColumn();
             this.cOutUnitPrice = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.cOutQuantity = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.cOutAmount = new System.Windows.Forms.DataGridViewTextBoxColumn();

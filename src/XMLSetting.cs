@@ -402,7 +402,7 @@ namespace ManagementSystem
             this.cAdd = new System.Windows.Forms.DataGridViewButtonColumn();
             this.cAccountingSubID = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.cAccountingSubName = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.cDC = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.cDC = new ManagementSystem.Utility.ListColumn();
             this.btnConfirm = new System.Windows.Forms.Button();
             this.btnCancle = new System.Windows.Forms.Button();
             this.btnClean = new System.Windows.Forms.Button();

@@ -91,5 +91,38 @@ namespace ManagementSystem.Tests
             Assert.Empty(Ui.Query("Select * From OTB_FNC_AccountingBookStatus Where AccountingYear = 2030").Rows);
             Ui.Close(main);
         }
+
+        [Fact]
+        public void ExchangeRatesAreCheckedSavedByCurrencyIDAndKeptOnReopening()
+        {
+            var main = Ui.Start();
+            string file = System.IO.Path.Combine("XML", "CurrencySetting.xml");
+            System.IO.File.Delete(file);
+            Ui.Modal(() => Ui.Click(main, "tsmiCurrenyRateSetting"), dialog =>
+            {
+                var grid = Ui.Get<DataGridView>(dialog, "dgvDataMaintain");
+                Ui.Edit(grid, 0, "cCurrency", "美元");
+                Ui.Edit(grid, 0, "cCurrencyRate", "abc");
+                Ui.Click(dialog, "btnConfirm");
+                Ui.Edit(grid, 0, "cCurrencyRate", "31.5");
+                Ui.Edit(grid, 1, "cCurrency", "日圓");
+                Ui.Edit(grid, 1, "cCurrencyRate", "0.21");
+                Ui.Click(dialog, "btnConfirm");
+            });
+            Assert.Equal(new[] { "匯率必須為數值", "設定完成" }, Ui.Messages);
+            Assert.Contains("<CurrencyID CurrencyRate=\"31.5\">USD</CurrencyID>", System.IO.File.ReadAllText(file));
+
+            Ui.Modal(() => Ui.Click(main, "tsmiCurrenyRateSetting"), dialog =>
+            {
+                var grid = Ui.Get<DataGridView>(dialog, "dgvDataMaintain");
+                Ui.ClickCell(grid, 0, "cCurrency");
+                Ui.Edit(grid, 0, "cCurrencyRate", "32.1");
+                Ui.Click(dialog, "btnConfirm");
+            });
+            string saved = System.IO.File.ReadAllText(file);
+            Assert.Contains("<CurrencyID CurrencyRate=\"32.1\">USD</CurrencyID>", saved);
+            Assert.Contains("<CurrencyID CurrencyRate=\"0.21\">JPY</CurrencyID>", saved);
+            Ui.Close(main);
+        }
     }
 }

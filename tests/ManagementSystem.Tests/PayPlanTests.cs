@@ -15,7 +15,7 @@ namespace ManagementSystem.Tests
         {
             int row = grid.Rows.Add(new object[grid.Columns.Count]);
             grid.CurrentCell = grid.Rows[row].Cells[prefix + "UnitPrice"];
-            grid.Rows[row].Cells[prefix == "c" ? "cOrderContent" : "cOutOrderContent"].Value = item;
+            Ui.Edit(grid, row, prefix == "c" ? "cOrderContent" : "cOutOrderContent", item);
             Ui.Edit(grid, row, prefix + "UnitPrice", price);
             Ui.Edit(grid, row, prefix + "Quantity", quantity);
         }
@@ -58,11 +58,11 @@ namespace ManagementSystem.Tests
             Assert.Matches("^OTK" + DateTime.Now.ToString("yyyyMM") + @"\d{3}$", order);
             Assert.Equal("C002", Ui.Get<TextBox>(form, "txtCustomerID").Text);
 
-            Line(Ui.Get<DataGridView>(form, "dgvOrderContent"), "01", "1000", "2");
+            Line(Ui.Get<DataGridView>(form, "dgvOrderContent"), "人力", "1000", "2");
             var content = Ui.Get<DataGridView>(form, "dgvOrderContent");
             Assert.Equal("100", content.Rows[0].Cells["cTax"].Value);
             Assert.Equal("2,100", content.Rows[0].Cells["cAmount"].Value);
-            Line(Ui.Get<DataGridView>(form, "dgvOutSourcingContent"), "02", "300", "2", "cOut");
+            Line(Ui.Get<DataGridView>(form, "dgvOutSourcingContent"), "軟體", "300", "2", "cOut");
 
             Ui.Modal(() => Ui.Click(form, "tsbSave"));
             Assert.Equal(new[] { "儲存成功" }, Ui.Messages);
@@ -71,6 +71,7 @@ namespace ManagementSystem.Tests
             Assert.Equal("P2026002", header["ProjectNumber"]);
             var line = Ui.Query("Select * From OTB_SAL_OrderContent Where SalesOrderNo = @p0", order).Rows[0];
             Assert.Equal("1,000", UtilityClass.DecryptDES((string)line["UnitPrice"], Ui.Key));
+            Assert.Equal("01", line["OrderContent"]);
             Assert.Single(Ui.Query("Select * From OTB_SAL_OutSourcingContent Where SalesOrderNo = @p0", order).Rows);
             Ui.Close(main);
         }
@@ -81,8 +82,8 @@ namespace ManagementSystem.Tests
             var main = Ui.Start();
             var form = StartOrder(main, "P2026001", "C001");
             string order = Ui.Get<TextBox>(form, "txtSalesOrderNo").Text;
-            Line(Ui.Get<DataGridView>(form, "dgvOrderContent"), "01", "800", "1");
-            Line(Ui.Get<DataGridView>(form, "dgvOutSourcingContent"), "02", "300", "1", "cOut");
+            Line(Ui.Get<DataGridView>(form, "dgvOrderContent"), "人力", "800", "1");
+            Line(Ui.Get<DataGridView>(form, "dgvOutSourcingContent"), "軟體", "300", "1", "cOut");
             SaveAndEdit(form, order);
 
             Ui.Modal(() => Ui.Click(form, "btnArrangeProject"));
@@ -92,6 +93,10 @@ namespace ManagementSystem.Tests
             Assert.Equal("840", receipt.Rows[0].Cells["cReceiptAmount"].Value);
             Assert.Equal("0.00", receipt.Rows[0].Cells["cRestReceipt"].Value);
             Assert.Equal("0.00", pay.Rows[0].Cells["cRestPayQuantity"].Value);
+            Ui.Edit(receipt, 0, "cReceiptAmount", "800");
+            Ui.Modal(() => Ui.Click(form, "tsbSave"));
+            Assert.Equal(new[] { "請款計劃人力累計金額有誤!" }, Ui.Messages);
+            Ui.Edit(receipt, 0, "cReceiptAmount", "840");
             Ui.Modal(() => Ui.Click(form, "tsbSave"));
             Assert.Equal(new[] { "儲存成功" }, Ui.Messages);
 
@@ -115,8 +120,8 @@ namespace ManagementSystem.Tests
         {
             var main = Ui.Start();
             var form = StartOrder(main, "P2026004", "C002");
-            Line(Ui.Get<DataGridView>(form, "dgvOrderContent"), "01", "50000", "3");
-            Line(Ui.Get<DataGridView>(form, "dgvOutSourcingContent"), "02", "300", "1", "cOut");
+            Line(Ui.Get<DataGridView>(form, "dgvOrderContent"), "人力", "50000", "3");
+            Line(Ui.Get<DataGridView>(form, "dgvOutSourcingContent"), "軟體", "300", "1", "cOut");
             SaveAndEdit(form, Ui.Get<TextBox>(form, "txtSalesOrderNo").Text);
             Ui.Get<RadioButton>(form, "rbPayType1").Checked = true;
             var dialogs = Ui.Modal(() => Ui.Click(form, "btnArrangeProject"), input =>
@@ -148,7 +153,7 @@ namespace ManagementSystem.Tests
                     {
                         int row = grid.Rows.Add();
                         Ui.ClickCellContent(grid, row, "cAdd");
-                        grid.Rows[row].Cells["cDC"].Value = line.side;
+                        Ui.Edit(grid, row, "cDC", line.side);
                     }
                     Ui.Click(setting, "btnConfirm");
                 },
@@ -171,10 +176,10 @@ namespace ManagementSystem.Tests
             Ui.Subject("4111", "勞務收入", "I", "C");
             System.IO.File.Delete(System.IO.Path.Combine("XML", "PayPlanManagement_Receipt.xml"));
             var form = Ui.Open<PayPlanManagement>(main, "tsmiPayPlanManagement");
-            SetTemplate(form, "btnReceiptPlanSetup", ("1131", "D"), ("4111", "C"));
+            SetTemplate(form, "btnReceiptPlanSetup", ("1131", "借"), ("4111", "貸"));
             form = StartOrder(main, "P2026005", "C001");
             string order = Ui.Get<TextBox>(form, "txtSalesOrderNo").Text;
-            Line(Ui.Get<DataGridView>(form, "dgvOrderContent"), "04", "2000", "1");
+            Line(Ui.Get<DataGridView>(form, "dgvOrderContent"), "維護", "2000", "1");
             SaveAndEdit(form, order);
             Ui.Modal(() => Ui.Click(form, "btnArrangeProject"));
             var receipt = Ui.Get<DataGridView>(form, "dgvReceiptPlan");
@@ -216,7 +221,7 @@ namespace ManagementSystem.Tests
             var main = Ui.Start();
             var form = StartOrder(main, "P2026006", "C003");
             string order = Ui.Get<TextBox>(form, "txtSalesOrderNo").Text;
-            Line(Ui.Get<DataGridView>(form, "dgvOrderContent"), "03", "500", "1");
+            Line(Ui.Get<DataGridView>(form, "dgvOrderContent"), "硬體", "500", "1");
             Ui.Get<RadioButton>(form, "rbOrderStatusClose").Checked = true;
             Ui.Modal(() => Ui.Click(form, "tsbSave"));
             Ui.Close(main);

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using Xunit;
@@ -57,32 +56,6 @@ namespace ManagementSystem.Tests
             Assert.Equal("6,000", Ui.Get<Label>(form, "lbNetAfterTax").Text);
             Assert.Equal(new double[] { 6000, 0 }, Points(Ui.Get<Chart>(form, "crNet")));
             Assert.Equal(new double[] { 6000 }, Points(Ui.Get<Chart>(form, "crIncomeList")));
-            Ui.Close(main);
-        }
-
-        [Fact]
-        public void ExchangeRatesAreSavedAndShownAgain()
-        {
-            var main = Ui.Start();
-            Ui.Modal(() => Ui.Click(main, "tsmiCurrenyRateSetting"), setting =>
-            {
-                var grid = Ui.Get<DataGridView>(setting, "dgvDataMaintain");
-                grid.Rows.Clear();
-                int row = grid.Rows.Add("USD", "abc");
-                var args = new DataGridViewCellCancelEventArgs(0, row);
-                typeof(DataGridView).GetMethod("OnRowValidating", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { args });
-                Assert.Equal("匯率必須為數值", grid.Rows[row].ErrorText);
-                Assert.True(args.Cancel);
-                grid.Rows[row].Cells[1].Value = "31.5";
-                Ui.Click(setting, "btnConfirm");
-            });
-            Assert.Equal(new[] { "設定完成" }, Ui.Messages);
-
-            object[] shown = null;
-            Ui.Modal(() => Ui.Click(main, "tsmiCurrenyRateSetting"), setting =>
-                shown = Ui.Get<DataGridView>(setting, "dgvDataMaintain").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
-                    .Select(r => r.Cells[0].Value + "=" + r.Cells[1].Value).ToArray());
-            Assert.Equal(new object[] { "USD=31.5" }, shown);
             Ui.Close(main);
         }
     }

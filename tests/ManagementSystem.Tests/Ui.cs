@@ -128,7 +128,8 @@ namespace ManagementSystem.Tests
             row.Selected = true;
         }
 
-        /// <summary>Types into a grid cell as a user does; a read-only cell refuses.</summary>
+        /// <summary>Types into a grid cell, or picks a list cell's item by its text, as a user
+        /// does; a read-only cell refuses.</summary>
         public static void Edit(DataGridView grid, int row, string column, string text)
         {
             var cell = grid.Rows[row].Cells[column];
@@ -141,7 +142,10 @@ namespace ManagementSystem.Tests
             }
             // EditOnEnter grids are already editing the cell that became current.
             Assert.True(grid.IsCurrentCellInEditMode || grid.BeginEdit(true), column + " cannot be edited");
-            grid.EditingControl.Text = text;
+            if (grid.EditingControl is ComboBox list)
+                list.SelectedIndex = list.FindStringExact(text);
+            else
+                grid.EditingControl.Text = text;
             Assert.True(grid.EndEdit());
         }
 
