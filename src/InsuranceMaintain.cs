@@ -187,9 +187,10 @@ namespace ManagementSystem
 
                 case "ADD":
                     UnLockForm();
-                    // Shows the blank new row so the user can append brackets below the loaded
-                    // ones.
-                    dgvDataMaintain.AllowUserToAddRows = true;
+                    // A blank row of the bound table stands for the grid's new row, so the user
+                    // can append brackets below the loaded ones: Mono's grid ends the program when
+                    // a user types into a bound grid's own new row.
+                    sdInsurance.Tables["Result"].Rows.Add(sdInsurance.Tables["Result"].NewRow());
 
                     //按鈕
                     tsbAdd.Visible = false;
@@ -241,8 +242,9 @@ namespace ManagementSystem
         }
 
         /// <summary>
-        /// Returns true as soon as one row has its delete cell set to the column's TrueValue ("Y").
-        /// Unticked rows hold null or "N" and are skipped.
+        /// Returns true as soon as one row has its delete cell set to the column's TrueValue ("Y"),
+        /// or to true, which Mono stores for a ticked box. Unticked rows hold null, false or "N"
+        /// and are skipped.
         /// </summary>
         private Boolean CheckDel()
         {
@@ -253,7 +255,7 @@ namespace ManagementSystem
 
                 if (chk.Value != null)
                 {
-                    if (chk.Value == chk.TrueValue)
+                    if (chk.Value == chk.TrueValue || true.Equals(chk.Value))
                     {
                         return true;
                     }
@@ -301,7 +303,7 @@ namespace ManagementSystem
 
                             if (chk.Value != null)
                             {
-                                if (chk.Value == chk.TrueValue)
+                                if (chk.Value == chk.TrueValue || true.Equals(chk.Value))
                                 {
                                     // The name is numbered by the list count, so each ticked row
                                     // gets its own parameter. For example, two ticked rows give
@@ -588,6 +590,8 @@ namespace ManagementSystem
             try
             {
                 StringBuilder sbdr = new StringBuilder("");
+                // 先結束編輯, 最後勾選的欄位才會寫入
+                dgvDataMaintain.EndEdit();
 
                 switch (strFrmStatus.ToString())
                 {
@@ -618,6 +622,8 @@ namespace ManagementSystem
             try
             {
                 StringBuilder sbdr = new StringBuilder("");
+                // 先結束編輯, 最後輸入的欄位才會寫入
+                dgvDataMaintain.EndEdit();
 
                 switch (strFrmStatus.ToString())
                 {
@@ -670,6 +676,11 @@ namespace ManagementSystem
                 DataGridViewCheckBoxCell chk = (DataGridViewCheckBoxCell)(dgvDataMaintain.CurrentRow.Cells["cUPDColumn"]);
 
                 chk.Value = chk.TrueValue;
+            }
+            // 新增時輸入最後一列, 再加一列空白列
+            if (strFrmStatus == "ADD" && e.RowIndex == dgvDataMaintain.Rows.Count - 1 && e.ColumnIndex != cUPDColumn.Index)
+            {
+                sdInsurance.Tables["Result"].Rows.Add(sdInsurance.Tables["Result"].NewRow());
             }
         }
         private void tsbClean_Click(object sender, System.EventArgs e)

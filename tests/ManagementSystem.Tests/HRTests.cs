@@ -91,13 +91,18 @@ namespace ManagementSystem.Tests
             var grid = Ui.Get<DataGridView>(form, "dgvDataMaintain");
 
             Ui.Click(form, "tsbAdd");
-            // The blank new row takes typing; the typed row is appended as the grid appends it
-            // (Mono's grid fails when a program types into its new row).
-            Assert.All(grid.Rows[grid.NewRowIndex].Cells.Cast<DataGridViewCell>().Where(c => c.Visible && c.OwningColumn.Name != "cDelColumn"), c => Assert.False(c.ReadOnly));
-            ((DataTable)grid.DataSource).Rows.Add(null, 9, 1000000, 2000000, 4000, 1200, 3500, 900, 3600);
+            // Typing into the blank row at the end gives the next blank row; the last value is
+            // saved without leaving its cell.
+            Ui.Edit(grid, grid.Rows.Count - 1, "cInsuranceLevel", "9");
+            Ui.Edit(grid, grid.Rows.Count - 2, "cInsuranceAmountStart", "1000000");
+            Ui.Edit(grid, grid.Rows.Count - 1, "cInsuranceLevel", "10");
+            grid.CurrentCell = grid.Rows[grid.Rows.Count - 2].Cells["cInsuranceAmountStart"];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = "2000001";
             Ui.Modal(() => Ui.Click(form, "tsbSave"));
             Assert.Equal(new[] { "資料新增成功" }, Ui.Messages);
             Assert.Equal(1000000m, Ui.Query("Select * From OTB_HR_Insurance Where InsuranceLevel = 9").Rows[0]["InsuranceAmountStart"]);
+            Assert.Equal(2000001m, Ui.Query("Select * From OTB_HR_Insurance Where InsuranceLevel = 10").Rows[0]["InsuranceAmountStart"]);
 
             Ui.Click(form, "tsbEdit");
             Ui.Edit(grid, Ui.RowOf(grid, "cInsuranceLevel", 9), "cC_LaborProtection", "4100");
@@ -110,9 +115,10 @@ namespace ManagementSystem.Tests
             Assert.Equal(new[] { "請先選取欲刪除的資料" }, Ui.Messages);
             Ui.Click(form, "tsbDelete");
             Ui.Edit(grid, Ui.RowOf(grid, "cInsuranceLevel", 9), "cDelColumn", null);
+            Ui.Edit(grid, Ui.RowOf(grid, "cInsuranceLevel", 10), "cDelColumn", null);
             Ui.Modal(() => Ui.Click(form, "tsbOK"));
             Assert.Equal(new[] { "請問您確定要刪除本資料?", "資料刪除成功" }, Ui.Messages);
-            Assert.Empty(Ui.Query("Select * From OTB_HR_Insurance Where InsuranceLevel = 9").Rows);
+            Assert.Empty(Ui.Query("Select * From OTB_HR_Insurance Where InsuranceLevel >= 9").Rows);
             Assert.Equal(4, Ui.Query("Select * From OTB_HR_Insurance").Rows.Count);
             Ui.Close(main);
         }

@@ -128,16 +128,16 @@ namespace ManagementSystem.Tests
             row.Selected = true;
         }
 
-        /// <summary>Types into a grid cell, or picks a list cell's item by its text, as a user
-        /// does; a read-only cell refuses.</summary>
+        /// <summary>Types into a grid cell, picks a list cell's item by its text or ticks a box, as
+        /// a user does; a read-only cell refuses.</summary>
         public static void Edit(DataGridView grid, int row, string column, string text)
         {
             var cell = grid.Rows[row].Cells[column];
             Assert.False(cell.ReadOnly, column + " is read-only");
             grid.CurrentCell = cell;
-            if (cell is DataGridViewCheckBoxCell check)
+            if (cell is DataGridViewCheckBoxCell)
             {
-                cell.Value = check.TrueValue ?? true;
+                ClickCellContent(grid, row, column);
                 return;
             }
             // EditOnEnter grids are already editing the cell that became current.
