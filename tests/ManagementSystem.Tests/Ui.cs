@@ -93,7 +93,8 @@ namespace ManagementSystem.Tests
             // A button on another tab page cannot be clicked: its page is shown first.
             for (var c = item as Control; c != null; c = c.Parent)
                 if (c is TabPage page) ((TabControl)page.Parent).SelectedTab = page;
-            if (item is Button b) b.PerformClick();
+            // A button takes the focus when clicked, so a grid left for it ends its edit.
+            if (item is Button b) { b.Focus(); b.PerformClick(); }
             else ((ToolStripItem)item).PerformClick();
         }
 
@@ -114,6 +115,7 @@ namespace ManagementSystem.Tests
         /// <summary>Clicks the content of a grid cell, such as a "..." button.</summary>
         public static void ClickCellContent(DataGridView grid, int row, string column)
         {
+            grid.Focus();
             grid.CurrentCell = grid.Rows[row].Cells[column];
             typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic)
                 .Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns[column].Index, row) });
