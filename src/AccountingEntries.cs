@@ -90,10 +90,19 @@ namespace ManagementSystem
                     return "借方與貸方只能擇一輸入";
                 }
                 string strSubID = (row.Cells[(int)ACCOUNTINGSUBID].Value ?? "").ToString().Trim();
-                if (UtilityClass.GetAccountingSubjectByID(strSubID, strAccountingBookID).Rows.Count == 0)
+                DataTable dtSubject = UtilityClass.GetAccountingSubjectByID(strSubID, strAccountingBookID);
+                if (dtSubject.Rows.Count == 0)
                 {
                     return "查無會計科目：" + strSubID;
                 }
+                // 新列輸入的科目代號在 Mono 於 CellEndEdit 之後才寫入,科目名稱在此帶出
+                if (string.IsNullOrEmpty((row.Cells[(int)ACCOUNTINGSUBNAME].Value ?? "").ToString()))
+                {
+                    row.Cells[(int)ACCOUNTINGSUBNAME].Value = dtSubject.Rows[0]["AccountingSubName"].ToString();
+                }
+                // 以儲存時的金額(取整數)加總
+                strDebit = GetAmount(strDebit);
+                strCredit = GetAmount(strCredit);
                 dDebit += strDebit == "" ? 0 : Convert.ToDecimal(strDebit);
                 dCredit += strCredit == "" ? 0 : Convert.ToDecimal(strCredit);
             }

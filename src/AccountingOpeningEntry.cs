@@ -601,9 +601,9 @@ namespace ManagementSystem
                                     if (item["DCClass"].ToString() == "D")
                                     {
                                         if (Amount > 0)
-                                            objNewRow6.Cells[(int)ObjAccountingEntriesSubAccounting.CREDIT].Value = UtilityClass.MarkNumber(Amount);
+                                            objNewRow6.Cells[(int)ObjAccountingEntriesSubAccounting.DEBIT].Value = UtilityClass.MarkNumber(Amount);
                                         else
-                                            objNewRow6.Cells[(int)ObjAccountingEntriesSubAccounting.DEBIT].Value = UtilityClass.MarkNumber(Amount * -1);
+                                            objNewRow6.Cells[(int)ObjAccountingEntriesSubAccounting.CREDIT].Value = UtilityClass.MarkNumber(Amount * -1);
                                     }
                                     else
                                     {

@@ -134,6 +134,7 @@ namespace ManagementSystem
             cbAccountingClass.SelectedIndex = -1;
             cbDCClass.SelectedIndex = -1;
             cbToCarry.Checked = false;
+            txtMemo.Text = "";
 
             // Pumps pending messages so the rebound grid and combos paint before work continues.
             Application.DoEvents();
@@ -434,7 +435,7 @@ namespace ManagementSystem
                         }
                         if (cbDCClass.SelectedValue != null)
                         {
-                            if (cbDCClass.SelectedValue.ToString() != "")
+                            if (cbDCClass.SelectedValue.ToString().Trim() != "")
                             {
                                 sbSql.Append("And DCClass = '" + SqlEscape(cbDCClass.SelectedValue.ToString()) + "' ");
                             }
@@ -653,12 +654,12 @@ namespace ManagementSystem
         {
             if (cbAccountingClass.SelectedValue != null)
             {
-                // Uses the non-short-circuit |. Both comparisons are cheap and have no side
+                // Uses the non-short-circuit |. The comparisons are cheap and have no side
                 // effects, so the result is the same as ||.
-                if (cbAccountingClass.SelectedValue.ToString() == "E" | cbAccountingClass.SelectedValue.ToString() == "L")
+                if (cbAccountingClass.SelectedValue.ToString() == "L" | cbAccountingClass.SelectedValue.ToString() == "O" | cbAccountingClass.SelectedValue.ToString() == "I")
                 {
-                    // Class codes "E" and "L" default the side to credit ("C"); every other class
-                    // defaults to debit ("D"). This runs on every selection change, including the
+                    // Class codes "L", "O" and "I" (liabilities, owner's equity, income) default
+                    // the side to credit ("C"); "A" and "E" default to debit ("D"). This runs on every selection change, including the
                     // one GetAccountData makes, so a loaded record's class can overwrite its
                     // stored DCClass unless DCClass is assigned after the class, as it is there.
                     cbDCClass.SelectedValue = "C";

@@ -580,8 +580,10 @@ namespace ManagementSystem
 				string str = CheckForm();
                 if (str == "")
 				{
+					// The list reload in SaveEven moves strPKey to its first row.
+					string strSavedKey = strPKey;
 					SaveEven();
-                    GetMemberData(strPKey);
+                    GetMemberData(strSavedKey);
 				}
 				else
                     MessageBox.Show(str, "提示");

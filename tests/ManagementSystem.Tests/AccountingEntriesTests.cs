@@ -61,25 +61,33 @@ namespace ManagementSystem.Tests
         {
             Ui.Close(Ui.Start());
             Ui.Subject("1101", "現金", "A", "D");
+            Ui.Subject("6101", "文具用品", "E", "D");
             Ui.Subject("4101", "銷貨收入", "I", "C");
             var entries = new AccountingEntries { strFrmStatus = "ADD", strOwnerForm = "AccountingJournalMaintain" };
             entries.dpAccountingDate.Value = new DateTime(2025, 3, 5);
             entries.txtProjectNumber.Text = "P2026001";
-            Line(entries, "1101", "現金", "1,000", "");
-            Line(entries, "4101", "銷貨收入", "", "900");
 
             DialogResult result = DialogResult.None;
             Ui.Modal(() => result = entries.ShowDialog(), dialog =>
             {
+                var grid = entries.dgvDataMaintain;
+                foreach (var (id, debit, credit) in new[] { ("1101", "100.6", ""), ("6101", "100.4", ""), ("4101", "", "201") })
+                {
+                    int row = grid.NewRowIndex;
+                    Ui.Edit(grid, row, "cAccountingSubID", id);
+                    Ui.Edit(grid, row, debit == "" ? "cCredit" : "cDebit", debit == "" ? credit : debit);
+                }
+                // Stored amounts are whole numbers: 100 + 100 against 201 does not balance.
                 Ui.Click(dialog, "btnSave");
-                entries.dgvDataMaintain.Rows[1].Cells[(int)entries.CREDIT].Value = "1,000";
+                Ui.Edit(grid, 2, "cCredit", "200");
                 Ui.Click(dialog, "btnSave");
             });
             Assert.Equal(new[] { "借貸金額不平衡", "儲存成功" }, Ui.Messages);
             Assert.Equal(DialogResult.OK, result);
             var rows = Ui.Query("Select * From OTB_FNC_AccountingJournal Where AccountingID Like '202503%' Order By SeqNo").Rows.Cast<DataRow>().ToList();
-            Assert.Equal(2, rows.Count);
-            Assert.Equal("1000", UtilityClass.DecryptDES((string)rows[1]["Credit"], Ui.Key));
+            Assert.Equal(3, rows.Count);
+            Assert.Equal("200", UtilityClass.DecryptDES((string)rows[2]["Credit"], Ui.Key));
+            Assert.Equal("文具用品", rows[1]["AccountingSubName"]);
             Assert.All(rows, r => Assert.Equal("P2026001", r["ProjectNumber"]));
             Assert.All(rows, r => Assert.Equal("N", r["ClosedAccounting"]));
             Assert.Equal("202503001", rows[0]["AccountingID"]);

@@ -44,6 +44,41 @@ namespace ManagementSystem.Tests
             Ui.Close(main);
         }
 
+        [Fact]
+        public void NewSubjectsTakeTheSideOfTheirClassAndNoEarlierMemo()
+        {
+            var main = Ui.Start(book: "LansaliaEnergy");
+            Ui.Subject("2102", "應付票據", "L", "C");
+            Ui.Exec("Update OTB_FNC_AccountingSubjects Set ToCarry = 'Y' Where AccountingSubID = '2102'");
+            var form = Ui.Open<AccountingSubjectMaintain>(main, "tsmiAccountingItem");
+            var cls = Ui.Get<ComboBox>(form, "cbAccountingClass");
+            var side = Ui.Get<ComboBox>(form, "cbDCClass");
+            Ui.Click(form, "tsbAdd");
+            var sides = new[] { "A", "L", "O", "I", "E" }.Select(c => { cls.SelectedValue = c; return (string)side.SelectedValue; }).ToArray();
+            Assert.Equal(new[] { "D", "C", "C", "C", "D" }, sides);
+
+            Ui.Type(form, "txtAccountingSubID", "4105");
+            Ui.Type(form, "txtAccountingSubName", "利息收入");
+            cls.SelectedValue = "I";
+            Ui.Type(form, "txtMemo", "銀行利息");
+            Ui.Modal(() => Ui.Click(form, "tsbSave"));
+            Ui.Click(form, "tsbAdd");
+            Ui.Type(form, "txtAccountingSubID", "4106");
+            Ui.Type(form, "txtAccountingSubName", "其他收入");
+            cls.SelectedValue = "I";
+            Ui.Modal(() => Ui.Click(form, "tsbSave"));
+            Assert.Equal(new[] { "儲存成功" }, Ui.Messages);
+            var saved = Ui.Query("Select * From OTB_FNC_AccountingSubjects Where AccountingSubID In ('4105', '4106') Order By AccountingSubID").Rows;
+            Assert.Equal("C", saved[0]["DCClass"]);
+            Assert.Equal("", saved[1]["Memo"]);
+
+            Ui.Click(form, "tsbSearch");
+            Ui.Get<CheckBox>(form, "cbToCarry").Checked = true;
+            Ui.Click(form, "tsbOK");
+            Assert.Equal(new object[] { "2102" }, Ui.Column(Ui.Get<DataGridView>(form, "dgvAccountingSubjects"), "cAccountingSubID"));
+            Ui.Close(main);
+        }
+
         /// <summary>關帳作業 → 分錄設定 → a button of SetOpenAccountingSubID → XMLSetting, whose
         /// "..." opens the subject picker of the book.</summary>
         static void SetClosingSubject(MainForm main, string button, string subject, string side)
@@ -56,7 +91,7 @@ namespace ManagementSystem.Tests
                     var grid = Ui.Get<DataGridView>(setting, "dgvDataMaintain");
                     grid.Rows.Add();
                     Ui.ClickCellContent(grid, 0, "cAdd");
-                    grid.Rows[0].Cells["cDC"].Value = side;
+                    Ui.Edit(grid, 0, "cDC", side);
                     Ui.Click(setting, "btnConfirm");
                 },
                 picker =>
@@ -74,7 +109,8 @@ namespace ManagementSystem.Tests
             var main = Ui.Start(book: "LansaliaEnergy");
             int year = DateTime.Now.Year - 1;
             Ui.Subject("1101", "現金", "A", "D");
-            Ui.Subject("3301", "本期損益", "O", "C");
+            // 本期損益 kept on the 借 side: 累積盈虧 then takes the other side of its line.
+            Ui.Subject("3301", "本期損益", "O", "D");
             Ui.Subject("3351", "累積盈虧", "O", "C");
             Ui.Subject("4101", "銷貨收入", "I", "C");
             Ui.Subject("5101", "薪資支出", "E", "D");
@@ -84,8 +120,8 @@ namespace ManagementSystem.Tests
             foreach (var f in new[] { "AccountingOpeningEntry.xml", "AccountingOpeningEntry_Cumulative.xml" })
                 File.Delete(Path.Combine("XML", f));
 
-            SetClosingSubject(main, "btnCurrentProfitAndLoss", "3301", "C");
-            SetClosingSubject(main, "btnCumulativeProfitAndLoss", "3351", "C");
+            SetClosingSubject(main, "btnCurrentProfitAndLoss", "3301", "貸");
+            SetClosingSubject(main, "btnCumulativeProfitAndLoss", "3351", "貸");
             Assert.Contains("3301", File.ReadAllText(Path.Combine("XML", "AccountingOpeningEntry.xml")));
 
             Ui.Modal(() => Ui.Click(main, "tsmiOpeningEntry"), closing =>
@@ -100,6 +136,7 @@ namespace ManagementSystem.Tests
             string Amount(DataRow r) => UtilityClass.DecryptDES((string)r["Debit"], Ui.Key) + "/" + UtilityClass.DecryptDES((string)r["Credit"], Ui.Key);
             Assert.Equal("50000/", Amount(closed.Single(r => (string)r["AccountingSubID"] == "4101")));
             Assert.Equal("/20000", Amount(closed.Single(r => (string)r["AccountingSubID"] == "5101")));
+            Assert.Equal("/30000", Amount(closed.Single(r => (string)r["AccountingSubID"] == "3351")));
             var opening = Ui.Query("Select * From OTB_FNC_AccountingJournal Where Memo = '期初轉入'").Rows.Cast<DataRow>().ToList();
             Assert.Equal("30000/", Amount(opening.Single(r => (string)r["AccountingSubID"] == "1101")));
             Assert.Equal("N", Ui.Query("Select IsOpen From OTB_FNC_AccountingBookStatus Where AccountingYear = @p0", year).Rows[0][0]);

@@ -35,6 +35,7 @@ namespace ManagementSystem.Tests
         {
             var main = Ui.Start();
             var form = SaveDetail(main, "A002", "42000");
+            Assert.Equal("A002", Ui.Get<TextBox>(form, "txtMemberID").Text);
 
             var grid = Ui.Get<DataGridView>(form, "dgvHRItem");
             Ui.ClickCell(grid, Ui.RowOf(grid, "cMemberID", "A002"), "cMemberID");
