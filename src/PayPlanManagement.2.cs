@@ -64,7 +64,7 @@ namespace ManagementSystem
                 {
                     case "SEARCH":
                         sbSql.Append("Select * From OVW_SAL_ProjectOrderList ");
-                        sbSql.Append(" Where ISNULL(CustomerName,'') <> '' ");
+                        sbSql.Append(" Where ISNULL(CustomerName,'') <> '' And AccountingBookID = @AccountingBookID ");
                         if (txtSalesOrderNo.Text.Trim() != "")
                         {
                             sbSql.Append("AND SalesOrderNo like '" + txtSalesOrderNo.Text.Trim().Replace("'", "''") + "' ");
@@ -81,7 +81,7 @@ namespace ManagementSystem
                         {
                             sbSql.Append("Union ");
                             sbSql.Append("Select * From OVW_SAL_ProjectOrderList_Closed ");
-                            sbSql.Append(" Where ISNULL(CustomerName,'') <> '' ");
+                            sbSql.Append(" Where ISNULL(CustomerName,'') <> '' And AccountingBookID = @AccountingBookID ");
                             if (txtSalesOrderNo.Text.Trim() != "")
                             {
                                 sbSql.Append("AND SalesOrderNo like '" + txtSalesOrderNo.Text.Trim().Replace("'", "''") + "' ");
@@ -96,7 +96,7 @@ namespace ManagementSystem
                             }
                         }
                         sbSql.Append("Order BY CustomerName");
-                        DataTable dt = UtilityClass.GetSQLResult(sbSql.ToString()).Tables["Result"];
+                        DataTable dt = UtilityClass.GetSQLResult(sbSql.ToString(), new SqlParameter("@AccountingBookID", strAccountingBookID ?? "")).Tables["Result"];
                         dgvOrderList.DataSource = dt;
                         StatusChange("NONE");
                         break;

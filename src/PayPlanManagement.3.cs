@@ -93,7 +93,6 @@ namespace ManagementSystem
                         dolPayAmount = Convert.ToDouble(strPayQuantity) * Convert.ToDouble(dolPayPercent) + dolTax;
                         dgvReceiptPlan.Rows[e.RowIndex].Cells[12].Value = UtilityClass.MarkNumber(dolTax);
                         dgvReceiptPlan.Rows[e.RowIndex].Cells[13].Value = UtilityClass.MarkNumber(dolPayAmount);
-                        dolAmount = string.IsNullOrEmpty(strAmount) ? 0 : Convert.ToDouble(strAmount.Replace(",", ""));
                         for (int i = 0; i < dgvReceiptPlan.Rows.Count; i++)
                         {
                             if (!dgvReceiptPlan.Rows[i].IsNewRow)
@@ -101,7 +100,8 @@ namespace ManagementSystem
                                 dgvReceiptPlan.Rows[i].Cells[3].Value = (i + 1).ToString();
                             }
 
-                            if (strItem == (string)dgvReceiptPlan.Rows[i].Cells[2].Value)
+                            // 專案分期 counts every phase against the whole order; otherwise only the phases of this item.
+                            if ((rbPayType.Checked && !dgvReceiptPlan.Rows[i].IsNewRow) || strItem == (string)dgvReceiptPlan.Rows[i].Cells[2].Value)
                             {
                                 if (strQuantityType != "")
                                 {
@@ -199,7 +199,6 @@ namespace ManagementSystem
                         dolPayPercent = Convert.ToDouble(dgvToPayPlan.Rows[e.RowIndex].Cells[6].Value);
                         dolPayAmount = Convert.ToDouble(strPayQuantity) * Convert.ToDouble(dolPayPercent);
                         dgvToPayPlan.Rows[e.RowIndex].Cells[10].Value = UtilityClass.MarkNumber(dolPayAmount);
-                        dolAmount = string.IsNullOrEmpty(strAmount) ? 0 : Convert.ToDouble(strAmount.Replace(",", ""));
                         for (int i = 0; i < dgvToPayPlan.Rows.Count; i++)
                         {
                             if (!dgvToPayPlan.Rows[i].IsNewRow)
@@ -207,7 +206,8 @@ namespace ManagementSystem
                                 dgvToPayPlan.Rows[i].Cells[3].Value = (i + 1).ToString();
                             }
 
-                            if (strItem == (string)dgvToPayPlan.Rows[i].Cells[2].Value)
+                            // 專案分期 counts every phase against the whole order; otherwise only the phases of this item.
+                            if ((rbPayType.Checked && !dgvToPayPlan.Rows[i].IsNewRow) || strItem == (string)dgvToPayPlan.Rows[i].Cells[2].Value)
                             {
                                 if (strQuantityType != "")
                                 {

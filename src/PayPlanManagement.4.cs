@@ -297,6 +297,8 @@ namespace ManagementSystem
                         sbSql.Append("Delete OTB_SAL_OrderList Where SalesOrderNo = @SalesOrderNo ");  
                         sbSql.Append("Delete OTB_SAL_OrderContent Where SalesOrderNo = @SalesOrderNo ");  
                         sbSql.Append("Delete OTB_SAL_OutSourcingContent Where SalesOrderNo = @SalesOrderNo ");  
+                        sbSql.Append("Delete OTB_SAL_ReceiptPlan Where SalesOrderNo = @SalesOrderNo ");
+                        sbSql.Append("Delete OTB_SAL_PayPlan Where SalesOrderNo = @SalesOrderNo ");
                         //設定Sql指令文字  
                         sda.DeleteCommand = new SqlCommand();  
                         //設定Connection  

@@ -83,6 +83,7 @@ namespace ManagementSystem.Tests
             var form = StartOrder(main, "P2026001", "C001");
             string order = Ui.Get<TextBox>(form, "txtSalesOrderNo").Text;
             Line(Ui.Get<DataGridView>(form, "dgvOrderContent"), "人力", "800", "1");
+            Line(Ui.Get<DataGridView>(form, "dgvOrderContent"), "軟體", "2500", "2");
             Line(Ui.Get<DataGridView>(form, "dgvOutSourcingContent"), "軟體", "300", "1", "cOut");
             SaveAndEdit(form, order);
 
@@ -90,8 +91,11 @@ namespace ManagementSystem.Tests
             Ui.Modal(() => Ui.Click(form, "btnArrangToPayProject"));
             var receipt = Ui.Get<DataGridView>(form, "dgvReceiptPlan");
             var pay = Ui.Get<DataGridView>(form, "dgvToPayPlan");
+            // 專案分期: what is left counts the whole order (840 + 5,250), whichever phase is entered.
+            Ui.ClickCell(receipt, 0, "cReceiptQuantity");
             Assert.Equal("840", receipt.Rows[0].Cells["cReceiptAmount"].Value);
-            Assert.Equal("0.00", receipt.Rows[0].Cells["cRestReceipt"].Value);
+            Assert.Equal("5,250", receipt.Rows[0].Cells["cRestReceiptAmount"].Value);
+            Assert.Equal("0.00", receipt.Rows[1].Cells["cRestReceipt"].Value);
             Assert.Equal("0.00", pay.Rows[0].Cells["cRestPayQuantity"].Value);
             Ui.Edit(receipt, 0, "cReceiptAmount", "800");
             Ui.Modal(() => Ui.Click(form, "tsbSave"));
@@ -222,14 +226,21 @@ namespace ManagementSystem.Tests
             var form = StartOrder(main, "P2026006", "C003");
             string order = Ui.Get<TextBox>(form, "txtSalesOrderNo").Text;
             Line(Ui.Get<DataGridView>(form, "dgvOrderContent"), "硬體", "500", "1");
+            SaveAndEdit(form, order);
+            Ui.Modal(() => Ui.Click(form, "btnArrangeProject"));
             Ui.Get<RadioButton>(form, "rbOrderStatusClose").Checked = true;
             Ui.Modal(() => Ui.Click(form, "tsbSave"));
+            Assert.Single(Ui.Query("Select * From OTB_SAL_ReceiptPlan Where SalesOrderNo = @p0", order).Rows);
             Ui.Close(main);
 
             main = Ui.Start();
             form = Ui.Open<PayPlanManagement>(main, "tsmiPayPlanManagement");
             var list = Ui.Get<DataGridView>(form, "dgvOrderList");
             Assert.Contains(list.Rows.Cast<DataGridViewRow>(), r => (string)r.Cells["cProjectNumber"].Value == "P2026002");
+            Assert.All(list.Rows.Cast<DataGridViewRow>(), r => Assert.Equal("Lansalia", r.Cells["AccountingBookID"].Value));
+
+            Ui.Click(form, "tsbSearch");
+            Ui.Click(form, "tsbOK");
             Assert.All(list.Rows.Cast<DataGridViewRow>(), r => Assert.Equal("Lansalia", r.Cells["AccountingBookID"].Value));
 
             Ui.Click(form, "tsbSearch");
@@ -243,6 +254,7 @@ namespace ManagementSystem.Tests
             Assert.Equal("請問您是否要刪除本訂單的相關請款資料?", Ui.Messages.First());
             Assert.Empty(Ui.Query("Select * From OTB_SAL_OrderList Where SalesOrderNo = @p0", order).Rows);
             Assert.Empty(Ui.Query("Select * From OTB_SAL_OrderContent Where SalesOrderNo = @p0", order).Rows);
+            Assert.Empty(Ui.Query("Select * From OTB_SAL_ReceiptPlan Where SalesOrderNo = @p0", order).Rows);
             Ui.Close(main);
         }
 }
