@@ -227,7 +227,7 @@ namespace ManagementSystem
             // 
             this.btnOpen.Location = new System.Drawing.Point(35, 76);
             this.btnOpen.Name = "btnOpen";
-            this.btnOpen.Size = new System.Drawing.Size(260, 29);
+            this.btnOpen.Size = new System.Drawing.Size(260, 36);
             this.btnOpen.TabIndex = 2;
             this.btnOpen.Text = "執行關帳及開帳作業";
             this.btnOpen.UseVisualStyleBackColor = true;

@@ -109,8 +109,7 @@ namespace ManagementSystem
             // 
             this.dgvForecast.AllowUserToAddRows = false;
             this.dgvForecast.AllowUserToDeleteRows = false;
-            this.dgvForecast.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-            | System.Windows.Forms.AnchorStyles.Left) 
+            this.dgvForecast.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.dgvForecast.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgvForecast.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {

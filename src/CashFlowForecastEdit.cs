@@ -58,6 +58,11 @@ namespace ManagementSystem
             {
                 return "預計日期格式錯誤(應為：yyyy/mm/dd)!";
             }
+            // 預測表自本月起列出,本月以前的日期不會列出
+            if (Convert.ToDateTime(txtExpectedDate.Text.Trim()) < new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1))
+            {
+                return "預計日期不可早於本月";
+            }
             if (!UtilityClass.IsNumber(txtAmount.Text.Trim().Replace(",", "")))
             {
                 return "金額只接受數值資料";

@@ -638,9 +638,9 @@ namespace ManagementSystem
             // btnArrangeProject
             // 
             this.btnArrangeProject.Enabled = false;
-            this.btnArrangeProject.Location = new System.Drawing.Point(6, 28);
+            this.btnArrangeProject.Location = new System.Drawing.Point(6, 25);
             this.btnArrangeProject.Name = "btnArrangeProject";
-            this.btnArrangeProject.Size = new System.Drawing.Size(125, 29);
+            this.btnArrangeProject.Size = new System.Drawing.Size(125, 36);
             this.btnArrangeProject.TabIndex = 18;
             this.btnArrangeProject.Text = "產生請款計劃";
             this.btnArrangeProject.UseVisualStyleBackColor = true;
@@ -668,7 +668,7 @@ namespace ManagementSystem
             // 
             this.btnGetSalesOrderNo.Location = new System.Drawing.Point(881, 36);
             this.btnGetSalesOrderNo.Name = "btnGetSalesOrderNo";
-            this.btnGetSalesOrderNo.Size = new System.Drawing.Size(103, 29);
+            this.btnGetSalesOrderNo.Size = new System.Drawing.Size(103, 36);
             this.btnGetSalesOrderNo.TabIndex = 13;
             this.btnGetSalesOrderNo.Text = "自訂單號";
             this.btnGetSalesOrderNo.UseVisualStyleBackColor = true;
@@ -980,9 +980,9 @@ namespace ManagementSystem
             // 
             // btnArrangToPayProject
             // 
-            this.btnArrangToPayProject.Location = new System.Drawing.Point(6, 28);
+            this.btnArrangToPayProject.Location = new System.Drawing.Point(6, 25);
             this.btnArrangToPayProject.Name = "btnArrangToPayProject";
-            this.btnArrangToPayProject.Size = new System.Drawing.Size(125, 29);
+            this.btnArrangToPayProject.Size = new System.Drawing.Size(125, 36);
             this.btnArrangToPayProject.TabIndex = 0;
             this.btnArrangToPayProject.Text = "產生付款計劃";
             this.btnArrangToPayProject.UseVisualStyleBackColor = true;

@@ -24,7 +24,7 @@ namespace ManagementSystem
             // 
             this.btnReceiptPlanSetup.Location = new System.Drawing.Point(56, 21);
             this.btnReceiptPlanSetup.Name = "btnReceiptPlanSetup";
-            this.btnReceiptPlanSetup.Size = new System.Drawing.Size(185, 32);
+            this.btnReceiptPlanSetup.Size = new System.Drawing.Size(185, 36);
             this.btnReceiptPlanSetup.TabIndex = 0;
             this.btnReceiptPlanSetup.Text = "請款計畫分錄維護";
             this.btnReceiptPlanSetup.UseVisualStyleBackColor = true;
@@ -34,7 +34,7 @@ namespace ManagementSystem
             // 
             this.btnPayPlan.Location = new System.Drawing.Point(56, 59);
             this.btnPayPlan.Name = "btnPayPlan";
-            this.btnPayPlan.Size = new System.Drawing.Size(185, 32);
+            this.btnPayPlan.Size = new System.Drawing.Size(185, 36);
             this.btnPayPlan.TabIndex = 0;
             this.btnPayPlan.Text = "付款計畫分錄維護";
             this.btnPayPlan.UseVisualStyleBackColor = true;

@@ -104,7 +104,7 @@ namespace ManagementSystem
             // 
             this.btnClose.Location = new System.Drawing.Point(538, 312);
             this.btnClose.Name = "btnClose";
-            this.btnClose.Size = new System.Drawing.Size(75, 32);
+            this.btnClose.Size = new System.Drawing.Size(75, 36);
             this.btnClose.TabIndex = 13;
             this.btnClose.Text = "關 閉";
             this.btnClose.UseVisualStyleBackColor = true;
@@ -114,7 +114,7 @@ namespace ManagementSystem
             // 
             this.btnPick.Location = new System.Drawing.Point(295, 312);
             this.btnPick.Name = "btnPick";
-            this.btnPick.Size = new System.Drawing.Size(75, 32);
+            this.btnPick.Size = new System.Drawing.Size(75, 36);
             this.btnPick.TabIndex = 13;
             this.btnPick.Text = "選 擇";
             this.btnPick.UseVisualStyleBackColor = true;
@@ -124,7 +124,7 @@ namespace ManagementSystem
             // 
             this.btnSearch.Location = new System.Drawing.Point(376, 312);
             this.btnSearch.Name = "btnSearch";
-            this.btnSearch.Size = new System.Drawing.Size(75, 32);
+            this.btnSearch.Size = new System.Drawing.Size(75, 36);
             this.btnSearch.TabIndex = 13;
             this.btnSearch.Text = "查 詢";
             this.btnSearch.UseVisualStyleBackColor = true;
@@ -134,7 +134,7 @@ namespace ManagementSystem
             // 
             this.btnClean.Location = new System.Drawing.Point(457, 312);
             this.btnClean.Name = "btnClean";
-            this.btnClean.Size = new System.Drawing.Size(75, 32);
+            this.btnClean.Size = new System.Drawing.Size(75, 36);
             this.btnClean.TabIndex = 13;
             this.btnClean.Text = "清 除";
             this.btnClean.UseVisualStyleBackColor = true;

@@ -113,7 +113,7 @@ namespace ManagementSystem
             // 
             this.btnClean.Location = new System.Drawing.Point(461, 308);
             this.btnClean.Name = "btnClean";
-            this.btnClean.Size = new System.Drawing.Size(75, 32);
+            this.btnClean.Size = new System.Drawing.Size(75, 36);
             this.btnClean.TabIndex = 19;
             this.btnClean.Text = "清 除";
             this.btnClean.UseVisualStyleBackColor = true;
@@ -123,7 +123,7 @@ namespace ManagementSystem
             // 
             this.btnSearch.Location = new System.Drawing.Point(380, 308);
             this.btnSearch.Name = "btnSearch";
-            this.btnSearch.Size = new System.Drawing.Size(75, 32);
+            this.btnSearch.Size = new System.Drawing.Size(75, 36);
             this.btnSearch.TabIndex = 20;
             this.btnSearch.Text = "查 詢";
             this.btnSearch.UseVisualStyleBackColor = true;
@@ -133,7 +133,7 @@ namespace ManagementSystem
             // 
             this.btnPick.Location = new System.Drawing.Point(299, 308);
             this.btnPick.Name = "btnPick";
-            this.btnPick.Size = new System.Drawing.Size(75, 32);
+            this.btnPick.Size = new System.Drawing.Size(75, 36);
             this.btnPick.TabIndex = 21;
             this.btnPick.Text = "選 擇";
             this.btnPick.UseVisualStyleBackColor = true;
@@ -143,7 +143,7 @@ namespace ManagementSystem
             // 
             this.btnClose.Location = new System.Drawing.Point(542, 308);
             this.btnClose.Name = "btnClose";
-            this.btnClose.Size = new System.Drawing.Size(75, 32);
+            this.btnClose.Size = new System.Drawing.Size(75, 36);
             this.btnClose.TabIndex = 22;
             this.btnClose.Text = "關 閉";
             this.btnClose.UseVisualStyleBackColor = true;

@@ -338,7 +338,7 @@ namespace ManagementSystem
             // 
             this.btnClean.Location = new System.Drawing.Point(555, 308);
             this.btnClean.Name = "btnClean";
-            this.btnClean.Size = new System.Drawing.Size(75, 32);
+            this.btnClean.Size = new System.Drawing.Size(75, 36);
             this.btnClean.TabIndex = 28;
             this.btnClean.Text = "清 除";
             this.btnClean.UseVisualStyleBackColor = true;
@@ -348,7 +348,7 @@ namespace ManagementSystem
             // 
             this.btnSearch.Location = new System.Drawing.Point(474, 308);
             this.btnSearch.Name = "btnSearch";
-            this.btnSearch.Size = new System.Drawing.Size(75, 32);
+            this.btnSearch.Size = new System.Drawing.Size(75, 36);
             this.btnSearch.TabIndex = 29;
             this.btnSearch.Text = "查 詢";
             this.btnSearch.UseVisualStyleBackColor = true;
@@ -358,7 +358,7 @@ namespace ManagementSystem
             // 
             this.btnPick.Location = new System.Drawing.Point(393, 308);
             this.btnPick.Name = "btnPick";
-            this.btnPick.Size = new System.Drawing.Size(75, 32);
+            this.btnPick.Size = new System.Drawing.Size(75, 36);
             this.btnPick.TabIndex = 30;
             this.btnPick.Text = "選 擇";
             this.btnPick.UseVisualStyleBackColor = true;
@@ -368,7 +368,7 @@ namespace ManagementSystem
             // 
             this.btnClose.Location = new System.Drawing.Point(636, 308);
             this.btnClose.Name = "btnClose";
-            this.btnClose.Size = new System.Drawing.Size(75, 32);
+            this.btnClose.Size = new System.Drawing.Size(75, 36);
             this.btnClose.TabIndex = 31;
             this.btnClose.Text = "關 閉";
             this.btnClose.UseVisualStyleBackColor = true;

@@ -47,6 +47,8 @@ namespace ManagementSystem.Tests
             Ui.Modal(() => Ui.Click(form, "tsbAdd"), edit =>
             {
                 Ui.Click(edit, "btnSave");
+                Ui.Type(edit, "txtExpectedDate", now.AddMonths(-1).ToString("yyyy/MM/28"));
+                Ui.Click(edit, "btnSave");
                 Ui.Type(edit, "txtExpectedDate", next.ToString("yyyy/MM/05"));
                 Ui.Type(edit, "txtAmount", "abc");
                 Ui.Click(edit, "btnSave");
@@ -55,7 +57,7 @@ namespace ManagementSystem.Tests
                 ((CashFlowForecastEdit)edit).ReturnCustomer(new[] { "C002", "中華電信" });
                 Ui.Click(edit, "btnSave");
             });
-            Assert.Equal(new[] { "請輸入預計日期", "金額只接受數值資料", "儲存成功" }, Ui.Messages);
+            Assert.Equal(new[] { "請輸入預計日期", "預計日期不可早於本月", "金額只接受數值資料", "儲存成功" }, Ui.Messages);
 
             var months = Ui.Get<DataGridView>(form, "dgvForecast");
             Assert.Equal(new object[] { now.ToString("yyyy/MM"), now.AddMonths(1).ToString("yyyy/MM"), next.ToString("yyyy/MM") }, Ui.Column(months, "cMonth"));
