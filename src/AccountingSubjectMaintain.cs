@@ -659,9 +659,10 @@ namespace ManagementSystem
                 if (cbAccountingClass.SelectedValue.ToString() == "L" | cbAccountingClass.SelectedValue.ToString() == "O" | cbAccountingClass.SelectedValue.ToString() == "I")
                 {
                     // Class codes "L", "O" and "I" (liabilities, owner's equity, income) default
-                    // the side to credit ("C"); "A" and "E" default to debit ("D"). This runs on every selection change, including the
-                    // one GetAccountData makes, so a loaded record's class can overwrite its
-                    // stored DCClass unless DCClass is assigned after the class, as it is there.
+                    // the side to credit ("C"); "A" and "E" default to debit ("D"). This runs
+                    // on every selection change, including the one GetAccountData makes, so a
+                    // loaded record's class can overwrite its stored DCClass unless DCClass is
+                    // assigned after the class, as it is there.
                     cbDCClass.SelectedValue = "C";
                 }
                 else
