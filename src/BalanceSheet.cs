@@ -496,6 +496,7 @@ namespace ManagementSystem
             //避開視窗起始的位置在「(0, 0)」
             FormXML.StartPosition = FormStartPosition.CenterParent;
             FormXML.ShowDialog();
+            FormXML.Dispose();
         }
 
         private void tsbClean_Click(object sender, EventArgs e)

@@ -644,6 +644,7 @@ namespace ManagementSystem
 			pp.Owner = (Form)this;
 			pp.StartPosition = FormStartPosition.CenterParent;
 			pp.ShowDialog();
+			pp.Dispose();
 		}
 
 		/// <summary>

@@ -632,6 +632,7 @@ namespace ManagementSystem
             frmSetup.strXMLName = this.Name.ToString();
             frmSetup.StartPosition = FormStartPosition.CenterParent;
             frmSetup.ShowDialog();
+            frmSetup.Dispose();
         }
 
         /// <summary>
@@ -711,6 +712,7 @@ namespace ManagementSystem
                         frmAE.dgeArgs = e;
                     }
                     frmAE.ShowDialog();
+                    frmAE.Dispose();
                 }
             }
             catch (Exception ex)

@@ -493,6 +493,7 @@ namespace ManagementSystem
                     }
                     #endregion ${}
                     frm.ShowDialog();
+                    frm.Dispose();
                 }
 
             }

@@ -29,6 +29,7 @@ namespace ManagementSystem
             fSet.strXMLName = strXMLName + "_Receipt";
             fSet.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             fSet.ShowDialog();
+            fSet.Dispose();
 
             // This dialog closes once the settings form returns, so each open edits one plan type
             // only.
@@ -46,6 +47,7 @@ namespace ManagementSystem
             fSet.strXMLName = strXMLName + "_Pay";
             fSet.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             fSet.ShowDialog();
+            fSet.Dispose();
 
             this.Close();
         }

@@ -563,6 +563,7 @@ namespace ManagementSystem
             openForm.strXMLName = this.Name.ToString(); ;
             openForm.StartPosition = FormStartPosition.CenterParent;
             openForm.ShowDialog();
+            openForm.Dispose();
 
         }
 
@@ -581,6 +582,7 @@ namespace ManagementSystem
             fmFM.Owner = this;
             fmFM.StartPosition = FormStartPosition.CenterParent;
             fmFM.ShowDialog();
+            fmFM.Dispose();
         }
 
 

@@ -31,6 +31,7 @@ namespace ManagementSystem
             frmXLS.strXMLName = "AccountingOpeningEntry";
             frmXLS.StartPosition = FormStartPosition.CenterParent;
             frmXLS.ShowDialog();
+            frmXLS.Dispose();
 
             // Closing after ShowDialog returns means this chooser disappears once the settings
             // dialog is dismissed, whatever the result.
@@ -45,6 +46,7 @@ namespace ManagementSystem
             frmXLS.strXMLName = "AccountingOpeningEntry_Cumulative";
             frmXLS.StartPosition = FormStartPosition.CenterParent;
             frmXLS.ShowDialog();
+            frmXLS.Dispose();
 
             this.Close();
         }

@@ -113,6 +113,7 @@ namespace ManagementSystem
                 PickAccountingSubjectForm.Owner = this;
                 PickAccountingSubjectForm.StartPosition = FormStartPosition.CenterParent;
                 PickAccountingSubjectForm.ShowDialog();
+                PickAccountingSubjectForm.Dispose();
             }
         }
 
@@ -341,6 +342,7 @@ namespace ManagementSystem
                     PickAccountingSubjectForm.Owner = this;
                     PickAccountingSubjectForm.StartPosition = FormStartPosition.CenterParent;
                     PickAccountingSubjectForm.ShowDialog();
+                    PickAccountingSubjectForm.Dispose();
                 }
             }
 
@@ -372,6 +374,7 @@ namespace ManagementSystem
                     PickAccountingSubjectForm.Owner = this;
                     PickAccountingSubjectForm.StartPosition = FormStartPosition.CenterParent;
                     PickAccountingSubjectForm.ShowDialog();
+                    PickAccountingSubjectForm.Dispose();
                 }
             }
         }

@@ -83,7 +83,7 @@ namespace ManagementSystem.Tests
         /// "..." opens the subject picker of the book.</summary>
         static void SetClosingSubject(MainForm main, string button, string subject, string side)
         {
-            Ui.Modal(() => Ui.Click(main, "tsmiOpeningEntry"),
+            var dialogs = Ui.Modal(() => Ui.Click(main, "tsmiOpeningEntry"),
                 closing => Ui.Click(closing, "tsbSetup"),
                 setup => Ui.Click(setup, button),
                 setting =>
@@ -101,6 +101,8 @@ namespace ManagementSystem.Tests
                     Ui.Click(picker, "btnPick");
                 });
             Assert.Equal(new[] { "設定完成" }, Ui.Messages);
+            // The settings dialog and its picker are disposed once they return.
+            Assert.True(dialogs[2].IsDisposed && dialogs[3].IsDisposed);
         }
 
         [Fact]

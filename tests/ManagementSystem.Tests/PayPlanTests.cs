@@ -168,8 +168,10 @@ namespace ManagementSystem.Tests
                     Ui.Select(Ui.Get<DataGridView>(picker, "dgvDataMaintain"), "cAccountingSubID", line.subject);
                     Ui.Click(picker, "btnPick");
                 });
-            Ui.Modal(() => Ui.Click(form, "tsbSetup"), handlers.ToArray());
+            var dialogs = Ui.Modal(() => Ui.Click(form, "tsbSetup"), handlers.ToArray());
             Assert.Equal(new[] { "設定完成" }, Ui.Messages);
+            // Setup, settings and pickers: each owned dialog is disposed once it returns.
+            Assert.All(dialogs, d => Assert.True(d.IsDisposed));
         }
 
         [Fact]
@@ -192,14 +194,16 @@ namespace ManagementSystem.Tests
             Assert.Equal(new[] { "請輸入發票號碼!" }, Ui.Messages);
 
             Ui.Edit(receipt, 0, "cReceiptNo", "AB12345678");
-            AccountingEntries entries = null;
-            Ui.Modal(() => Ui.ClickCellContent(receipt, 0, "cReceiptClean"), dialog =>
+            object debit = null;
+            var entries = Ui.Modal(() => Ui.ClickCellContent(receipt, 0, "cReceiptClean"), dialog =>
             {
-                entries = (AccountingEntries)dialog;
+                var voucher = (AccountingEntries)dialog;
+                debit = voucher.dgvDataMaintain.Rows[0].Cells[(int)voucher.DEBIT].Value;
                 Ui.Click(dialog, "btnSave");
             });
             Assert.Equal(new[] { "儲存成功" }, Ui.Messages);
-            Assert.Equal("2,100", entries.dgvDataMaintain.Rows[0].Cells[(int)entries.DEBIT].Value);
+            Assert.Equal("2,100", debit);
+            Assert.True(entries.Single().IsDisposed);
             Assert.True(form.blIsAdded);
 
             var ar = Ui.Query("Select * From OTB_FNC_AccountReceivable Where SalesOrderNo = @p0", order).Rows[0];

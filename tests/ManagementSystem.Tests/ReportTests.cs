@@ -45,12 +45,13 @@ namespace ManagementSystem.Tests
 
             var form = Ui.Open<ProjectIncomeStatement>(main, "tsmProjectIncomeStatement");
             Ui.Click(form, "tsbSearch");
-            Ui.Modal(() => Ui.Click(form, "btnGetProject"), picker =>
+            var pickers = Ui.Modal(() => Ui.Click(form, "btnGetProject"), picker =>
             {
                 Ui.Select(Ui.Get<DataGridView>(picker, "dgvDataMaintain"), "cProjectID", "P2026003");
                 Ui.Click(picker, "btnPick");
             });
             Assert.Equal("P2026003", Ui.Get<TextBox>(form, "txtProjectNumber").Text);
+            Assert.True(pickers.Single().IsDisposed);
             Ui.Click(form, "tsbOK");
             Assert.Equal("6,000", Ui.Get<Label>(form, "lbIncome").Text);
             Assert.Equal("6,000", Ui.Get<Label>(form, "lbNetAfterTax").Text);
