@@ -1,4 +1,3 @@
-using System;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -24,8 +23,7 @@ namespace ManagementSystem.Tests
             var main = new MainForm();
             bool ended = false;
             main.FormClosed += (s, e) => ended = true;
-            // MainForm's own FormClosed ends the application, and with it the later tests' loops.
-            main.FormClosed -= (FormClosedEventHandler)Delegate.CreateDelegate(typeof(FormClosedEventHandler), main, "MainForm_FormClosed");
+            Ui.LetGoOfExit(main);
             var dialogs = Ui.Modal(() => main.Show(), login => Ui.Click(login, "btnCancel"));
             Application.DoEvents();
             Assert.True(ended);

@@ -167,13 +167,17 @@ namespace ManagementSystem.Tests
             Click(login, "btnOK");
         }
 
-        /// <summary>Closes the program's windows. MainForm's FormClosed ends the application,
-        /// which would end the message loops of the tests after this one, so it is let go first.</summary>
+        /// <summary>Closes the program's windows, after letting go of MainForm's exit.</summary>
         public static void Close(MainForm main)
         {
-            main.FormClosed -= (FormClosedEventHandler)Delegate.CreateDelegate(typeof(FormClosedEventHandler), main, "MainForm_FormClosed");
+            LetGoOfExit(main);
             main.Close();
         }
+
+        /// <summary>MainForm's FormClosed ends the application, which would end the message loops
+        /// of the tests after this one; it is let go.</summary>
+        public static void LetGoOfExit(MainForm main) =>
+            main.FormClosed -= (FormClosedEventHandler)Delegate.CreateDelegate(typeof(FormClosedEventHandler), main, "MainForm_FormClosed");
 
         /// <summary>Clicks a menu item of MainForm and returns the MDI child it opened.</summary>
         public static T Open<T>(MainForm main, string menuItem) where T : Form
