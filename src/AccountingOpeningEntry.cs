@@ -286,7 +286,7 @@ namespace ManagementSystem
         }
 
         /// <summary>關帳分錄過程</summary>
-        private void AccountingCloseEntryProcess()
+        private bool AccountingCloseEntryProcess()
         {
             string strSQL = "";
             string strCredit = "";
@@ -404,6 +404,7 @@ namespace ManagementSystem
             {
                 ErrorHandler.WriteErrorLog("AccountingOpeningEntry.cs", ex);
                 MessageBox.Show("收入資料結算失敗", "提示");
+                return false;
             }
 
 
@@ -491,6 +492,7 @@ namespace ManagementSystem
             {
                 ErrorHandler.WriteErrorLog("AccountingOpeningEntry.cs", ex);
                 MessageBox.Show("費用資料結算失敗", "提示");
+                return false;
             }
 
             #endregion
@@ -686,6 +688,7 @@ namespace ManagementSystem
             {
                 ErrorHandler.WriteErrorLog("AccountingOpeningEntry.cs", ex);
                 MessageBox.Show("實帳戶結算失敗", "提示");
+                return false;
             }
             #endregion
 
@@ -694,6 +697,7 @@ namespace ManagementSystem
 
             MessageBox.Show("關帳成功!", "提示");
             Close();
+            return true;
 
 
         }
@@ -748,8 +752,11 @@ namespace ManagementSystem
             {
                 if (CheckCloseForm())
                 {
-                    AccountingOpenEntryProcess();
-                    AccountingCloseEntryProcess();
+                    // 關帳成功後才開新年度
+                    if (AccountingCloseEntryProcess())
+                    {
+                        AccountingOpenEntryProcess();
+                    }
                 }
             }
         }
@@ -759,6 +766,7 @@ namespace ManagementSystem
             SetOpenAccountingSubID objSetOpenAccountingSubID = new SetOpenAccountingSubID();
             objSetOpenAccountingSubID.StartPosition = FormStartPosition.CenterParent;
             objSetOpenAccountingSubID.ShowDialog();
+            objSetOpenAccountingSubID.Dispose();
             Close();
         }
 

@@ -32,8 +32,8 @@ namespace ManagementSystem
                 strActiveUserID = MainForm.strActiveUserID;
                 strAccountingBookID = MainForm.strAccountingBookID;
 
-                // An empty MainForm.strKey disables add, save and delete, but CleanToolbar below
-                // re-enables add and delete straight away.
+                // An empty MainForm.strKey disables add, save and delete; CleanToolbar keeps add
+                // and delete disabled for it.
                 if (MainForm.strKey == "")
                 {
                     tsbAdd.Enabled = false;
@@ -162,11 +162,11 @@ namespace ManagementSystem
         {
             tsbSearch.Enabled = true;
             tsbSearch.Visible = true;
-            tsbAdd.Enabled = true;
+            tsbAdd.Enabled = MainForm.strKey != "";
             tsbAdd.Visible = true;
             tsbEdit.Enabled = true;
             tsbEdit.Visible = true;
-            tsbDelete.Enabled = true;
+            tsbDelete.Enabled = MainForm.strKey != "";
             tsbDelete.Visible = true;
             tsbSave.Visible = false;
             tsbOK.Visible = false;
@@ -237,8 +237,11 @@ namespace ManagementSystem
                 
                 DataTable dt = UtilityClass.GetSQLResult(sbSql.ToString()).Tables["Result"]; 
                
-                // Assumes the query returned at least one row. A subject deleted elsewhere after
-                // the grid was filled leaves zero rows, and Rows[0] throws.
+                // A subject deleted elsewhere after the grid was filled leaves zero rows.
+                if (dt.Rows.Count == 0)
+                {
+                    return;
+                }
                 txtAccountingSubID.Text = dt.Rows[0]["AccountingSubID"].ToString();
                 txtAccountingSubName.Text = dt.Rows[0]["AccountingSubName"].ToString();
                 txtMemo.Text = dt.Rows[0]["Memo"].ToString();
@@ -256,7 +259,7 @@ namespace ManagementSystem
             }
         }
 
-        private void SaveEven()
+        private bool SaveEven()
         {
             try
             {
@@ -346,11 +349,13 @@ namespace ManagementSystem
                 // so the saved values leave the form before tsbSave_Click reloads them.
                 StatusChange("None");
                 LockForm();
+                return true;
             }
             catch (Exception ex)
             {
                 MessageBox.Show("儲存失敗", "提示");
                 ErrorHandler.WriteErrorLog(this.Name + ".cs", ex);
+                return false;
             }
         }
        
@@ -498,6 +503,11 @@ namespace ManagementSystem
 
         private void dgvAccountingSubject_CellEnter(object sender, DataGridViewCellEventArgs e)
         {
+            // While adding or editing, the inputs hold the user's unsaved subject.
+            if (strFrmStatus == "ADD" || strFrmStatus == "MODIFY")
+            {
+                return;
+            }
             // CellEnter also fires while the grid is being rebound. A null cell or a DBNull cast
             // shows up here, so the empty check below only covers null and "".
             string strAccountingSubID = (string)dgvAccountingSubjects.CurrentRow.Cells["cAccountingSubID"].Value;
@@ -590,11 +600,14 @@ namespace ManagementSystem
                 string s = CheckForm();
                 if (s == "")
                 {
-                    SaveEven();
-                    // This reloads the subject saved under strPKey, which is the last row entered
-                    // from the grid, not the ID just typed in ADD mode. strPKey is also never
-                    // reset, so it can be "" here, and GetAccountData then does nothing.
-                    GetAccountData(strPKey);
+                    // A failed save keeps the typed subject in the form. Otherwise this reloads
+                    // the subject saved under strPKey, which is the last row entered from the
+                    // grid, not the ID just typed in ADD mode. strPKey is also never reset, so it
+                    // can be "" here, and GetAccountData then does nothing.
+                    if (SaveEven())
+                    {
+                        GetAccountData(strPKey);
+                    }
                 }
                 else
                 {

@@ -219,6 +219,7 @@ namespace ManagementSystem
             catch (Exception ex)
             {
                 ErrorHandler.WriteErrorLog("BalanceSheet.cs", ex);
+                MessageBox.Show("資產資料計算失敗", "提示");
             }
         }
 
@@ -312,6 +313,7 @@ namespace ManagementSystem
             catch (Exception ex)
             {
                 ErrorHandler.WriteErrorLog("BalanceSheet.cs", ex);
+                MessageBox.Show("負債資料計算失敗", "提示");
             }
         }
 
@@ -398,6 +400,7 @@ namespace ManagementSystem
             catch (Exception ex)
             {
                 ErrorHandler.WriteErrorLog("BalanceSheet.cs", ex);
+                MessageBox.Show("業主權益資料計算失敗", "提示");
             }
         }
 

@@ -225,6 +225,7 @@ namespace ManagementSystem
             CurrencySetting frmCurrencySetting = new CurrencySetting();
             frmCurrencySetting.StartPosition = FormStartPosition.CenterParent;
             frmCurrencySetting.ShowDialog();
+            frmCurrencySetting.Dispose();
         }
 
         private void tsmiBalanceSheet_Click(object sender, EventArgs e)

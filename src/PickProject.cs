@@ -61,9 +61,9 @@ namespace ManagementSystem
                 strSQL.Append("Where 1 = 1 ");
                 if (strProjectNumber != "")
                 {
-                    // Without a % from the caller, LIKE matches only the exact number; the search
-                    // button and the clear button pass the trimmed text unchanged, while the
-                    // text-changed handlers add wildcards.
+                    // Without a % from the caller, LIKE matches only the exact number; the clear
+                    // button passes the emptied boxes, while the search button, the closed-data
+                    // box and the text-changed handlers add wildcards.
                     strSQL.Append("And ProjectNumber like '" + strProjectNumber + "' ");
                 }
                 if (strProjectName != "")
@@ -90,13 +90,13 @@ namespace ManagementSystem
                     }
                 }
 
-                // Any failure is only logged; the grid keeps its previous rows and the user sees
-                // no message.
+                // On a failure the grid keeps its previous rows and the user is told.
                 dgvDataMaintain.DataSource = UtilityClass.GetSQLResult(strSQL.ToString()).Tables[0];
             }
             catch (Exception ex)
             {
                 ErrorHandler.WriteErrorLog("PickProject.cs", ex);
+                MessageBox.Show("查詢錯誤", "提示");
             }
         }
 
@@ -189,6 +189,8 @@ namespace ManagementSystem
         {
             string strProjectNumber = txtProjectNumber.Text.Trim();
             string strProjectName = txtProjectName.Text.Trim();
+            strProjectNumber = (string.IsNullOrEmpty(strProjectNumber)) ? "" : strProjectNumber + "%";
+            strProjectName = (string.IsNullOrEmpty(strProjectName)) ? "" : "%" + strProjectName + "%";
 
             SearchEvent(strProjectNumber, strProjectName);
         }
@@ -236,8 +238,9 @@ namespace ManagementSystem
         {
             string strProjectNumber = txtProjectNumber.Text.Trim();
             string strProjectName = txtProjectName.Text.Trim();
-            // Unlike the text-changed handlers, no wildcards are added here, so non-empty filters
-            // require exact matches after toggling.
+            // The same wildcards as the text-changed handlers keep a partial entry matching.
+            strProjectNumber = (string.IsNullOrEmpty(strProjectNumber)) ? "" : strProjectNumber + "%";
+            strProjectName = (string.IsNullOrEmpty(strProjectName)) ? "" : "%" + strProjectName + "%";
             SearchEvent(strProjectNumber, strProjectName);
         }
 

@@ -258,9 +258,10 @@ namespace ManagementSystem
             }
             catch (Exception ex)
             {
-                // A failure is only logged, so grid rows added before the exception stay visible
-                // and the total label keeps its old text.
+                // A failure is logged and shown. Grid rows added before the exception stay
+                // visible and the total label stays empty, so GoEvent shows no net.
                 ErrorHandler.WriteErrorLog(this.Name.ToString() + ".cs", ex);
+                MessageBox.Show("收入資料計算失敗", "提示");
             }
         }
 
@@ -374,7 +375,7 @@ namespace ManagementSystem
             catch (Exception ex)
             {
                 ErrorHandler.WriteErrorLog(this.Name.ToString() + ".cs", ex);
-
+                MessageBox.Show("費用資料計算失敗", "提示");
             }
 
         }
@@ -388,14 +389,19 @@ namespace ManagementSystem
             // lbIncome, lbExpense and the two grids rather than the journal data.
             IncomeCount();
             ExpenseCount();
+            // A failed count leaves its total label empty; no net or chart is made without it.
+            if (lbIncome.Text == "" || lbExpense.Text == "")
+            {
+                return;
+            }
 
             UtilityClass.SetGridColor(dgvIncome);
             UtilityClass.SetGridColor(dgvExpense);
             string strIncome = lbIncome.Text.ToString();
             string strExpense = lbExpense.Text.ToString();
 
-            // The labels hold comma-formatted text, so the commas are stripped and an empty label
-            // counts as 0. For example, "12,500" minus "4,300" gives 8200.
+            // The labels hold comma-formatted text, so the commas are stripped. For example,
+            // "12,500" minus "4,300" gives 8200.
             strIncome = String.IsNullOrEmpty(strIncome) ? "0" : strIncome.Replace(",", "");
             strExpense = String.IsNullOrEmpty(strExpense) ? "0" : strExpense.Replace(",", "");
 
@@ -409,7 +415,7 @@ namespace ManagementSystem
         private void ShowIncomeExpendChar(string strIncome, string strExpense)
         {
             string[] strLabel = { "收入總計", "費用總計" };
-            // The totals come from GoEvent, where an empty label already counts as 0.
+            // The totals come from GoEvent, with their commas stripped.
             int[] intValues = { Convert.ToInt32(strIncome), Convert.ToInt32(strExpense) };
 
             crNet.Series["Series1"]["PieLabelStyle"] = "Inside";
@@ -499,13 +505,14 @@ namespace ManagementSystem
                     }
                 }
 
+                // The form always starts in the "NONE" state after loading.
+                StatusChange("NONE");
+
+                // Without a key no amount can be decrypted, so Search stays off.
                 if (MainForm.strKey == "")
                 {
                     tsbSearch.Enabled = false;
                 }
-
-                // The form always starts in the "NONE" state after loading.
-                StatusChange("NONE");
 
             }
             catch (Exception ex)

@@ -172,8 +172,8 @@ namespace ManagementSystem
         {
             string strError = "";
 
-            // Only the debit/credit side is required here; account ID and name are not checked
-            // before saving.
+            // Only the debit/credit side is required here; btnConfirm_Click checks the account ID
+            // and side of each row again before saving.
             string strDC = (string)dgvDataMaintain.Rows[e.RowIndex].Cells["cDC"].Value;
 
             if (!dgvDataMaintain.Rows[e.RowIndex].IsNewRow)
@@ -224,10 +224,15 @@ namespace ManagementSystem
 
                         // Cells start at index 1 because column 0 is the "…" button column. Layout
                         // is <Accounting><SubAccounting SubName="name"
-                        // DC="side">id</SubAccounting></Accounting>. An empty ID or name cell is
-                        // null and throws, so nothing is saved.
+                        // DC="side">id</SubAccounting></Accounting>. A row without its subject or
+                        // side is refused and the form stays open with the entered rows.
+                        if (string.IsNullOrEmpty(Convert.ToString(dr.Cells[1].Value)) || string.IsNullOrEmpty(Convert.ToString(dr.Cells[3].Value).Trim()))
+                        {
+                            MessageBox.Show("請選擇會計科目及借貸方", "提示");
+                            return;
+                        }
                         XElement Element1 = new XElement("SubAccounting", dr.Cells[1].Value.ToString());
-                        Element1.Add(new XAttribute("SubName", dr.Cells[2].Value.ToString()));
+                        Element1.Add(new XAttribute("SubName", Convert.ToString(dr.Cells[2].Value)));
                         Element1.Add(new XAttribute("DC", dr.Cells[3].Value.ToString()));
                         ElementAccounting.Add(Element1);
                     }
@@ -323,8 +328,9 @@ namespace ManagementSystem
                 string strquery = string.Format("Select * From OTB_FNC_AccountingSubjects Where AccountingSubID = '{0}'", strIDValue.Replace("'", "''"));
 
                 // Existence is checked on AccountingSubID alone; the name is then read from the
-                // first row returned for strAccountingBookID, which Load takes from MainForm.
-                if (UtilityClass.IsExist(strquery))
+                // first row returned for strAccountingBookID, which Load takes from MainForm. An ID
+                // of another book only opens the picker.
+                if (UtilityClass.IsExist(strquery) && UtilityClass.GetAccountingSubjectByID(strIDValue, strAccountingBookID).Rows.Count > 0)
                 {
                     //相符則帶出科目名稱
                     strNameValue = UtilityClass.GetAccountingSubjectByID(strIDValue, strAccountingBookID).Rows[0]["AccountingSubName"].ToString();

@@ -33,6 +33,8 @@ namespace ManagementSystem.Tests
             Ui.Modal(() => Ui.Click(form, "tsbSave"));
             Assert.Equal(new[] { "請輸入會計科目" }, Ui.Messages);
             Ui.Type(form, "txtAccountingSubName", "應付票據");
+            // Another row clicked while editing leaves the typed subject in the form.
+            Ui.ClickCell(grid, Ui.RowOf(grid, "cAccountingSubID", "1102"), "cAccountingSubID");
             Ui.Modal(() => Ui.Click(form, "tsbSave"));
             Assert.Equal(new[] { "儲存成功" }, Ui.Messages);
             Assert.Equal("應付票據", Ui.Query("Select * From OTB_FNC_AccountingSubjects Where AccountingSubID = '2101'").Rows[0]["AccountingSubName"]);
@@ -122,9 +124,37 @@ namespace ManagementSystem.Tests
             foreach (var f in new[] { "AccountingOpeningEntry.xml", "AccountingOpeningEntry_Cumulative.xml" })
                 File.Delete(Path.Combine("XML", f));
 
+            // A subject typed in 分錄設定 that only another book holds opens the picker, and a row
+            // without its side is refused with the dialog kept open.
+            Ui.Exec("Insert Into OTB_FNC_AccountingSubjects (AccountingBookID, AccountingSubID, AccountingClass, DCClass, AccountingSubName, ToCarry) Values ('Lansalia', '3399', 'O', 'C', '其他權益', 'N')");
+            bool kept = false;
+            var opened = Ui.Modal(() => Ui.Click(main, "tsmiOpeningEntry"),
+                closing => Ui.Click(closing, "tsbSetup"),
+                setup => Ui.Click(setup, "btnCurrentProfitAndLoss"),
+                setting =>
+                {
+                    var grid = Ui.Get<DataGridView>(setting, "dgvDataMaintain");
+                    grid.Rows.Add();
+                    Ui.Edit(grid, 0, "cAccountingSubID", "3399");
+                    Ui.Click(setting, "btnConfirm");
+                    kept = setting.Visible && (string)grid.Rows[0].Cells["cAccountingSubID"].Value == "3399";
+                });
+            Assert.IsType<PickAccountingSubject>(opened[3]);
+            Assert.Equal(new[] { "請選擇會計科目及借貸方" }, Ui.Messages);
+            Assert.True(kept);
+            Assert.False(File.Exists(Path.Combine("XML", "AccountingOpeningEntry.xml")));
+
             SetClosingSubject(main, "btnCurrentProfitAndLoss", "3301", "貸");
             SetClosingSubject(main, "btnCumulativeProfitAndLoss", "3351", "貸");
             Assert.Contains("3301", File.ReadAllText(Path.Combine("XML", "AccountingOpeningEntry.xml")));
+
+            // A section that fails leaves the year open and opens no new one.
+            Ui.Subject("4A01", "其他收入", "I", "C");
+            Ui.Modal(() => Ui.Click(main, "tsmiOpeningEntry"), closing => Ui.Click(closing, "btnOpen"));
+            Assert.Equal(new[] { "請問是否要進行關帳及開帳作業?", "收入資料結算失敗" }, Ui.Messages);
+            Assert.Equal("Y", Ui.Query("Select IsOpen From OTB_FNC_AccountingBookStatus Where AccountingYear = @p0", year).Rows[0][0]);
+            Assert.Empty(Ui.Query("Select IsOpen From OTB_FNC_AccountingBookStatus Where AccountingYear = @p0", year + 1).Rows);
+            Ui.Exec("Delete From OTB_FNC_AccountingSubjects Where AccountingSubID = '4A01'");
 
             Ui.Modal(() => Ui.Click(main, "tsmiOpeningEntry"), closing =>
             {

@@ -43,20 +43,31 @@ namespace ManagementSystem.Tests
             Ui.Subject("4102", "服務收入", "I", "C");
             Ui.Voucher(new DateTime(2023, 6, 1), "P2026003", ("1101", "6,000", ""), ("4102", "", "6,000"));
 
-            var form = Ui.Open<ProjectIncomeStatement>(main, "tsmProjectIncomeStatement");
-            Ui.Click(form, "tsbSearch");
-            var pickers = Ui.Modal(() => Ui.Click(form, "btnGetProject"), picker =>
+            ProjectIncomeStatement Search()
             {
-                Ui.Select(Ui.Get<DataGridView>(picker, "dgvDataMaintain"), "cProjectID", "P2026003");
-                Ui.Click(picker, "btnPick");
-            });
-            Assert.Equal("P2026003", Ui.Get<TextBox>(form, "txtProjectNumber").Text);
-            Assert.True(pickers.Single().IsDisposed);
-            Ui.Click(form, "tsbOK");
+                var opened = Ui.Open<ProjectIncomeStatement>(main, "tsmProjectIncomeStatement");
+                Ui.Click(opened, "tsbSearch");
+                var pickers = Ui.Modal(() => Ui.Click(opened, "btnGetProject"), picker =>
+                {
+                    Ui.Select(Ui.Get<DataGridView>(picker, "dgvDataMaintain"), "cProjectID", "P2026003");
+                    Ui.Click(picker, "btnPick");
+                });
+                Assert.Equal("P2026003", Ui.Get<TextBox>(opened, "txtProjectNumber").Text);
+                Assert.True(pickers.Single().IsDisposed);
+                Ui.Modal(() => Ui.Click(opened, "tsbOK"));
+                return opened;
+            }
+            var form = Search();
             Assert.Equal("6,000", Ui.Get<Label>(form, "lbIncome").Text);
             Assert.Equal("6,000", Ui.Get<Label>(form, "lbNetAfterTax").Text);
             Assert.Equal(new double[] { 6000, 0 }, Points(Ui.Get<Chart>(form, "crNet")));
             Assert.Equal(new double[] { 6000 }, Points(Ui.Get<Chart>(form, "crIncomeList")));
+
+            // Logged in with another key, the amounts cannot be read: that is said, and no net shown.
+            MainForm.strKey = "87654321";
+            form = Search();
+            Assert.Equal(new[] { "收入資料計算失敗" }, Ui.Messages);
+            Assert.Equal("", Ui.Get<Label>(form, "lbNetAfterTax").Text);
             Ui.Close(main);
         }
     }

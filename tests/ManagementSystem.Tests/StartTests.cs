@@ -28,5 +28,21 @@ namespace ManagementSystem.Tests
             }
             Ui.Close(main);
         }
+
+        /// <summary>Without a key (an empty MainForm.strKey) nothing can be added, deleted or
+        /// searched for decryption, even after the toolbar is reset.</summary>
+        [Fact]
+        public void WithoutAKeyNothingIsChangedOrSearched()
+        {
+            var main = Ui.Start();
+            MainForm.strKey = "";
+            bool On(Form form, string button) => Ui.Get<ToolStripButton>(form, button).Enabled;
+            var subjects = Ui.Open<AccountingSubjectMaintain>(main, "tsmiAccountingItem");
+            Ui.Click(subjects, "tsbSearch");
+            Ui.Click(subjects, "tsbCancel");
+            Assert.False(On(subjects, "tsbAdd") || On(subjects, "tsbDelete"));
+            Assert.False(On(Ui.Open<ProjectIncomeStatement>(main, "tsmProjectIncomeStatement"), "tsbSearch"));
+            Ui.Close(main);
+        }
     }
 }
