@@ -103,6 +103,8 @@ namespace ManagementSystem
 				{
 					tsbSave.Enabled = false;
 					tsbDelete.Enabled = false;
+					btnUpdate.Enabled = false;
+					btnUpdate1.Enabled = false;
 				}
 
 				GetMemberData();
@@ -296,9 +298,10 @@ namespace ManagementSystem
 								// without name clashes; it counts ticked rows only.
 								String strRow = intRow.ToString();
 								// For each ticked row, the last work entry ending on the sign-out
-								// day is chosen (latest EndDate first); if none exists, @EventID
-								// keeps its previous value or stays null, so the insert copies
-								// that earlier entry or inserts nothing.
+								// day is chosen (latest EndDate first); @EventID is emptied first,
+								// so a row with no such entry inserts nothing instead of copying
+								// the previous row's entry.
+								strSQL.AppendLine(" Select @EventID = Null;");
 								strSQL.AppendLine(" Select Top 1 @EventID = EventID From OTB_MNG_DayWork Where UserID = @UserID" + strRow + " And convert(varchar,EndDate,23) = @SignOutDate" + strRow + " Order By EndDate DESC;");
 								strSQL.AppendLine(" Insert Into OTB_MNG_DayWork(OrganizationID, UserID, EventID, Subject, Description, StartDate, EndDate, IsPublic, Skin, Memo, CreateUser, CreateDate, ProjectNumber, Worktype, Comment, WeekPlanID)");
 								// The copied entry becomes overtime: it starts where the source
@@ -535,6 +538,7 @@ namespace ManagementSystem
 			// The selected event ID is cleared on an employee change so a later update cannot
 			// reach an entry of the previously picked employee.
 			txtEventID.Text = "";
+			strPKey = Convert.ToString(dgvHRItem.CurrentRow.Cells["cMemberID"].Value);
 			GetCurrentData();
 		}
 
@@ -568,15 +572,13 @@ namespace ManagementSystem
 					// Only sign-outs at or after 19:00 count as late; style 108 gives "HH:mm:ss",
 					// so the text comparison orders times correctly.
 					strSQL.Append(" And MemberID = @MemberID And SignOutTime is not null And Convert(varchar(50), SignOutTime,108) >= '19:00:00'");
-					// Rows are hidden once a work entry already ends after 19:00 on the end day of
-					// the range; only dpEnd is checked, not each row's own day.
-					strSQL.Append(" And Not Exists(Select * From OTB_MNG_DayWork Where UserID = @MemberID And EndDate > @EndTime And convert(varchar, EndDate, 23) = convert(varchar, @EndDay, 23))");
+					// A row is hidden once a work entry already ends after 19:00 on that row's own
+					// sign-out day.
+					strSQL.Append(" And Not Exists(Select * From OTB_MNG_DayWork Where UserID = @MemberID And Convert(varchar(50), EndDate, 108) > '19:00:00' And convert(varchar, EndDate, 23) = convert(varchar, OTB_HR_CheckAttendance.SignOutTime, 23))");
 					dgvDetail1.DataSource = GetQueryResult(strSQL.ToString(),
 						new SqlParameter("@SignIDStart", dpStart.Text.ToString().Replace("-", "")),
 						new SqlParameter("@SignIDEnd", dpEnd.Text.ToString().Replace("-", "")),
-						new SqlParameter("@MemberID", strMemberID),
-						new SqlParameter("@EndTime", dpEnd.Text.ToString() + " 19:00:00"),
-						new SqlParameter("@EndDay", dpEnd.Text.ToString()));
+						new SqlParameter("@MemberID", strMemberID));
 					Application.DoEvents();
 					break;
 			}
@@ -600,11 +602,13 @@ namespace ManagementSystem
 		{
 			SaveEven();
 			// The current row index is kept before reloading so the same position can be
-			// reselected afterwards; this assumes the reloaded grid still has a row at that index.
+			// reselected afterwards, when there was a current row and the reloaded grid still has
+			// a row at that index.
 			int intIndex = dgvDetail.Rows.IndexOf(dgvDetail.CurrentRow);
 			CleanForm();
 			GetCurrentData();
-			dgvDetail.Rows[intIndex].Selected = true;
+			if (intIndex >= 0 && intIndex < dgvDetail.Rows.Count)
+				dgvDetail.Rows[intIndex].Selected = true;
 		}
 
 		private void btnUpdate1_Click(object sender, EventArgs e)
@@ -667,6 +671,11 @@ namespace ManagementSystem
 			if (disposing && (components != null))
 			{
 				components.Dispose();
+			}
+			// The shared connection may be left open by SaveEven.
+			if (disposing)
+			{
+				sqlConn.Dispose();
 			}
 			base.Dispose(disposing);
 		}

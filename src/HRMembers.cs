@@ -241,7 +241,7 @@ namespace ManagementSystem
 			tsbSearch.Visible = true;
 			tsbEdit.Enabled = true;
 			tsbEdit.Visible = true;
-			tsbDelete.Enabled = true;
+			tsbDelete.Enabled = MainForm.strKey != "";
 			tsbDelete.Visible = true;
 			tsbSave.Visible = false;
 			tsbOK.Visible = false;
@@ -349,7 +349,7 @@ namespace ManagementSystem
 										new SqlParameter("@Salary", UtilityClass.EncryptDES(strSalary, strKey)),
 										new SqlParameter("@Bonus", UtilityClass.EncryptDES(strBonus, strKey)),
 										new SqlParameter("@SubSidy", UtilityClass.EncryptDES(strSubsidy, strKey)),
-										new SqlParameter("@InsuranceLevel", Convert.ToInt32(txtInsuranceLevel.Text.Trim())),
+										new SqlParameter("@InsuranceLevel", txtInsuranceLevel.Text.Trim() == "" ? (object)DBNull.Value : Convert.ToInt32(txtInsuranceLevel.Text.Trim())),
 										new SqlParameter("@Modify_User", strActiveUserID.ToString())});
 
 								if (sqlConn.State == System.Data.ConnectionState.Closed)
@@ -383,7 +383,7 @@ namespace ManagementSystem
 										new SqlParameter("@Salary", UtilityClass.EncryptDES(strSalary, strKey)),
 										new SqlParameter("@Bonus", UtilityClass.EncryptDES(strBonus, strKey)),
 										new SqlParameter("@SubSidy", UtilityClass.EncryptDES(strSubsidy, strKey)),
-										new SqlParameter("@InsuranceLevel", Convert.ToInt32(txtInsuranceLevel.Text.Trim())),
+										new SqlParameter("@InsuranceLevel", txtInsuranceLevel.Text.Trim() == "" ? (object)DBNull.Value : Convert.ToInt32(txtInsuranceLevel.Text.Trim())),
 										new SqlParameter("@Create_User", strActiveUserID.ToString())});
 
 								if (sqlConn.State == System.Data.ConnectionState.Closed)
@@ -436,6 +436,7 @@ namespace ManagementSystem
 			catch (Exception ex)
 			{
 				ErrorHandler.WriteErrorLog("HRMembers.cs", ex);
+				MessageBox.Show("刪除錯誤", "提示");
 			}
 		}
 

@@ -42,8 +42,8 @@ namespace ManagementSystem
         #region 按鈕相關作業方法
         /// <summary>
         /// Reads the current user and key from MainForm and enters the idle state. An empty
-        /// MainForm.strKey leaves add, save and delete disabled. CleanToolbar enables add and
-        /// delete again, so StatusChange runs after this check.
+        /// MainForm.strKey leaves add, save and delete disabled; CleanToolbar keeps add and
+        /// delete disabled for it.
         /// </summary>
         private void SetupStatus()
         {
@@ -92,13 +92,13 @@ namespace ManagementSystem
         private void CleanToolbar()
         {
             tsbAdd.Visible = true;
-            tsbAdd.Enabled = true;
+            tsbAdd.Enabled = MainForm.strKey != "";
 
             tsbEdit.Visible = true;
             tsbEdit.Enabled = true;
 
             tsbDelete.Visible = true;
-            tsbDelete.Enabled = true;
+            tsbDelete.Enabled = MainForm.strKey != "";
 
             //按鈕
             tsbSave.Visible = false;
@@ -355,6 +355,7 @@ namespace ManagementSystem
             catch (Exception ex)
             {
                 ErrorHandler.WriteErrorLog("InsuranceMaintain.cs", ex);
+                System.Windows.Forms.MessageBox.Show("刪除錯誤", "提示");
             }
         }
 
@@ -538,13 +539,16 @@ namespace ManagementSystem
                     sqlConn.Open();
                 }
 
-                // The result is read from GetSQLResult, and Rows[0] assumes the key still exists
-                // in the table.
+                // The result is read from GetSQLResult. A key typed over or deleted elsewhere
+                // finds no row, and the status bar is left as it was.
                 System.Data.DataSet sds = UtilityClass.GetSQLResult(strSQL);
                 System.Data.DataTable psddt = sds.Tables["Result"];
 
-                ((MainForm)this.ParentForm).SsStatus.Items["tsslModifyUser"].Text = psddt.Rows[0]["ModifyUser"].ToString().Trim();
-                ((MainForm)this.ParentForm).SsStatus.Items["tsslModifyDate"].Text = psddt.Rows[0]["ModifyDate"].ToString().Trim();
+                if (psddt.Rows.Count > 0)
+                {
+                    ((MainForm)this.ParentForm).SsStatus.Items["tsslModifyUser"].Text = psddt.Rows[0]["ModifyUser"].ToString().Trim();
+                    ((MainForm)this.ParentForm).SsStatus.Items["tsslModifyDate"].Text = psddt.Rows[0]["ModifyDate"].ToString().Trim();
+                }
             }
 
             //變色

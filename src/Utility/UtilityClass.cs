@@ -468,15 +468,17 @@ namespace ManagementSystem.Utility
             try
             {
                 //匯入資料連接資訊
-                SqlConnection objSQLConn = GetConn(MainForm.strAccountingBookID);
-                SqlCommand objSQLComm = new SqlCommand(strSQL, objSQLConn);
-                //開啟連線
-                if (objSQLConn.State == ConnectionState.Closed)
+                using (SqlConnection objSQLConn = GetConn(MainForm.strAccountingBookID))
+                using (SqlCommand objSQLComm = new SqlCommand(strSQL, objSQLConn))
                 {
-                    objSQLConn.Open();
+                    //開啟連線
+                    if (objSQLConn.State == ConnectionState.Closed)
+                    {
+                        objSQLConn.Open();
+                    }
+                    objSQLComm.ExecuteNonQuery();
+                    return true;
                 }
-                objSQLComm.ExecuteNonQuery();
-                return true;
             }
             catch (Exception)
             {

@@ -115,6 +115,9 @@ namespace ManagementSystem.Tests
             Ui.Modal(() => Ui.Click(form, "tsbOK"));
             Assert.Equal(new[] { "請先選取欲刪除的資料" }, Ui.Messages);
             Ui.Click(form, "tsbDelete");
+            // A bracket deleted elsewhere is still listed; entering its row finds no modifier.
+            Ui.Exec("Delete From OTB_HR_Insurance Where InsuranceLevel = 10");
+            Ui.ClickCell(grid, Ui.RowOf(grid, "cInsuranceLevel", 10), "cInsuranceLevel");
             Ui.Edit(grid, Ui.RowOf(grid, "cInsuranceLevel", 9), "cDelColumn", null);
             Ui.Edit(grid, Ui.RowOf(grid, "cInsuranceLevel", 10), "cDelColumn", null);
             Ui.Modal(() => Ui.Click(form, "tsbOK"));
@@ -141,6 +144,12 @@ namespace ManagementSystem.Tests
         {
             var main = Ui.Start();
             var form = OpenCorrect(main, "tbPage1");
+            // 修正 for a member with no entries, so no current row, only says it failed.
+            var members = Ui.Get<DataGridView>(form, "dgvHRItem");
+            Ui.ClickCell(members, Ui.RowOf(members, "cMemberID", "A001"), "cMemberID");
+            Ui.Modal(() => Ui.Click(form, "btnUpdate"));
+            Assert.Equal(new[] { "儲存失敗" }, Ui.Messages);
+            Ui.ClickCell(members, Ui.RowOf(members, "cMemberID", "A002"), "cMemberID");
             var detail = Ui.Get<DataGridView>(form, "dgvDetail");
             Assert.Subset(detail.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["cEventID"].Value).ToHashSet(),
                 new[] { "6F1D2C3B-0A4E-4B5C-9D8E-1F2A3B4C5D01", "6F1D2C3B-0A4E-4B5C-9D8E-1F2A3B4C5D02", "6F1D2C3B-0A4E-4B5C-9D8E-1F2A3B4C5D03" }.ToHashSet());
@@ -162,12 +171,20 @@ namespace ManagementSystem.Tests
         public void LateSignOutBecomesOvertimeEntry()
         {
             var main = Ui.Start();
+            // A late sign-out on a day without a work entry gets no overtime entry.
+            Ui.Exec("Insert Into OTB_HR_CheckAttendance (SignID, MemberID, SignTime, SignOutTime) Values ('20261203', 'A002', '2026-12-03 09:00:00', '2026-12-03 21:00:00')");
             var form = OpenCorrect(main, "tbPage2");
+            Ui.Get<DateTimePicker>(form, "dpEnd").Value = new DateTime(2026, 12, 3);
+            var members = Ui.Get<DataGridView>(form, "dgvHRItem");
+            Ui.ClickCell(members, Ui.RowOf(members, "cMemberID", "A002"), "cMemberID");
             var late = Ui.Get<DataGridView>(form, "dgvDetail1");
-            Assert.Equal(new object[] { "2026-12-01 20:30:00" }, late.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["cSignOutTime"].Value).ToArray());
+            Assert.Equal(new object[] { "2026-12-01 20:30:00", "2026-12-03 21:00:00" }, Ui.Column(late, "cSignOutTime"));
             Ui.Edit(late, 0, "cSelected", null);
+            Ui.Edit(late, 1, "cSelected", null);
             Ui.Modal(() => Ui.Click(form, "btnUpdate1"));
             Assert.Equal(new[] { "儲存成功" }, Ui.Messages);
+            // The corrected day is no longer listed; the other one still is.
+            Assert.Equal(new object[] { "2026-12-03 21:00:00" }, Ui.Column(late, "cSignOutTime"));
             var row = Ui.Query("Select * From OTB_MNG_DayWork Where Memo = '加班'").Rows.Cast<DataRow>().Single();
             Assert.Equal(new DateTime(2026, 12, 1, 18, 0, 0), row["StartDate"]);
             Assert.Equal(new DateTime(2026, 12, 1, 20, 30, 0), row["EndDate"]);

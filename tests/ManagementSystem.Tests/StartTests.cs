@@ -42,6 +42,13 @@ namespace ManagementSystem.Tests
             Ui.Click(subjects, "tsbCancel");
             Assert.False(On(subjects, "tsbAdd") || On(subjects, "tsbDelete"));
             Assert.False(On(Ui.Open<ProjectIncomeStatement>(main, "tsmProjectIncomeStatement"), "tsbSearch"));
+            var brackets = Ui.Open<InsuranceMaintain>(main, "tsmiInsuranceMaintain");
+            Ui.Click(brackets, "tsbEdit");
+            Ui.Click(brackets, "tsbCancel");
+            Assert.False(On(brackets, "tsbAdd") || On(brackets, "tsbDelete"));
+            Assert.False(On(Ui.Open<HRMembers>(main, "tsmiHRDataMaintain"), "tsbDelete"));
+            var correct = Ui.Open<HRDataCorrect>(main, "tsmiGoCorrect");
+            Assert.False(Ui.Get<Button>(correct, "btnUpdate").Enabled || Ui.Get<Button>(correct, "btnUpdate1").Enabled);
             Ui.Close(main);
         }
     }
