@@ -145,15 +145,16 @@ namespace ManagementSystem
                                             sbSql.Clear();
                                             sbSql.Append("Delete OTB_SAL_OrderContent Where SalesOrderNo = @SalesOrderNo ");
                                             sbSql.Append("Delete OTB_SAL_OutSourcingContent Where SalesOrderNo = @SalesOrderNo ");
-                                            sbSql.Append("Delete OTB_SAL_ReceiptPlan Where SalesOrderNo = @SalesOrderNo ");
-                                            sbSql.Append("Delete OTB_SAL_PayPlan Where SalesOrderNo = @SalesOrderNo ");
+                                            sbSql.Append("Delete OTB_SAL_ReceiptPlan Where SalesOrderNo = @SalesOrderNo And AccountingBookID = @AccountingBookID ");
+                                            sbSql.Append("Delete OTB_SAL_PayPlan Where SalesOrderNo = @SalesOrderNo And AccountingBookID = @AccountingBookID ");
                                             sda.DeleteCommand = new SqlCommand();
                                             sda.DeleteCommand.Connection = sqlConn;
                                             sda.DeleteCommand.Transaction = sqlTran;
                                             sda.DeleteCommand.CommandText = sbSql.ToString();
                                             sda.DeleteCommand.Parameters.AddRange(new SqlParameter[]
                                             {
-                                                new SqlParameter("@SalesOrderNo", (string.IsNullOrEmpty(strOrderID)) ?"":strOrderID)
+                                                new SqlParameter("@SalesOrderNo", (string.IsNullOrEmpty(strOrderID)) ?"":strOrderID),
+                                                new SqlParameter("@AccountingBookID", (string.IsNullOrEmpty(strAccountingBookID)) ?"":strAccountingBookID)
                                             });
                                             if (sqlConn.State == ConnectionState.Closed)
                                             {
@@ -245,7 +246,7 @@ namespace ManagementSystem
                                                 {
                                                     strReceiptNo = (string)row.Cells["cReceiptNo"].Value;
                                                     strItemNo = (string)row.Cells["cItemNo"].Value;
-                                                    strPhase = row.Cells["cPhase"].Value.ToString();
+                                                    strPhase = Convert.ToString(row.Cells["cPhase"].Value);
                                                     strReceiptItem = (string)row.Cells["cReceiptItem"].Value;
                                                     strReceiptUnitPrice = (string)row.Cells["cReceiptUnitPrice"].Value;
                                                     strReceiptQuantity = (string)row.Cells["cReceiptQuantity"].Value;
@@ -306,7 +307,7 @@ namespace ManagementSystem
                                                 {
                                                     strInvoiceNo = (string)row.Cells["cInvoiceNo"].Value;
                                                     strPayItemNo = (string)row.Cells["cPayItemNo"].Value;
-                                                    strPayPhase = row.Cells["cPayPhase"].Value.ToString();
+                                                    strPayPhase = Convert.ToString(row.Cells["cPayPhase"].Value);
                                                     strPayItem = (string)row.Cells["cPayItem"].Value;
                                                     strPayUnitPrice = (string)row.Cells["cPayUnitPrice"].Value;
                                                     strPayQuantity = (string)row.Cells["cPayQuantity"].Value;
@@ -405,15 +406,16 @@ namespace ManagementSystem
                                             sbSql.Clear();
                                             sbSql.Append("Delete OTB_SAL_OrderContent Where SalesOrderNo = @SalesOrderNo ");
                                             sbSql.Append("Delete OTB_SAL_OutSourcingContent Where SalesOrderNo = @SalesOrderNo ");
-                                            sbSql.Append("Delete OTB_SAL_ReceiptPlan Where SalesOrderNo = @SalesOrderNo ");
-                                            sbSql.Append("Delete OTB_SAL_PayPlan Where SalesOrderNo = @SalesOrderNo ");
+                                            sbSql.Append("Delete OTB_SAL_ReceiptPlan Where SalesOrderNo = @SalesOrderNo And AccountingBookID = @AccountingBookID ");
+                                            sbSql.Append("Delete OTB_SAL_PayPlan Where SalesOrderNo = @SalesOrderNo And AccountingBookID = @AccountingBookID ");
                                             sda.DeleteCommand = new SqlCommand();
                                             sda.DeleteCommand.Connection = sqlConn;
                                             sda.DeleteCommand.Transaction = sqlTran;
                                             sda.DeleteCommand.CommandText = sbSql.ToString();
                                             sda.DeleteCommand.Parameters.AddRange(new SqlParameter[]
                                             {
-                                                new SqlParameter("@SalesOrderNo", (string.IsNullOrEmpty(strOrderID)) ?"":strOrderID)
+                                                new SqlParameter("@SalesOrderNo", (string.IsNullOrEmpty(strOrderID)) ?"":strOrderID),
+                                                new SqlParameter("@AccountingBookID", (string.IsNullOrEmpty(strAccountingBookID)) ?"":strAccountingBookID)
                                             });
                                             if (sqlConn.State == ConnectionState.Closed)
                                             {
@@ -505,7 +507,7 @@ namespace ManagementSystem
                                                 {
                                                     strReceiptNo = (string)row.Cells["cReceiptNo"].Value;
                                                     strItemNo = (string)row.Cells["cItemNo"].Value;
-                                                    strPhase = row.Cells["cPhase"].Value.ToString();
+                                                    strPhase = Convert.ToString(row.Cells["cPhase"].Value);
                                                     strReceiptItem = (string)row.Cells["cReceiptItem"].Value;
                                                     strReceiptUnitPrice = (string)row.Cells["cReceiptUnitPrice"].Value;
                                                     strReceiptQuantity = (string)row.Cells["cReceiptQuantity"].Value;
@@ -565,7 +567,7 @@ namespace ManagementSystem
                                                 {
                                                     strInvoiceNo = (string)row.Cells["cInvoiceNo"].Value;
                                                     strPayItemNo = (string)row.Cells["cPayItemNo"].Value;
-                                                    strPayPhase = row.Cells["cPayPhase"].Value.ToString();
+                                                    strPayPhase = Convert.ToString(row.Cells["cPayPhase"].Value);
                                                     strPayItem = (string)row.Cells["cPayItem"].Value;
                                                     strPayUnitPrice = (string)row.Cells["cPayUnitPrice"].Value;
                                                     strPayQuantity = (string)row.Cells["cPayQuantity"].Value;

@@ -424,11 +424,11 @@ namespace ManagementSystem
                         drvOrderContent.Cells[4].Value = UtilityClass.MarkNumber(strTax);
                         if (strQuantity.IndexOf("%") != -1)
                         {
-                            drvOrderContent.Cells[5].Value = UtilityClass.MarkNumber(Convert.ToDouble(strUnitPrice.Replace(",", "")) * Convert.ToDouble(strQuantity.Replace("%", "")) / 100 + Convert.ToDouble(strTax.Replace(",", "")));
+                            drvOrderContent.Cells[5].Value = UtilityClass.MarkNumber(Convert.ToDouble(string.IsNullOrEmpty(strUnitPrice) ? "0" : strUnitPrice.Replace(",", "")) * Convert.ToDouble(strQuantity.Replace("%", "")) / 100 + Convert.ToDouble(string.IsNullOrEmpty(strTax) ? "0" : strTax.Replace(",", "")));
                         }
                         else
                         {
-                            drvOrderContent.Cells[5].Value = UtilityClass.MarkNumber(Convert.ToDouble(strUnitPrice.Replace(",", "")) * Convert.ToDouble(strQuantity.Replace(",", "")) + Convert.ToDouble(strTax.Replace(",", "")));
+                            drvOrderContent.Cells[5].Value = UtilityClass.MarkNumber(Convert.ToDouble(string.IsNullOrEmpty(strUnitPrice) ? "0" : strUnitPrice.Replace(",", "")) * Convert.ToDouble(string.IsNullOrEmpty(strQuantity) ? "0" : strQuantity.Replace(",", "")) + Convert.ToDouble(string.IsNullOrEmpty(strTax) ? "0" : strTax.Replace(",", "")));
                         }
                         
                         drvOrderContent.Cells[6].Value = strMemo;
@@ -459,11 +459,11 @@ namespace ManagementSystem
                         drvOutSourcing.Cells[3].Value = UtilityClass.MarkNumber(strOrderQuantity,2);
                         if (strOrderQuantity.IndexOf("%") != -1)
                         {
-                            drvOutSourcing.Cells[4].Value = UtilityClass.MarkNumber(Convert.ToDouble(strOrderUnitPrice.Replace(",", "")) * Convert.ToDouble(strOrderQuantity.Replace("%", "")) / 100);
+                            drvOutSourcing.Cells[4].Value = UtilityClass.MarkNumber(Convert.ToDouble(string.IsNullOrEmpty(strOrderUnitPrice) ? "0" : strOrderUnitPrice.Replace(",", "")) * Convert.ToDouble(strOrderQuantity.Replace("%", "")) / 100);
                         }
                         else
                         {
-                            drvOutSourcing.Cells[4].Value = UtilityClass.MarkNumber(Convert.ToDouble(strOrderUnitPrice.Replace(",", "")) * Convert.ToDouble(strOrderQuantity.Replace(",", "")));
+                            drvOutSourcing.Cells[4].Value = UtilityClass.MarkNumber(Convert.ToDouble(string.IsNullOrEmpty(strOrderUnitPrice) ? "0" : strOrderUnitPrice.Replace(",", "")) * Convert.ToDouble(string.IsNullOrEmpty(strOrderQuantity) ? "0" : strOrderQuantity.Replace(",", "")));
                         }
 
                         drvOutSourcing.Cells[5].Value = strOrderMemo;
@@ -579,6 +579,7 @@ namespace ManagementSystem
             catch (Exception ex)
             {
                 ErrorHandler.WriteErrorLog("PayPlanManagement.cs", ex);  
+                MessageBox.Show("讀取訂單資料錯誤", "提示");
             }
         }
 

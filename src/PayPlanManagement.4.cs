@@ -294,11 +294,11 @@ namespace ManagementSystem
                     using (SqlDataAdapter sda = new SqlDataAdapter())  
                     {  
                         sbSql.Clear();  
-                        sbSql.Append("Delete OTB_SAL_OrderList Where SalesOrderNo = @SalesOrderNo ");  
+                        sbSql.Append("Delete OTB_SAL_OrderList Where SalesOrderNo = @SalesOrderNo And AccountingBookID = @AccountingBookID ");  
                         sbSql.Append("Delete OTB_SAL_OrderContent Where SalesOrderNo = @SalesOrderNo ");  
                         sbSql.Append("Delete OTB_SAL_OutSourcingContent Where SalesOrderNo = @SalesOrderNo ");  
-                        sbSql.Append("Delete OTB_SAL_ReceiptPlan Where SalesOrderNo = @SalesOrderNo ");
-                        sbSql.Append("Delete OTB_SAL_PayPlan Where SalesOrderNo = @SalesOrderNo ");
+                        sbSql.Append("Delete OTB_SAL_ReceiptPlan Where SalesOrderNo = @SalesOrderNo And AccountingBookID = @AccountingBookID ");
+                        sbSql.Append("Delete OTB_SAL_PayPlan Where SalesOrderNo = @SalesOrderNo And AccountingBookID = @AccountingBookID ");
                         //設定Sql指令文字  
                         sda.DeleteCommand = new SqlCommand();  
                         //設定Connection  
@@ -309,7 +309,8 @@ namespace ManagementSystem
                         sda.DeleteCommand.CommandText = sbSql.ToString();  
                         //設定參數  
                         sda.DeleteCommand.Parameters.AddRange(new SqlParameter[] {  
-            new SqlParameter("@SalesOrderNo",string.IsNullOrEmpty(strSalesOrderNo) ? "" : strSalesOrderNo)});  
+            new SqlParameter("@SalesOrderNo",string.IsNullOrEmpty(strSalesOrderNo) ? "" : strSalesOrderNo),  
+            new SqlParameter("@AccountingBookID",string.IsNullOrEmpty(this.strAccountingBookID) ? "" : this.strAccountingBookID)});  
 
                         //執行刪除動作  
                         sda.DeleteCommand.ExecuteNonQuery();  
@@ -324,7 +325,9 @@ namespace ManagementSystem
                 catch (Exception ex)  
                 {  
                     ErrorHandler.WriteErrorLog("PayPlanManagement.cs", ex);  
-                    this.sqlTran.Rollback();  
+                    //交易已提交或未開始時不回復  
+                    if (this.sqlTran != null && this.sqlTran.Connection != null)  
+                        this.sqlTran.Rollback();  
                 }  
             }  
         }  

@@ -171,8 +171,8 @@ namespace ManagementSystem
                                 }
                                 strAmount = (string)oDGVRow.Cells["cAmount"].Value;
                                 // This is the tax contained in the row amount, not a unit price.
-                                // An empty amount is not guarded here before the conversion.
-                                strReceiptUnitPrice = (Convert.ToDouble(strAmount.Replace(",", "")) / (1 + dblInvoiceTaxRate) * dblInvoiceTaxRate).ToString();
+                                // An empty amount counts as 0.
+                                strReceiptUnitPrice = (Convert.ToDouble(string.IsNullOrEmpty(strAmount) ? "0" : strAmount.Replace(",", "")) / (1 + dblInvoiceTaxRate) * dblInvoiceTaxRate).ToString();
                                 oDataGridViewRow.Cells[12].Value = string.IsNullOrEmpty(strAmount) ? "0" : UtilityClass.MarkNumber(strReceiptUnitPrice);
                                 oDataGridViewRow.Cells[13].Value = string.IsNullOrEmpty(strAmount) ? "" : strAmount;
                                 // The balance after each phase is the order total minus every row
@@ -204,6 +204,7 @@ namespace ManagementSystem
                         {
                             dblMonthQuantity = Convert.ToDouble(justForm.GetMsg());
                         }
+                        justForm.Dispose();
                         foreach (DataGridViewRow oDGVRow in dgvOrderContent.Rows)
                         {
                             // Each order line is split on its own: its quantity is the headcount
@@ -218,7 +219,8 @@ namespace ManagementSystem
                             // The grid's blank entry row is skipped so it creates no phases.
                             if (!oDGVRow.IsNewRow)
                             {
-                                dblTotalQuantity = Convert.ToDouble(oDGVRow.Cells["cQuantity"].Value.ToString());
+                                // The line's quantity as read above; an empty one gives no passes.
+                                dblTotalQuantity = dblQuantity;
                                 // The loop runs once per unit of quantity, which is enough periods
                                 // even with a monthly headcount of 1. Extra passes make zero or
                                 // negative rows, and those are dropped below.
@@ -515,9 +517,9 @@ namespace ManagementSystem
                         {
                             strMessage = "預計收款日期格式錯誤(應為：yyyy/mm/dd)!";
                         }
-                        // The order check runs only when an expected receipt date is entered. The
-                        // expected invoice date may not come after it.
-                        if (DateTime.Compare(Convert.ToDateTime(strExpectedReceiptDate + " 00:00:00"), Convert.ToDateTime(strExpectedReceiptedDate + " 00:00:00")) > 0)
+                        // The order check runs only when both expected dates are valid dates. The
+                        // expected invoice date may not come after the expected receipt date.
+                        if (UtilityClass.IsDate(strExpectedReceiptDate) && UtilityClass.IsDate(strExpectedReceiptedDate) && DateTime.Compare(Convert.ToDateTime(strExpectedReceiptDate + " 00:00:00"), Convert.ToDateTime(strExpectedReceiptedDate + " 00:00:00")) > 0)
                         {
                             strMessage = "預計收款日期應大於等於預計請款日期!";
                         }
@@ -563,8 +565,9 @@ namespace ManagementSystem
                         {
                             strMessage = "實際收款日期格式錯誤(應為：yyyy/mm/dd)!";
                         }
-                        // The actual receipt date may not come before the actual invoice date.
-                        if (DateTime.Compare(Convert.ToDateTime(strActualReceiptDate + " 00:00:00"), Convert.ToDateTime(strActualReceiptedDate + " 00:00:00")) > 0)
+                        // The actual receipt date may not come before the actual invoice date,
+                        // when both are valid dates.
+                        if (UtilityClass.IsDate(strActualReceiptDate) && UtilityClass.IsDate(strActualReceiptedDate) && DateTime.Compare(Convert.ToDateTime(strActualReceiptDate + " 00:00:00"), Convert.ToDateTime(strActualReceiptedDate + " 00:00:00")) > 0)
                         {
                             strMessage = "實際收款日期應大於等於實際請款日期!";
                         }

@@ -208,10 +208,10 @@ namespace ManagementSystem
                         // further down.
                         if (manMonth.ShowDialog() == DialogResult.OK)
                         {
-                            // A non-numeric entry makes Convert throw, and this handler has no
-                            // catch.
+                            // InputDialog returns OK only for a number, so Convert cannot throw.
                             dMonthlyQuantity = Convert.ToDouble(manMonth.GetMsg());
                         }
+                        manMonth.Dispose();
 
                         foreach (DataGridViewRow rowOut in dgvOutSourcingContent.Rows)
                         {
@@ -223,13 +223,13 @@ namespace ManagementSystem
                             dSalesAmount = Convert.ToDouble(rowOut.Cells["cOutAmount"].Value);
                             DataGridViewComboBoxCell cellOutContent = (DataGridViewComboBoxCell)rowOut.Cells["cOutOrderContent"];
 
-                            // Skips the grid's placeholder row, whose quantity cell is null and
-                            // would fail the conversion below.
+                            // Skips the grid's placeholder row.
                             if (rowOut.IsNewRow == false)
                             {
-                                // One pass per unit of quantity. With a monthly amount of at least
-                                // 1, that is enough passes to use up the line.
-                                dPayTimes = Convert.ToDouble(rowOut.Cells["cOutQuantity"].Value.ToString());
+                                // One pass per unit of quantity, as read above; an empty quantity
+                                // gives none. With a monthly amount of at least 1, that is enough
+                                // passes to use up the line.
+                                dPayTimes = dRemainQuantity2;
                                 for (double j = 1; j <= dPayTimes; j++)
                                 {
                                     DataGridViewRow newRow = new DataGridViewRow();

@@ -473,10 +473,9 @@ namespace ManagementSystem
 
                             }
 
-                            // This is an exact double comparison with no tolerance. Amounts that
-                            // sum to the same value in a different order can differ in the last
-                            // bit and be reported as a mismatch.
-                            if (orderAmount != receiptAmount)
+                            // The totals are compared to the cent, so amounts that sum to the
+                            // same value in a different order still match.
+                            if (Math.Round(orderAmount, 2) != Math.Round(receiptAmount, 2))
                             {
                                 MessageBox.Show("請款計劃" + drArgument["ArgumentValue"].ToString() + "累計金額有誤!", "提示");
                                 return false;
@@ -488,8 +487,8 @@ namespace ManagementSystem
 
                 // This is the same balance rule for the outsourcing side. The
                 // dgvOutSourcingContent amounts must equal the planned payments in dgvToPayPlan
-                // for each pay item, with the same cumulative totals and the same exact
-                // comparison.
+                // for each pay item, with the same cumulative totals and the same comparison to
+                // the cent.
                 if (dgvToPayPlan.Rows.Count > 0 && !dgvToPayPlan.ReadOnly)
                 {
                     if (!dgvToPayPlan.Rows[0].IsNewRow)
@@ -525,7 +524,7 @@ namespace ManagementSystem
 
                             }
 
-                            if (orderAmount != receiptAmount)
+                            if (Math.Round(orderAmount, 2) != Math.Round(receiptAmount, 2))
                             {
                                 MessageBox.Show("付款計劃" + drArgument["ArgumentValue"].ToString() + "累計金額有誤!", "提示");
                                 return false;

@@ -53,8 +53,8 @@ namespace ManagementSystem
                 sbSql.Append("Where 1 = 1 ");
                 if (strTaxNumber != "")
                 {
-                    // Wildcards come from the caller; button and load searches pass raw text, so
-                    // those match exactly.
+                    // Wildcards come from the caller; the load search passes raw text, so it
+                    // matches exactly, while the button adds the same wildcards as typing.
                     sbSql.Append("And TaxNumber like '" + EscapeSql(strTaxNumber) + "' ");
                 }
                 if (strCusName != "")
@@ -67,6 +67,7 @@ namespace ManagementSystem
             catch (Exception ex)
             {
                 ErrorHandler.WriteErrorLog("PickCustomer.cs", ex);
+                MessageBox.Show("查詢錯誤", "提示");
             }
         }
 
@@ -149,6 +150,8 @@ namespace ManagementSystem
         {
             string strTaxNumber = txtTaxNumber.Text.Trim();
             string strCusName = txtCustomerName.Text.Trim();
+            strTaxNumber = (string.IsNullOrEmpty(strTaxNumber)) ? "" : strTaxNumber + "%";
+            strCusName = (string.IsNullOrEmpty(strCusName)) ? "" : "%" + strCusName + "%";
 
             SearchEvent(strTaxNumber, strCusName);
         }

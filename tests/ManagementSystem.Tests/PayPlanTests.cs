@@ -113,6 +113,14 @@ namespace ManagementSystem.Tests
 
             Ui.Click(form, "tsbEdit");
             Ui.Get<RadioButton>(form, "rbOrderStatusClose").Checked = true;
+            // 人力 split into three phases with cents that add up to its 840.
+            Ui.Edit(receipt, 0, "cReceiptAmount", "256.1");
+            foreach (var amount in new[] { "256.3", "327.6" })
+            {
+                int row = receipt.Rows.Add(new object[receipt.Columns.Count]);
+                Ui.Edit(receipt, row, "cReceiptItem", "人力");
+                Ui.Edit(receipt, row, "cReceiptAmount", amount);
+            }
             Ui.Modal(() => Ui.Click(form, "tsbSave"));
             Assert.Equal(new[] { "儲存成功" }, Ui.Messages);
             Assert.Equal("C", Ui.Query("Select OrderStatus From OTB_SAL_OrderList Where SalesOrderNo = @p0", order).Rows[0][0]);
@@ -125,9 +133,21 @@ namespace ManagementSystem.Tests
             var main = Ui.Start();
             var form = StartOrder(main, "P2026004", "C002");
             Line(Ui.Get<DataGridView>(form, "dgvOrderContent"), "人力", "50000", "3");
+            // A line without its quantity yet is saved, reopened and gives no plan rows.
+            Line(Ui.Get<DataGridView>(form, "dgvOrderContent"), "軟體", "100", "");
             Line(Ui.Get<DataGridView>(form, "dgvOutSourcingContent"), "軟體", "300", "1", "cOut");
+            Line(Ui.Get<DataGridView>(form, "dgvOutSourcingContent"), "硬體", "100", "", "cOut");
             SaveAndEdit(form, Ui.Get<TextBox>(form, "txtSalesOrderNo").Text);
+            Assert.Equal(2, Ui.Get<DataGridView>(form, "dgvOutSourcingContent").Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+            // A line with only its item, so no amount yet, gets a phase too.
+            var content = Ui.Get<DataGridView>(form, "dgvOrderContent");
+            Ui.Edit(content, content.Rows.Add(new object[content.Columns.Count]), "cOrderContent", "維護");
+            Ui.Modal(() => Ui.Click(form, "btnArrangeProject"));
+            Assert.Equal(3, Ui.Get<DataGridView>(form, "dgvReceiptPlan").Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+            Assert.Equal(new[] { "請問您是否確認要產生請款計劃?" }, Ui.Messages);
             Ui.Get<RadioButton>(form, "rbPayType1").Checked = true;
+            Ui.Modal(() => Ui.Click(form, "btnArrangToPayProject"), input => Ui.Click(input, "btnOK"));
+            Assert.Equal(1, Ui.Get<DataGridView>(form, "dgvToPayPlan").Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
             var dialogs = Ui.Modal(() => Ui.Click(form, "btnArrangeProject"), input =>
             {
                 Ui.Type(input, "txtInput", "1");
@@ -231,10 +251,13 @@ namespace ManagementSystem.Tests
             string order = Ui.Get<TextBox>(form, "txtSalesOrderNo").Text;
             Line(Ui.Get<DataGridView>(form, "dgvOrderContent"), "硬體", "500", "1");
             SaveAndEdit(form, order);
+            // The same order number under another book keeps its plan when this one is saved and deleted.
+            Ui.Exec("Insert Into OTB_SAL_ReceiptPlan (AccountingBookID, SalesOrderNo, Phase) Values ('LansaliaEnergy', @p0, 1)", order);
+            object[] Books() => Ui.Query("Select AccountingBookID From OTB_SAL_ReceiptPlan Where SalesOrderNo = @p0 Order By AccountingBookID", order).Rows.Cast<DataRow>().Select(r => r[0]).ToArray();
             Ui.Modal(() => Ui.Click(form, "btnArrangeProject"));
             Ui.Get<RadioButton>(form, "rbOrderStatusClose").Checked = true;
             Ui.Modal(() => Ui.Click(form, "tsbSave"));
-            Assert.Single(Ui.Query("Select * From OTB_SAL_ReceiptPlan Where SalesOrderNo = @p0", order).Rows);
+            Assert.Equal(new object[] { "Lansalia", "LansaliaEnergy" }, Books());
             Ui.Close(main);
 
             main = Ui.Start();
@@ -258,7 +281,7 @@ namespace ManagementSystem.Tests
             Assert.Equal("請問您是否要刪除本訂單的相關請款資料?", Ui.Messages.First());
             Assert.Empty(Ui.Query("Select * From OTB_SAL_OrderList Where SalesOrderNo = @p0", order).Rows);
             Assert.Empty(Ui.Query("Select * From OTB_SAL_OrderContent Where SalesOrderNo = @p0", order).Rows);
-            Assert.Empty(Ui.Query("Select * From OTB_SAL_ReceiptPlan Where SalesOrderNo = @p0", order).Rows);
+            Assert.Equal(new object[] { "LansaliaEnergy" }, Books());
             Ui.Close(main);
         }
 }
