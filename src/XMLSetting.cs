@@ -330,10 +330,11 @@ namespace ManagementSystem
                 // Existence is checked on AccountingSubID alone; the name is then read from the
                 // first row returned for strAccountingBookID, which Load takes from MainForm. An ID
                 // of another book only opens the picker.
-                if (UtilityClass.IsExist(strquery) && UtilityClass.GetAccountingSubjectByID(strIDValue, strAccountingBookID).Rows.Count > 0)
+                System.Data.DataTable dtSubject = UtilityClass.GetAccountingSubjectByID(strIDValue, strAccountingBookID);
+                if (UtilityClass.IsExist(strquery) && dtSubject.Rows.Count > 0)
                 {
                     //相符則帶出科目名稱
-                    strNameValue = UtilityClass.GetAccountingSubjectByID(strIDValue, strAccountingBookID).Rows[0]["AccountingSubName"].ToString();
+                    strNameValue = dtSubject.Rows[0]["AccountingSubName"].ToString();
                     dgvDataMaintain.Rows[e.RowIndex].Cells["cAccountingSubName"].Value = strNameValue;
                 }
                 else
