@@ -302,10 +302,10 @@ namespace ManagementSystem
             if (File.Exists(ConfigurationManager.AppSettings["XMLFilePath"].ToString() + "AccountingOpeningEntry.xml"))
             {
                 XDocument XDoc = XDocument.Load(ConfigurationManager.AppSettings["XMLFilePath"].ToString() + "AccountingOpeningEntry.xml");
-                foreach (XElement itemHone in XDoc.Descendants("Accounting"))
+                foreach (XElement itemAccounting in XDoc.Descendants("Accounting"))
                 {
-                    strSubAccountingItem = itemHone.Element("SubAccounting").Value.ToString();
-                    strSubAccountingItemName = itemHone.Element("SubAccounting").Attribute("SubName").Value.ToString();
+                    strSubAccountingItem = itemAccounting.Element("SubAccounting").Value.ToString();
+                    strSubAccountingItemName = itemAccounting.Element("SubAccounting").Attribute("SubName").Value.ToString();
                     break;
                 }
             }
@@ -316,10 +316,10 @@ namespace ManagementSystem
             if (File.Exists(ConfigurationManager.AppSettings["XMLFilePath"].ToString() + "AccountingOpeningEntry_Cumulative.xml"))
             {
                 XDocument XDoc = XDocument.Load(ConfigurationManager.AppSettings["XMLFilePath"].ToString() + "AccountingOpeningEntry_Cumulative.xml");
-                foreach (XElement itemHone in XDoc.Descendants("Accounting"))
+                foreach (XElement itemAccounting in XDoc.Descendants("Accounting"))
                 {
-                    strSubLossProfitItem = itemHone.Element("SubAccounting").Value.ToString();
-                    strSubLossProfitItemName = itemHone.Element("SubAccounting").Attribute("SubName").Value.ToString();
+                    strSubLossProfitItem = itemAccounting.Element("SubAccounting").Value.ToString();
+                    strSubLossProfitItemName = itemAccounting.Element("SubAccounting").Attribute("SubName").Value.ToString();
                     break;
                 }
             }
@@ -383,12 +383,12 @@ namespace ManagementSystem
                     if (File.Exists(ConfigurationManager.AppSettings["XMLFilePath"].ToString() + this.Name.ToString() + ".xml"))
                     {
                         XDocument XDoc = XDocument.Load(ConfigurationManager.AppSettings["XMLFilePath"].ToString() + this.Name.ToString() + ".xml");
-                        foreach (XElement itemHone in XDoc.Descendants("Accounting"))
+                        foreach (XElement itemAccounting in XDoc.Descendants("Accounting"))
                         {
                             DataGridViewRow objNewRow = new DataGridViewRow();
                             objNewRow.CreateCells(ObjAccountingEntries.dgvDataMaintain);
-                            objNewRow.Cells[(int)ObjAccountingEntries.ACCOUNTINGSUBID].Value = itemHone.Element("SubAccounting").Value.ToString();
-                            objNewRow.Cells[(int)ObjAccountingEntries.ACCOUNTINGSUBNAME].Value = itemHone.Element("SubAccounting").Attribute("SubName").Value.ToString();
+                            objNewRow.Cells[(int)ObjAccountingEntries.ACCOUNTINGSUBID].Value = itemAccounting.Element("SubAccounting").Value.ToString();
+                            objNewRow.Cells[(int)ObjAccountingEntries.ACCOUNTINGSUBNAME].Value = itemAccounting.Element("SubAccounting").Attribute("SubName").Value.ToString();
                             objNewRow.Cells[(int)ObjAccountingEntries.MEMO].Value = "結轉分錄";
                             objNewRow.Cells[(int)ObjAccountingEntries.CREDIT].Value = UtilityClass.MarkNumber(dAllIncome);
                             objNewRow.Cells[(int)ObjAccountingEntries.ISAUTOIMPORT].Value = "Y";
@@ -471,12 +471,12 @@ namespace ManagementSystem
                     if (File.Exists(ConfigurationManager.AppSettings["XMLFilePath"].ToString() + this.Name.ToString() + ".xml"))
                     {
                         XDocument XDoc = XDocument.Load(ConfigurationManager.AppSettings["XMLFilePath"].ToString() + this.Name.ToString() + ".xml");
-                        foreach (XElement itemHone in XDoc.Descendants("Accounting"))
+                        foreach (XElement itemAccounting in XDoc.Descendants("Accounting"))
                         {
                             DataGridViewRow objNewRow = new DataGridViewRow();
                             objNewRow.CreateCells(ObjAccountingEntries.dgvDataMaintain);
-                            objNewRow.Cells[(int)ObjAccountingEntries.ACCOUNTINGSUBID].Value = itemHone.Element("SubAccounting").Value.ToString();
-                            objNewRow.Cells[(int)ObjAccountingEntries.ACCOUNTINGSUBNAME].Value = itemHone.Element("SubAccounting").Attribute("SubName").Value.ToString();
+                            objNewRow.Cells[(int)ObjAccountingEntries.ACCOUNTINGSUBID].Value = itemAccounting.Element("SubAccounting").Value.ToString();
+                            objNewRow.Cells[(int)ObjAccountingEntries.ACCOUNTINGSUBNAME].Value = itemAccounting.Element("SubAccounting").Attribute("SubName").Value.ToString();
                             objNewRow.Cells[(int)ObjAccountingEntries.MEMO].Value = "結轉分錄";
                             objNewRow.Cells[(int)ObjAccountingEntries.DEBIT].Value = UtilityClass.MarkNumber(dAllExpense);
                             objNewRow.Cells[(int)ObjAccountingEntries.ISAUTOIMPORT].Value = "Y";
@@ -569,52 +569,52 @@ namespace ManagementSystem
                                 #region 損益結算
                                 if (item["AccountingSubID"].ToString() == strSubAccountingItem)//本期損益
                                 {
-                                    DataGridViewRow objNewRow5 = new DataGridViewRow();
-                                    objNewRow5.CreateCells(ObjAccountingEntriesSubAccounting.dgvDataMaintain);
-                                    objNewRow5.Cells[(int)ObjAccountingEntriesSubAccounting.ACCOUNTINGSUBID].Value = strSubAccountingItem;
-                                    objNewRow5.Cells[(int)ObjAccountingEntriesSubAccounting.ACCOUNTINGSUBNAME].Value = strSubAccountingItemName;
-                                    objNewRow5.Cells[(int)ObjAccountingEntriesSubAccounting.MEMO].Value = "結轉分錄";
-                                    objNewRow5.Cells[(int)ObjAccountingEntriesSubAccounting.ISAUTOIMPORT].Value = "Y";
+                                    DataGridViewRow objNewRowProfitLoss = new DataGridViewRow();
+                                    objNewRowProfitLoss.CreateCells(ObjAccountingEntriesSubAccounting.dgvDataMaintain);
+                                    objNewRowProfitLoss.Cells[(int)ObjAccountingEntriesSubAccounting.ACCOUNTINGSUBID].Value = strSubAccountingItem;
+                                    objNewRowProfitLoss.Cells[(int)ObjAccountingEntriesSubAccounting.ACCOUNTINGSUBNAME].Value = strSubAccountingItemName;
+                                    objNewRowProfitLoss.Cells[(int)ObjAccountingEntriesSubAccounting.MEMO].Value = "結轉分錄";
+                                    objNewRowProfitLoss.Cells[(int)ObjAccountingEntriesSubAccounting.ISAUTOIMPORT].Value = "Y";
 
                                     if (item["DCClass"].ToString() == "D")
                                     {
                                         if (Amount > 0)
-                                            objNewRow5.Cells[(int)ObjAccountingEntriesSubAccounting.CREDIT].Value = UtilityClass.MarkNumber(Amount);
+                                            objNewRowProfitLoss.Cells[(int)ObjAccountingEntriesSubAccounting.CREDIT].Value = UtilityClass.MarkNumber(Amount);
                                         else
-                                            objNewRow5.Cells[(int)ObjAccountingEntriesSubAccounting.DEBIT].Value = UtilityClass.MarkNumber(Amount * -1);
+                                            objNewRowProfitLoss.Cells[(int)ObjAccountingEntriesSubAccounting.DEBIT].Value = UtilityClass.MarkNumber(Amount * -1);
                                     }
                                     else
                                     {
                                         if (Amount > 0)
-                                            objNewRow5.Cells[(int)ObjAccountingEntriesSubAccounting.CREDIT].Value = UtilityClass.MarkNumber(Amount);
+                                            objNewRowProfitLoss.Cells[(int)ObjAccountingEntriesSubAccounting.CREDIT].Value = UtilityClass.MarkNumber(Amount);
                                         else
-                                            objNewRow5.Cells[(int)ObjAccountingEntriesSubAccounting.DEBIT].Value = UtilityClass.MarkNumber(Amount * -1);
+                                            objNewRowProfitLoss.Cells[(int)ObjAccountingEntriesSubAccounting.DEBIT].Value = UtilityClass.MarkNumber(Amount * -1);
                                     }
-                                    ObjAccountingEntriesSubAccounting.dgvDataMaintain.Rows.Add(objNewRow5);
+                                    ObjAccountingEntriesSubAccounting.dgvDataMaintain.Rows.Add(objNewRowProfitLoss);
 
                                     //九、餘絀
-                                    DataGridViewRow objNewRow6 = new DataGridViewRow();
-                                    objNewRow6.CreateCells(ObjAccountingEntriesSubAccounting.dgvDataMaintain);
-                                    objNewRow6.Cells[(int)ObjAccountingEntriesSubAccounting.ACCOUNTINGSUBID].Value = strSubLossProfitItem;
-                                    objNewRow6.Cells[(int)ObjAccountingEntriesSubAccounting.ACCOUNTINGSUBNAME].Value = strSubLossProfitItemName;
-                                    objNewRow6.Cells[(int)ObjAccountingEntriesSubAccounting.MEMO].Value = "結轉分錄";
-                                    objNewRow6.Cells[(int)ObjAccountingEntriesSubAccounting.ISAUTOIMPORT].Value = "Y";
+                                    DataGridViewRow objNewRowSurplus = new DataGridViewRow();
+                                    objNewRowSurplus.CreateCells(ObjAccountingEntriesSubAccounting.dgvDataMaintain);
+                                    objNewRowSurplus.Cells[(int)ObjAccountingEntriesSubAccounting.ACCOUNTINGSUBID].Value = strSubLossProfitItem;
+                                    objNewRowSurplus.Cells[(int)ObjAccountingEntriesSubAccounting.ACCOUNTINGSUBNAME].Value = strSubLossProfitItemName;
+                                    objNewRowSurplus.Cells[(int)ObjAccountingEntriesSubAccounting.MEMO].Value = "結轉分錄";
+                                    objNewRowSurplus.Cells[(int)ObjAccountingEntriesSubAccounting.ISAUTOIMPORT].Value = "Y";
 
                                     if (item["DCClass"].ToString() == "D")
                                     {
                                         if (Amount > 0)
-                                            objNewRow6.Cells[(int)ObjAccountingEntriesSubAccounting.DEBIT].Value = UtilityClass.MarkNumber(Amount);
+                                            objNewRowSurplus.Cells[(int)ObjAccountingEntriesSubAccounting.DEBIT].Value = UtilityClass.MarkNumber(Amount);
                                         else
-                                            objNewRow6.Cells[(int)ObjAccountingEntriesSubAccounting.CREDIT].Value = UtilityClass.MarkNumber(Amount * -1);
+                                            objNewRowSurplus.Cells[(int)ObjAccountingEntriesSubAccounting.CREDIT].Value = UtilityClass.MarkNumber(Amount * -1);
                                     }
                                     else
                                     {
                                         if (Amount > 0)
-                                            objNewRow6.Cells[(int)ObjAccountingEntriesSubAccounting.DEBIT].Value = UtilityClass.MarkNumber(Amount);
+                                            objNewRowSurplus.Cells[(int)ObjAccountingEntriesSubAccounting.DEBIT].Value = UtilityClass.MarkNumber(Amount);
                                         else
-                                            objNewRow6.Cells[(int)ObjAccountingEntriesSubAccounting.CREDIT].Value = UtilityClass.MarkNumber(Amount * -1);
+                                            objNewRowSurplus.Cells[(int)ObjAccountingEntriesSubAccounting.CREDIT].Value = UtilityClass.MarkNumber(Amount * -1);
                                     }
-                                    ObjAccountingEntriesSubAccounting.dgvDataMaintain.Rows.Add(objNewRow6);
+                                    ObjAccountingEntriesSubAccounting.dgvDataMaintain.Rows.Add(objNewRowSurplus);
                                 }
                                 #endregion
 
@@ -659,15 +659,15 @@ namespace ManagementSystem
                                 }
                                 #endregion
 
-                                string strDebitAmount = string.IsNullOrEmpty((string)objNewRow.Cells[(int)ObjAccountingEntries.DEBIT].Value) ? "0" : (string)objNewRow.Cells[(int)ObjAccountingEntries.DEBIT].Value.ToString();
-                                string strCreditAmount = string.IsNullOrEmpty((string)objNewRow.Cells[(int)ObjAccountingEntries.CREDIT].Value) ? "0" : (string)objNewRow.Cells[(int)ObjAccountingEntries.CREDIT].Value.ToString();
+                                string strDebitAmount = string.IsNullOrEmpty((string)objNewRow.Cells[(int)ObjAccountingEntries.DEBIT].Value) ? "0" : objNewRow.Cells[(int)ObjAccountingEntries.DEBIT].Value.ToString();
+                                string strCreditAmount = string.IsNullOrEmpty((string)objNewRow.Cells[(int)ObjAccountingEntries.CREDIT].Value) ? "0" : objNewRow.Cells[(int)ObjAccountingEntries.CREDIT].Value.ToString();
                                 if (strDebitAmount != "0" || strCreditAmount != "0")
                                 {
                                     ObjAccountingEntries.dgvDataMaintain.Rows.Add(objNewRow);
                                 }
                                 //期初轉入
-                                strDebitAmount = string.IsNullOrEmpty((string)objNewRowOpen.Cells[(int)ObjAccountingEntriesOpen.DEBIT].Value) ? "0" : (string)objNewRowOpen.Cells[(int)ObjAccountingEntriesOpen.DEBIT].Value.ToString();
-                                strCreditAmount = string.IsNullOrEmpty((string)objNewRowOpen.Cells[(int)ObjAccountingEntriesOpen.CREDIT].Value) ? "0" : (string)objNewRowOpen.Cells[(int)ObjAccountingEntriesOpen.CREDIT].Value.ToString();
+                                strDebitAmount = string.IsNullOrEmpty((string)objNewRowOpen.Cells[(int)ObjAccountingEntriesOpen.DEBIT].Value) ? "0" : objNewRowOpen.Cells[(int)ObjAccountingEntriesOpen.DEBIT].Value.ToString();
+                                strCreditAmount = string.IsNullOrEmpty((string)objNewRowOpen.Cells[(int)ObjAccountingEntriesOpen.CREDIT].Value) ? "0" : objNewRowOpen.Cells[(int)ObjAccountingEntriesOpen.CREDIT].Value.ToString();
                                 if (strDebitAmount != "0" || strCreditAmount != "0")
                                 {
                                     ObjAccountingEntriesOpen.dgvDataMaintain.Rows.Add(objNewRowOpen);
