@@ -134,7 +134,7 @@ namespace ManagementSystem
             System.Text.StringBuilder strb = new System.Text.StringBuilder();
             string strAccountingSubID = "";
             string strAccountingSubName = "";
-            string strSubCountID = "0";
+            string strSubTotal = "0";
             string strCredit = "";
             string strDebit = "";
             string strTotal = "0";
@@ -163,27 +163,27 @@ namespace ManagementSystem
                                 strDebit = string.IsNullOrEmpty(dr["Debit"].ToString()) == true ? "0" : UtilityClass.DecryptDES(dr["Debit"].ToString(), strKey).Replace(",", ""); ;
                                 if (dr["DCClass"].ToString() == "C")
                                 {
-                                    strSubCountID = (Convert.ToInt32(strSubCountID) + Convert.ToInt32(strCredit) - Convert.ToInt32(strDebit)).ToString();
+                                    strSubTotal = (Convert.ToInt32(strSubTotal) + Convert.ToInt32(strCredit) - Convert.ToInt32(strDebit)).ToString();
                                 }
                                 else
                                 {
-                                    strSubCountID = (Convert.ToInt32(strSubCountID) - Convert.ToInt32(strCredit) + Convert.ToInt32(strDebit)).ToString();
+                                    strSubTotal = (Convert.ToInt32(strSubTotal) - Convert.ToInt32(strCredit) + Convert.ToInt32(strDebit)).ToString();
                                 }
                             }
                             else
                             {
-                                if (strAccountingSubID != "" && strSubCountID != "0")
+                                if (strAccountingSubID != "" && strSubTotal != "0")
                                 {
 
                                     DataGridViewRow row = new DataGridViewRow();
                                     row.CreateCells(dgvAsset);
                                     row.Cells[0].Value = strAccountingSubID;
                                     row.Cells[1].Value = strAccountingSubName;
-                                    row.Cells[2].Value = UtilityClass.MarkNumber(strSubCountID);
+                                    row.Cells[2].Value = UtilityClass.MarkNumber(strSubTotal);
 
                                     dgvAsset.Rows.Add(row);
-                                    strTotal = (Convert.ToInt32(strTotal) + Convert.ToInt32(strSubCountID)).ToString();
-                                    strSubCountID = "0";
+                                    strTotal = (Convert.ToInt32(strTotal) + Convert.ToInt32(strSubTotal)).ToString();
+                                    strSubTotal = "0";
                                 }
                                 strAccountingSubID = dr["AccountingSubID"].ToString();
                                 strAccountingSubName = dr["AccountingSubName"].ToString();
@@ -191,24 +191,24 @@ namespace ManagementSystem
                                 strDebit = string.IsNullOrEmpty(dr["Debit"].ToString()) == true ? "0" : UtilityClass.DecryptDES(dr["Debit"].ToString(), strKey).Replace(",", "");
                                 if (dr["DCClass"].ToString() == "C")
                                 {
-                                    strSubCountID = (Convert.ToInt32(strSubCountID) + Convert.ToInt32(strCredit) - Convert.ToInt32(strDebit)).ToString();
+                                    strSubTotal = (Convert.ToInt32(strSubTotal) + Convert.ToInt32(strCredit) - Convert.ToInt32(strDebit)).ToString();
                                 }
                                 else
                                 {
-                                    strSubCountID = (Convert.ToInt32(strSubCountID) - Convert.ToInt32(strCredit) + Convert.ToInt32(strDebit)).ToString();
+                                    strSubTotal = (Convert.ToInt32(strSubTotal) - Convert.ToInt32(strCredit) + Convert.ToInt32(strDebit)).ToString();
                                 }
                             }
                         }
-                        if (strAccountingSubID != "" && strSubCountID != "0")
+                        if (strAccountingSubID != "" && strSubTotal != "0")
                         {
                             DataGridViewRow rowLast = new DataGridViewRow();
                             rowLast.CreateCells(dgvAsset);
                             rowLast.Cells[0].Value = strAccountingSubID;
                             rowLast.Cells[1].Value = strAccountingSubName;
-                            rowLast.Cells[2].Value = UtilityClass.MarkNumber(strSubCountID);
+                            rowLast.Cells[2].Value = UtilityClass.MarkNumber(strSubTotal);
 
                             dgvAsset.Rows.Add(rowLast);
-                            strTotal = (Convert.ToInt32(strTotal) + Convert.ToInt32(strSubCountID)).ToString();
+                            strTotal = (Convert.ToInt32(strTotal) + Convert.ToInt32(strSubTotal)).ToString();
                         }
                     }
 
@@ -228,7 +228,7 @@ namespace ManagementSystem
             System.Text.StringBuilder strb = new System.Text.StringBuilder();
             string strAccountingSubID = "";
             string strAccountingSubName = "";
-            string strSubCountID = "0";
+            string strSubTotal = "0";
             string strCredit = "";
             string strDebit = "";
             string strTotal = "0";
@@ -257,28 +257,28 @@ namespace ManagementSystem
                                 strDebit = string.IsNullOrEmpty(dr["Debit"].ToString()) == true ? "0" : UtilityClass.DecryptDES(dr["Debit"].ToString(), strKey).Replace(",", ""); ;
                                 if (dr["DCClass"].ToString() == "D")
                                 {
-                                    strSubCountID = (Convert.ToInt32(strSubCountID) - Convert.ToInt32(strCredit) + Convert.ToInt32(strDebit)).ToString();
+                                    strSubTotal = (Convert.ToInt32(strSubTotal) - Convert.ToInt32(strCredit) + Convert.ToInt32(strDebit)).ToString();
 
                                 }
                                 else
                                 {
-                                    strSubCountID = (Convert.ToInt32(strSubCountID) + Convert.ToInt32(strCredit) - Convert.ToInt32(strDebit)).ToString();
+                                    strSubTotal = (Convert.ToInt32(strSubTotal) + Convert.ToInt32(strCredit) - Convert.ToInt32(strDebit)).ToString();
                                 }
                             }
                             else
                             {
-                                if (strAccountingSubID != "" && strSubCountID != "0")
+                                if (strAccountingSubID != "" && strSubTotal != "0")
                                 {
 
                                     DataGridViewRow row = new DataGridViewRow();
                                     row.CreateCells(dgvLiabilities);
                                     row.Cells[0].Value = strAccountingSubID;
                                     row.Cells[1].Value = strAccountingSubName;
-                                    row.Cells[2].Value = UtilityClass.MarkNumber(strSubCountID);
+                                    row.Cells[2].Value = UtilityClass.MarkNumber(strSubTotal);
 
                                     dgvLiabilities.Rows.Add(row);
-                                    strTotal = (Convert.ToInt32(strTotal) + Convert.ToInt32(strSubCountID)).ToString();
-                                    strSubCountID = "0";
+                                    strTotal = (Convert.ToInt32(strTotal) + Convert.ToInt32(strSubTotal)).ToString();
+                                    strSubTotal = "0";
                                 }
                                 strAccountingSubID = dr["AccountingSubID"].ToString();
                                 strAccountingSubName = dr["AccountingSubName"].ToString();
@@ -286,24 +286,24 @@ namespace ManagementSystem
                                 strDebit = string.IsNullOrEmpty(dr["Debit"].ToString()) == true ? "0" : UtilityClass.DecryptDES(dr["Debit"].ToString(), strKey).Replace(",", "");
                                 if (dr["DCClass"].ToString() == "D")
                                 {
-                                    strSubCountID = (Convert.ToInt32(strSubCountID) - Convert.ToInt32(strCredit) + Convert.ToInt32(strDebit)).ToString();
+                                    strSubTotal = (Convert.ToInt32(strSubTotal) - Convert.ToInt32(strCredit) + Convert.ToInt32(strDebit)).ToString();
                                 }
                                 else
                                 {
-                                    strSubCountID = (Convert.ToInt32(strSubCountID) + Convert.ToInt32(strCredit) - Convert.ToInt32(strDebit)).ToString();
+                                    strSubTotal = (Convert.ToInt32(strSubTotal) + Convert.ToInt32(strCredit) - Convert.ToInt32(strDebit)).ToString();
                                 }
                             }
                         }
-                        if (strAccountingSubID != "" && strSubCountID != "0")
+                        if (strAccountingSubID != "" && strSubTotal != "0")
                         {
                             DataGridViewRow rowLast = new DataGridViewRow();
                             rowLast.CreateCells(dgvLiabilities);
                             rowLast.Cells[0].Value = strAccountingSubID;
                             rowLast.Cells[1].Value = strAccountingSubName;
-                            rowLast.Cells[2].Value = UtilityClass.MarkNumber(strSubCountID);
+                            rowLast.Cells[2].Value = UtilityClass.MarkNumber(strSubTotal);
 
                             dgvLiabilities.Rows.Add(rowLast);
-                            strTotal = (Convert.ToInt32(strTotal) + Convert.ToInt32(strSubCountID)).ToString();
+                            strTotal = (Convert.ToInt32(strTotal) + Convert.ToInt32(strSubTotal)).ToString();
                         }
                     }
 
@@ -322,7 +322,7 @@ namespace ManagementSystem
             System.Text.StringBuilder strb = new System.Text.StringBuilder();
             string strAccountingSubID = "";
             string strAccountingSubName = "";
-            string strSubCountID = "0";
+            string strSubTotal = "0";
             string strCredit = "";
             string strDebit = "";
             string strTotal = "0";
@@ -350,22 +350,22 @@ namespace ManagementSystem
                                 strDebit = string.IsNullOrEmpty(dr["Debit"].ToString()) == true ? "0" : UtilityClass.DecryptDES(dr["Debit"].ToString(), strKey).Replace(",", ""); ;
                                 strCredit = string.IsNullOrEmpty(dr["Credit"].ToString()) == true ? "0" : UtilityClass.DecryptDES(dr["Credit"].ToString(), strKey).Replace(",", ""); ;
 
-                                strSubCountID = (dr["DCClass"].ToString() == "D" ? Convert.ToInt32(strSubCountID) - Convert.ToInt32(strCredit) + Convert.ToInt32(strDebit) : Convert.ToInt32(strSubCountID) + Convert.ToInt32(strCredit) - Convert.ToInt32(strDebit)).ToString();
+                                strSubTotal = (dr["DCClass"].ToString() == "D" ? Convert.ToInt32(strSubTotal) - Convert.ToInt32(strCredit) + Convert.ToInt32(strDebit) : Convert.ToInt32(strSubTotal) + Convert.ToInt32(strCredit) - Convert.ToInt32(strDebit)).ToString();
                             }
                             else
                             {
-                                if (strAccountingSubID != "" && strSubCountID != "0")
+                                if (strAccountingSubID != "" && strSubTotal != "0")
                                 {
 
                                     DataGridViewRow row = new DataGridViewRow();
                                     row.CreateCells(dgvOwnerRight);
                                     row.Cells[0].Value = strAccountingSubID;
                                     row.Cells[1].Value = strAccountingSubName;
-                                    row.Cells[2].Value = UtilityClass.MarkNumber(strSubCountID);
+                                    row.Cells[2].Value = UtilityClass.MarkNumber(strSubTotal);
 
                                     dgvOwnerRight.Rows.Add(row);
-                                    strTotal = (Convert.ToInt32(strTotal) + Convert.ToInt32(strSubCountID)).ToString();
-                                    strSubCountID = "0";
+                                    strTotal = (Convert.ToInt32(strTotal) + Convert.ToInt32(strSubTotal)).ToString();
+                                    strSubTotal = "0";
                                 }
                                 strAccountingSubID = dr["AccountingSubID"].ToString();
                                 strAccountingSubName = dr["AccountingSubName"].ToString();
@@ -373,24 +373,24 @@ namespace ManagementSystem
                                 strCredit = string.IsNullOrEmpty(dr["Credit"].ToString()) == true ? "0" : UtilityClass.DecryptDES(dr["Credit"].ToString(), strKey).Replace(",", "");
                                 if (dr["DCClass"].ToString() == "D")
                                 {
-                                    strSubCountID = (Convert.ToInt32(strSubCountID) - Convert.ToInt32(strCredit) + Convert.ToInt32(strDebit)).ToString();
+                                    strSubTotal = (Convert.ToInt32(strSubTotal) - Convert.ToInt32(strCredit) + Convert.ToInt32(strDebit)).ToString();
                                 }
                                 else
                                 {
-                                    strSubCountID = (Convert.ToInt32(strSubCountID) + Convert.ToInt32(strCredit) - Convert.ToInt32(strDebit)).ToString();
+                                    strSubTotal = (Convert.ToInt32(strSubTotal) + Convert.ToInt32(strCredit) - Convert.ToInt32(strDebit)).ToString();
                                 }
                             }
                         }
-                        if (strAccountingSubID != "" && strSubCountID != "0")
+                        if (strAccountingSubID != "" && strSubTotal != "0")
                         {
                             DataGridViewRow rowLast = new DataGridViewRow();
                             rowLast.CreateCells(dgvOwnerRight);
                             rowLast.Cells[0].Value = strAccountingSubID;
                             rowLast.Cells[1].Value = strAccountingSubName;
-                            rowLast.Cells[2].Value = UtilityClass.MarkNumber(strSubCountID);
+                            rowLast.Cells[2].Value = UtilityClass.MarkNumber(strSubTotal);
 
                             dgvOwnerRight.Rows.Add(rowLast);
-                            strTotal = (Convert.ToInt32(strTotal) + Convert.ToInt32(strSubCountID)).ToString();
+                            strTotal = (Convert.ToInt32(strTotal) + Convert.ToInt32(strSubTotal)).ToString();
                         }
                     }
 
