@@ -157,13 +157,13 @@ namespace ManagementSystem
             // The blank entry row is skipped so the user can leave it without an error.
             if (!dgvDataMaintain.Rows[e.RowIndex].IsNewRow)
             {
-                if (((string.IsNullOrEmpty((strcCurrency ?? "").Trim())) ? "" : strcCurrency) == "")
+                if (string.IsNullOrEmpty((strcCurrency ?? "").Trim()))
                 {
                     strError = "請選擇幣別";
                 }
                 // This runs after the currency check and overwrites strError, so when both cells
                 // are empty only the rate message is shown.
-                if (((string.IsNullOrEmpty((strcCurrencyRate ?? "").Trim())) ? "" : strcCurrencyRate) == "")
+                if (string.IsNullOrEmpty((strcCurrencyRate ?? "").Trim()))
                 {
                     strError = "請輸入匯率";
                 }

@@ -178,7 +178,7 @@ namespace ManagementSystem
 
             if (!dgvDataMaintain.Rows[e.RowIndex].IsNewRow)
             {
-                if (((string.IsNullOrEmpty((strDC ?? "").Trim())) ? "" : strDC) == "")
+                if (string.IsNullOrEmpty((strDC ?? "").Trim()))
                 {
                     strError = "請選擇借貸方";
                 }
