@@ -111,15 +111,15 @@ namespace ManagementSystem
                 switch (strOwnerForm)
                 {
                     case "AccountingEntries":
-                        AccountingEntries frmTEST =
+                        AccountingEntries frmAccountingEntries =
                             (AccountingEntries)(this.Owner);
-                        frmTEST.ReturnAccountList(strSaveText);
+                        frmAccountingEntries.ReturnAccountList(strSaveText);
                         break;
 
                     case "AccountingLedger":
-                        AccountingLedger frm =
+                        AccountingLedger frmAccountingLedger =
                             (AccountingLedger)(this.Owner);
-                        frm.ReturnAccountList(strSaveText);
+                        frmAccountingLedger.ReturnAccountList(strSaveText);
                         break;
 
                     case "XMLSetting":

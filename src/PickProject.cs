@@ -116,18 +116,18 @@ namespace ManagementSystem
             try
             {
                 string strPickResult = "";
-                string strSubID = "";
+                string strProjectNumber = "";
 
                 // MultiSelect is off, so at most one row is visited; with no selection
                 // strPickResult stays empty and Split yields a single empty element.
                 foreach (DataGridViewRow dgvr in dgvDataMaintain.SelectedRows)
                 {
-                    strSubID = (string)dgvr.Cells["cProjectID"].Value;
-                    if (!string.IsNullOrEmpty(strSubID))
+                    strProjectNumber = (string)dgvr.Cells["cProjectID"].Value;
+                    if (!string.IsNullOrEmpty(strProjectNumber))
                     {
                         // Project names containing "|" would split into more than two parts for
                         // the receiving form.
-                        strPickResult = strSubID + "|" + dgvr.Cells["cProjectName"].Value.ToString();
+                        strPickResult = strProjectNumber + "|" + dgvr.Cells["cProjectName"].Value.ToString();
                     }
                 }
 

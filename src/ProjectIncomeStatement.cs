@@ -478,23 +478,23 @@ namespace ManagementSystem
                 strKey = MainForm.strKey;
 
                 string strFileName =  ConfigurationManager.AppSettings["XMLFilePath"].ToString() + this.Name.ToString() + ".xml";
-                string strPubInd = "";
+                string strDC = "";
 
                 // A missing settings file is not an error; strTaxAccountingID then stays empty.
                 if (File.Exists(strFileName))
                 {
                     XDocument doc = XDocument.Load(strFileName);
-                    foreach (XElement e1 in doc.Descendants("Accounting"))
+                    foreach (XElement itemAccounting in doc.Descendants("Accounting"))
                     {
                         // Every Accounting element needs a SubAccounting child with a DC
                         // attribute. Only the "D" entries set strTaxAccountingID, and a later one
                         // overwrites an earlier one.
-                        strPubInd = e1.Element("SubAccounting").Attribute("DC").Value.ToString();
+                        strDC = itemAccounting.Element("SubAccounting").Attribute("DC").Value.ToString();
 
-                        switch (strPubInd)
+                        switch (strDC)
                         {
                             case "D":
-                                strTaxAccountingID = e1.Element("SubAccounting").Value.ToString();
+                                strTaxAccountingID = itemAccounting.Element("SubAccounting").Value.ToString();
                                 break;
                             case "C":
                                 break;
@@ -582,14 +582,14 @@ namespace ManagementSystem
 
         private void btnGetProject_Click(object sender, EventArgs e)
         {
-            PickProject fmFM = new PickProject();
+            PickProject frmPickProject = new PickProject();
             // The typed name is passed on as the picker's starting filter.
-            fmFM.txtProjectName.Text = txtProjectName.Text.Trim();
-            fmFM.strOwnerForm = "ProjectIncomeStatement";
-            fmFM.Owner = this;
-            fmFM.StartPosition = FormStartPosition.CenterParent;
-            fmFM.ShowDialog();
-            fmFM.Dispose();
+            frmPickProject.txtProjectName.Text = txtProjectName.Text.Trim();
+            frmPickProject.strOwnerForm = "ProjectIncomeStatement";
+            frmPickProject.Owner = this;
+            frmPickProject.StartPosition = FormStartPosition.CenterParent;
+            frmPickProject.ShowDialog();
+            frmPickProject.Dispose();
         }
 
 

@@ -23,15 +23,15 @@ namespace ManagementSystem
         /// </summary>
         private void btnCurrentProfitAndLoss_Click(object sender, EventArgs e)
         {
-            XMLSetting frmXLS = new XMLSetting();
-            frmXLS.Owner = this;
+            XMLSetting frmXMLSetting = new XMLSetting();
+            frmXMLSetting.Owner = this;
             // The same string serves as owner identifier and XML setting name; the current-period
             // and cumulative buttons differ only by this "_Cumulative" suffix.
-            frmXLS.strOwnerForm = "AccountingOpeningEntry";
-            frmXLS.strXMLName = "AccountingOpeningEntry";
-            frmXLS.StartPosition = FormStartPosition.CenterParent;
-            frmXLS.ShowDialog();
-            frmXLS.Dispose();
+            frmXMLSetting.strOwnerForm = "AccountingOpeningEntry";
+            frmXMLSetting.strXMLName = "AccountingOpeningEntry";
+            frmXMLSetting.StartPosition = FormStartPosition.CenterParent;
+            frmXMLSetting.ShowDialog();
+            frmXMLSetting.Dispose();
 
             // Closing after ShowDialog returns means this chooser disappears once the settings
             // dialog is dismissed, whatever the result.
@@ -40,13 +40,13 @@ namespace ManagementSystem
 
         private void btnCumulativeProfitAndLoss_Click(object sender, EventArgs e)
         {
-            XMLSetting frmXLS = new XMLSetting();
-            frmXLS.Owner = this;
-            frmXLS.strOwnerForm = "AccountingOpeningEntry_Cumulative";
-            frmXLS.strXMLName = "AccountingOpeningEntry_Cumulative";
-            frmXLS.StartPosition = FormStartPosition.CenterParent;
-            frmXLS.ShowDialog();
-            frmXLS.Dispose();
+            XMLSetting frmXMLSetting = new XMLSetting();
+            frmXMLSetting.Owner = this;
+            frmXMLSetting.strOwnerForm = "AccountingOpeningEntry_Cumulative";
+            frmXMLSetting.strXMLName = "AccountingOpeningEntry_Cumulative";
+            frmXMLSetting.StartPosition = FormStartPosition.CenterParent;
+            frmXMLSetting.ShowDialog();
+            frmXMLSetting.Dispose();
 
             this.Close();
         }
