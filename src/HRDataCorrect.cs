@@ -613,7 +613,7 @@ namespace ManagementSystem
 
 		private void btnUpdate1_Click(object sender, EventArgs e)
 		{
-			int intyy = 0;
+			int intSelected = 0;
 			foreach (DataGridViewRow dr in dgvDetail1.Rows)
 			{
 				// A checkbox cell stays null until it has been ticked or cleared once, so null
@@ -622,12 +622,12 @@ namespace ManagementSystem
 				{
 					if ((bool)dr.Cells["cSelected"].Value)
 					{
-						intyy++;
+						intSelected++;
 					}
 				}
 			}
 			// Nothing is saved or reloaded unless at least one row is ticked.
-			if (intyy > 0)
+			if (intSelected > 0)
 			{
 				SaveEven();
 				CleanForm();
@@ -642,13 +642,13 @@ namespace ManagementSystem
 
 		private void btnPickProject_Click(object sender, EventArgs e)
 		{
-			PickProject pp = new PickProject();
-			pp.txtProjectNumber.Text = txtProjectNumber.Text.Trim();
-			pp.strOwnerForm = "HRDataCorrect";
-			pp.Owner = (Form)this;
-			pp.StartPosition = FormStartPosition.CenterParent;
-			pp.ShowDialog();
-			pp.Dispose();
+			PickProject frmPickProject = new PickProject();
+			frmPickProject.txtProjectNumber.Text = txtProjectNumber.Text.Trim();
+			frmPickProject.strOwnerForm = "HRDataCorrect";
+			frmPickProject.Owner = this;
+			frmPickProject.StartPosition = FormStartPosition.CenterParent;
+			frmPickProject.ShowDialog();
+			frmPickProject.Dispose();
 		}
 
 		/// <summary>
