@@ -251,7 +251,6 @@ namespace ManagementSystem
             foreach (DataGridViewRow row in dgvDataMaintain.Rows)
             {
                 DataGridViewCheckBoxCell chk = (DataGridViewCheckBoxCell)(row.Cells["cDelColumn"]);
-                DataGridViewTextBoxCell dt = (DataGridViewTextBoxCell)(row.Cells["cGUIDCode"]);
 
                 if (chk.Value != null)
                 {
@@ -287,7 +286,7 @@ namespace ManagementSystem
         {
             try
             {
-                String strkey = "";
+                String strGUIDParams = "";
                 StringBuilder sbdr = new StringBuilder();
                 List<SqlParameter> lstParams = new List<SqlParameter>();
 
@@ -299,7 +298,7 @@ namespace ManagementSystem
                         foreach (DataGridViewRow row in dgvDataMaintain.Rows)
                         {
                             DataGridViewCheckBoxCell chk = (DataGridViewCheckBoxCell)(row.Cells["cDelColumn"]);
-                            DataGridViewTextBoxCell dt = (DataGridViewTextBoxCell)(row.Cells["cGUIDCode"]);
+                            DataGridViewTextBoxCell cellGUIDCode = (DataGridViewTextBoxCell)(row.Cells["cGUIDCode"]);
 
                             if (chk.Value != null)
                             {
@@ -308,15 +307,15 @@ namespace ManagementSystem
                                     // The name is numbered by the list count, so each ticked row
                                     // gets its own parameter. For example, two ticked rows give
                                     // "@GUIDCode0" and "@GUIDCode1".
-                                    string strParam = AddParameter(lstParams, "@GUIDCode" + lstParams.Count.ToString(), dt.Value.ToString());
+                                    string strParam = AddParameter(lstParams, "@GUIDCode" + lstParams.Count.ToString(), cellGUIDCode.Value.ToString());
 
-                                    if (strkey == "")
+                                    if (strGUIDParams == "")
                                     {
-                                        strkey = strParam;
+                                        strGUIDParams = strParam;
                                     }
                                     else
                                     {
-                                        strkey = strkey + "," + strParam;
+                                        strGUIDParams = strGUIDParams + "," + strParam;
                                     }
                                 }
                             }
@@ -325,7 +324,7 @@ namespace ManagementSystem
                         // With the two rows above, the text becomes "... Where GUIDCode in
                         // (@GUIDCode0,@GUIDCode1)". CheckDel has already confirmed that at least
                         // one name exists, so the list is never empty.
-                        sbdr.Append(string.Format("Delete OTB_HR_Insurance Where GUIDCode in ({0})", strkey));
+                        sbdr.Append(string.Format("Delete OTB_HR_Insurance Where GUIDCode in ({0})", strGUIDParams));
 
                         using (System.Data.SqlClient.SqlDataAdapter sqldr = new System.Data.SqlClient.SqlDataAdapter())
                         {
@@ -445,7 +444,7 @@ namespace ManagementSystem
                 foreach (DataGridViewRow row in dgvDataMaintain.Rows)
                 {
                     DataGridViewCheckBoxCell chk = (DataGridViewCheckBoxCell)(row.Cells["cUPDColumn"]);
-                    DataGridViewTextBoxCell dt = (DataGridViewTextBoxCell)(row.Cells["cGUIDCode"]);
+                    DataGridViewTextBoxCell cellGUIDCode = (DataGridViewTextBoxCell)(row.Cells["cGUIDCode"]);
 
                     if (chk.Value != null)
                     {
@@ -465,7 +464,7 @@ namespace ManagementSystem
                             sbdr.Append(" ,RetirementAmount = " + AddParameter(lstParams, "@RetirementAmount" + i, row.Cells["cRetirementAmount"].Value));
 
                             sbdr.Append(" ,ModifyDate = Getdate(), ModifyUser = @ActiveUserID");
-                            sbdr.Append(" Where GUIDCode = " + AddParameter(lstParams, "@GUIDCode" + i, dt.Value.ToString()));
+                            sbdr.Append(" Where GUIDCode = " + AddParameter(lstParams, "@GUIDCode" + i, cellGUIDCode.Value.ToString()));
 
                         }
                     }
@@ -541,13 +540,13 @@ namespace ManagementSystem
 
                 // The result is read from GetSQLResult. A key typed over or deleted elsewhere
                 // finds no row, and the status bar is left as it was.
-                System.Data.DataSet sds = UtilityClass.GetSQLResult(strSQL);
-                System.Data.DataTable psddt = sds.Tables["Result"];
+                System.Data.DataSet dsResult = UtilityClass.GetSQLResult(strSQL);
+                System.Data.DataTable dtResult = dsResult.Tables["Result"];
 
-                if (psddt.Rows.Count > 0)
+                if (dtResult.Rows.Count > 0)
                 {
-                    ((MainForm)this.ParentForm).SsStatus.Items["tsslModifyUser"].Text = psddt.Rows[0]["ModifyUser"].ToString().Trim();
-                    ((MainForm)this.ParentForm).SsStatus.Items["tsslModifyDate"].Text = psddt.Rows[0]["ModifyDate"].ToString().Trim();
+                    ((MainForm)this.ParentForm).SsStatus.Items["tsslModifyUser"].Text = dtResult.Rows[0]["ModifyUser"].ToString().Trim();
+                    ((MainForm)this.ParentForm).SsStatus.Items["tsslModifyDate"].Text = dtResult.Rows[0]["ModifyDate"].ToString().Trim();
                 }
             }
 
