@@ -23,8 +23,8 @@ namespace ManagementSystem
             string strInvoiceNo = "";
             string strRemainQuantity = "0";
             string strRemainAmount = "0";
-            string strRemainAmountMP = "0";
-            string strUnitPriceM = "0";
+            string strRemainPayQuantity = "0";
+            string strQuantityUnit = "0";
 
             if (MessageBox.Show("請問您是否確認要產生付款計劃?", "提示", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
@@ -64,14 +64,14 @@ namespace ManagementSystem
                                 // The marker follows the last non-empty quantity, so one line with
                                 // a percent makes the total a percentage only if that line comes
                                 // last.
-                                strUnitPriceM = "P";
+                                strQuantityUnit = "P";
                             }
                             else
                             {
                                 // Plain quantities may carry thousands separators, so commas are
                                 // removed before adding.
                                 strRemainQuantity = ((String.IsNullOrEmpty(strRemainQuantity) ? 0 : Convert.ToDouble(strRemainQuantity) + Convert.ToDouble(strQuantity.Replace(",", "")))).ToString();
-                                strUnitPriceM = "D";
+                                strQuantityUnit = "D";
                             }
                         }
 
@@ -84,7 +84,7 @@ namespace ManagementSystem
 
                     // Gives the total quantity the same form as the lines: a trailing percent
                     // sign, or two decimals with separators.
-                    switch (strUnitPriceM)
+                    switch (strQuantityUnit)
                     {
                         case "P":
                             strRemainQuantity = strRemainQuantity + "%";
@@ -126,7 +126,7 @@ namespace ManagementSystem
                         strSalesAmount = strRemainAmount;
                         // Running remainder of quantity. Its text form decides below whether it is
                         // reduced as a percentage or as a formatted number.
-                        strRemainAmountMP = strRemainQuantity;
+                        strRemainPayQuantity = strRemainQuantity;
                         foreach (DataGridViewRow rowOut in dgvOutSourcingContent.Rows)
                         {
                             DataGridViewComboBoxCell cellOutContent = (DataGridViewComboBoxCell)rowOut.Cells["cOutOrderContent"];
@@ -162,15 +162,15 @@ namespace ManagementSystem
 
                                 // Example: a total of 100% followed by lines of 30% and 70% leaves
                                 // 70% and then 0%.
-                                if (strRemainAmountMP.IndexOf("%") != -1)
+                                if (strRemainPayQuantity.IndexOf("%") != -1)
                                 {
-                                    strRemainAmountMP = ((String.IsNullOrEmpty(strRemainAmountMP) ? 0 : Convert.ToDouble(strRemainAmountMP.Replace("%", ""))) - (String.IsNullOrEmpty(strQuantity) ? 0 : Convert.ToDouble(strQuantity.Replace("%", "")))).ToString() + "%";
-                                    newRow.Cells[7].Value = strRemainAmountMP;
+                                    strRemainPayQuantity = ((String.IsNullOrEmpty(strRemainPayQuantity) ? 0 : Convert.ToDouble(strRemainPayQuantity.Replace("%", ""))) - (String.IsNullOrEmpty(strQuantity) ? 0 : Convert.ToDouble(strQuantity.Replace("%", "")))).ToString() + "%";
+                                    newRow.Cells[7].Value = strRemainPayQuantity;
                                 }
                                 else
                                 {
-                                    strRemainAmountMP = ((String.IsNullOrEmpty(strRemainAmountMP) ? 0 : Convert.ToDouble(strRemainAmountMP.Replace(",", ""))) - (String.IsNullOrEmpty(strQuantity) ? 0 : Convert.ToDouble(strQuantity.Replace(",", "")))).ToString();
-                                    newRow.Cells[7].Value = UtilityClass.MarkNumber(strRemainAmountMP, 2);
+                                    strRemainPayQuantity = ((String.IsNullOrEmpty(strRemainPayQuantity) ? 0 : Convert.ToDouble(strRemainPayQuantity.Replace(",", ""))) - (String.IsNullOrEmpty(strQuantity) ? 0 : Convert.ToDouble(strQuantity.Replace(",", "")))).ToString();
+                                    newRow.Cells[7].Value = UtilityClass.MarkNumber(strRemainPayQuantity, 2);
                                 }
 
                                 strAmount = (string)rowOut.Cells["cOutAmount"].Value;
@@ -195,23 +195,23 @@ namespace ManagementSystem
                         double dPayTimes = 0;
                         double dSalesAmount = 0;
                         double dMonthlyQuantity = 0;
-                        double dEachQuantity = 0;
-                        double dRemainQuantity2 = 0;
+                        double dEachAmount = 0;
+                        double dRemainQuantity = 0;
 
-                        var manMonth = new InputDialog();
-                        manMonth.lbQuestionMessage.Text = "請輸入每月付款人力數!";
-                        manMonth.txtInput.Text = "1";
-                        manMonth.StartPosition = FormStartPosition.CenterParent;
+                        var frmMonthQuantity = new InputDialog();
+                        frmMonthQuantity.lbQuestionMessage.Text = "請輸入每月付款人力數!";
+                        frmMonthQuantity.txtInput.Text = "1";
+                        frmMonthQuantity.StartPosition = FormStartPosition.CenterParent;
 
                         // If the dialog is cancelled, the monthly quantity stays 0. Every
                         // instalment then has quantity 0 and none is added, because of the check
                         // further down.
-                        if (manMonth.ShowDialog() == DialogResult.OK)
+                        if (frmMonthQuantity.ShowDialog() == DialogResult.OK)
                         {
                             // InputDialog returns OK only for a number, so Convert cannot throw.
-                            dMonthlyQuantity = Convert.ToDouble(manMonth.GetMsg());
+                            dMonthlyQuantity = Convert.ToDouble(frmMonthQuantity.GetMsg());
                         }
-                        manMonth.Dispose();
+                        frmMonthQuantity.Dispose();
 
                         foreach (DataGridViewRow rowOut in dgvOutSourcingContent.Rows)
                         {
@@ -219,7 +219,7 @@ namespace ManagementSystem
                             strQuantity = (string)rowOut.Cells["cOutQuantity"].Value;
                             // Remaining quantity for this order line, with thousands separators
                             // removed.
-                            dRemainQuantity2 = Convert.ToDouble(String.IsNullOrEmpty(strQuantity) ? 0 : Convert.ToDouble(strQuantity.Replace(",", "")));
+                            dRemainQuantity = String.IsNullOrEmpty(strQuantity) ? 0 : Convert.ToDouble(strQuantity.Replace(",", ""));
                             dSalesAmount = Convert.ToDouble(rowOut.Cells["cOutAmount"].Value);
                             DataGridViewComboBoxCell cellOutContent = (DataGridViewComboBoxCell)rowOut.Cells["cOutOrderContent"];
 
@@ -229,7 +229,7 @@ namespace ManagementSystem
                                 // One pass per unit of quantity, as read above; an empty quantity
                                 // gives none. With a monthly amount of at least 1, that is enough
                                 // passes to use up the line.
-                                dPayTimes = dRemainQuantity2;
+                                dPayTimes = dRemainQuantity;
                                 for (double j = 1; j <= dPayTimes; j++)
                                 {
                                     DataGridViewRow newRow = new DataGridViewRow();
@@ -254,29 +254,29 @@ namespace ManagementSystem
                                     // Each instalment takes the full monthly quantity while enough
                                     // remains; the last one takes the rest. Example: quantity 5
                                     // with 2 per month gives 2, 2, 1, leaving 3, 1, 0.
-                                    if (dRemainQuantity2 >= dMonthlyQuantity)
+                                    if (dRemainQuantity >= dMonthlyQuantity)
                                     {
                                         newRow.Cells[6].Value = UtilityClass.MarkNumber(dMonthlyQuantity, 2);
-                                        dRemainQuantity2 = dRemainQuantity2 - dMonthlyQuantity;
-                                        newRow.Cells[7].Value = UtilityClass.MarkNumber(dRemainQuantity2, 2);
+                                        dRemainQuantity = dRemainQuantity - dMonthlyQuantity;
+                                        newRow.Cells[7].Value = UtilityClass.MarkNumber(dRemainQuantity, 2);
                                     }
                                     else
                                     {
-                                        newRow.Cells[6].Value = UtilityClass.MarkNumber(dRemainQuantity2, 2);
+                                        newRow.Cells[6].Value = UtilityClass.MarkNumber(dRemainQuantity, 2);
                                         // After the last partial instalment the remainder turns
                                         // negative. It is shown as 0, and later passes get a
                                         // quantity of zero or less.
-                                        dRemainQuantity2 = dRemainQuantity2 - dMonthlyQuantity;
-                                        if (dRemainQuantity2 < 0)
+                                        dRemainQuantity = dRemainQuantity - dMonthlyQuantity;
+                                        if (dRemainQuantity < 0)
                                             newRow.Cells[7].Value = UtilityClass.MarkNumber(0, 2);
                                     }
                                     // Instalment amount is unit price times instalment quantity.
                                     // For example, 50,000 × 2 gives 100,000.
-                                    dEachQuantity = Convert.ToDouble(rowOut.Cells["cOutUnitPrice"].Value) * Convert.ToDouble(newRow.Cells[6].Value);
-                                    newRow.Cells[10].Value = String.IsNullOrEmpty(dEachQuantity.ToString()) ? "0" : UtilityClass.MarkNumber(dEachQuantity);
+                                    dEachAmount = Convert.ToDouble(rowOut.Cells["cOutUnitPrice"].Value) * Convert.ToDouble(newRow.Cells[6].Value);
+                                    newRow.Cells[10].Value = String.IsNullOrEmpty(dEachAmount.ToString()) ? "0" : UtilityClass.MarkNumber(dEachAmount);
 
                                     // Running balance of the line amount after each instalment.
-                                    dSalesAmount = dSalesAmount - dEachQuantity;
+                                    dSalesAmount = dSalesAmount - dEachAmount;
                                     newRow.Cells[11].Value = UtilityClass.MarkNumber(dSalesAmount);
 
                                     // Passes beyond what the quantity needs, and passes with a
@@ -406,7 +406,7 @@ namespace ManagementSystem
 
         private void dgvToPayPlan_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            string mDC = "";
+            string strDC = "";
             // Header clicks have a row index of -1.
             if (e.RowIndex < 0)
                 return;
@@ -415,8 +415,8 @@ namespace ManagementSystem
 
             try
             {
-                DataGridView dgv1 = (DataGridView)sender;
-                if (dgv1.Columns[e.ColumnIndex] is DataGridViewButtonColumn)
+                DataGridView senderGrid = (DataGridView)sender;
+                if (senderGrid.Columns[e.ColumnIndex] is DataGridViewButtonColumn)
                 {
                     // An entry is only opened for an instalment that has an invoice.
                     if (string.IsNullOrEmpty(strInvoice))
@@ -425,20 +425,20 @@ namespace ManagementSystem
                         return;
                     }
                     // Rows locked when loaded with an invoice are not paid again from here.
-                    if (dgv1.Rows[e.RowIndex].ReadOnly)
+                    if (senderGrid.Rows[e.RowIndex].ReadOnly)
                     {
                         return;
                     }
-                    var frm = new AccountingEntries();
-                    frm.strOwnerForm = "PayPlanManagement_Pay";
-                    frm.Owner = this;
-                    frm.StartPosition = FormStartPosition.CenterParent;
-                    frm.strFrmStatus = "ADD";
+                    var frmAccountingEntries = new AccountingEntries();
+                    frmAccountingEntries.strOwnerForm = "PayPlanManagement_Pay";
+                    frmAccountingEntries.Owner = this;
+                    frmAccountingEntries.StartPosition = FormStartPosition.CenterParent;
+                    frmAccountingEntries.strFrmStatus = "ADD";
 
-                    #region GET DATA FROM XML ${
-                    frm.txtProjectName.Text = txtProjectName.Text;
+                    #region GET DATA FROM XML
+                    frmAccountingEntries.txtProjectName.Text = txtProjectName.Text;
 
-                    frm.txtProjectNumber.Text = txtProjectNumber.Text;
+                    frmAccountingEntries.txtProjectNumber.Text = txtProjectNumber.Text;
 
                     // The template file name is the configured folder plus this form's name plus
                     // "_Pay.xml". If the file is missing, the entry form opens with no rows
@@ -446,17 +446,17 @@ namespace ManagementSystem
                     string strXMLPath = ConfigurationManager.AppSettings["XMLFilePath"].ToString() + this.Name.ToString() + "_Pay.xml";
                     if (File.Exists(strXMLPath))
                     {
-                        XDocument loadedData = XDocument.Load(strXMLPath);
-                        foreach (var xntGetAll in loadedData.Descendants("Accounting"))
+                        XDocument xmlDoc = XDocument.Load(strXMLPath);
+                        foreach (var xntGetAll in xmlDoc.Descendants("Accounting"))
                         {
                             DataGridViewRow dr = new DataGridViewRow();
-                            dr.CreateCells(frm.dgvDataMaintain);
+                            dr.CreateCells(frmAccountingEntries.dgvDataMaintain);
 
                             // Each Accounting element needs a SubAccounting child with a DC
                             // attribute, or the access throws and the error is only logged.
-                            mDC = xntGetAll.Element("SubAccounting").Attribute("DC").Value.ToString();
+                            strDC = xntGetAll.Element("SubAccounting").Attribute("DC").Value.ToString();
 
-                            switch (mDC)
+                            switch (strDC)
                             {
                                 // Debit line: the account comes from the template, and the
                                 // instalment amount goes in the debit column.
@@ -484,16 +484,16 @@ namespace ManagementSystem
                                 dgvToPayPlan.Rows[e.RowIndex].Cells["cActualPaiedDate"].Value = System.DateTime.Now.ToString("yyyy/MM/dd");
                             }
 
-                            frm.dgvDataMaintain.Rows.Add(dr);
+                            frmAccountingEntries.dgvDataMaintain.Rows.Add(dr);
                         }
 
                         // Passes the clicked row's position so the entry form can refer back to
                         // this instalment.
-                        frm.dgeArgs = e;
+                        frmAccountingEntries.dgeArgs = e;
                     }
-                    #endregion ${}
-                    frm.ShowDialog();
-                    frm.Dispose();
+                    #endregion
+                    frmAccountingEntries.ShowDialog();
+                    frmAccountingEntries.Dispose();
                 }
 
             }
@@ -508,27 +508,27 @@ namespace ManagementSystem
             string strMessage = "";
             string strInvoiceNo = (string)dgvToPayPlan.Rows[e.RowIndex].Cells["cInvoiceNo"].Value;
             string strPayAmount = (string)dgvToPayPlan.Rows[e.RowIndex].Cells["cPayAmount"].Value;
-            string strExpectedPayData = (string)dgvToPayPlan.Rows[e.RowIndex].Cells["cExpectedPayDate"].Value;
-            string strActualPayData = (string)dgvToPayPlan.Rows[e.RowIndex].Cells["cActualPaiedDate"].Value;
-            string strPayData = (string)dgvToPayPlan.Rows[e.RowIndex].Cells["cPayQuantity"].Value;
+            string strExpectedPayDate = (string)dgvToPayPlan.Rows[e.RowIndex].Cells["cExpectedPayDate"].Value;
+            string strActualPayDate = (string)dgvToPayPlan.Rows[e.RowIndex].Cells["cActualPaiedDate"].Value;
+            string strPayQuantity = (string)dgvToPayPlan.Rows[e.RowIndex].Cells["cPayQuantity"].Value;
 
             try
             {
                 if (dgvToPayPlan.Rows[e.RowIndex].IsNewRow == false)
                 {
-                    if (String.IsNullOrEmpty(strExpectedPayData) == false)
+                    if (String.IsNullOrEmpty(strExpectedPayDate) == false)
                     {
                         // Dates are only checked when present; an empty date is allowed.
-                        if (UtilityClass.IsDate(strExpectedPayData) == false)
+                        if (UtilityClass.IsDate(strExpectedPayDate) == false)
                         {
                             strMessage = "預計付款日期格式錯誤(應為：yyyy/mm/dd)!";
                         }
                     }
 
-                    if (String.IsNullOrEmpty(strActualPayData) == false)
+                    if (String.IsNullOrEmpty(strActualPayDate) == false)
                     {
 
-                        if (UtilityClass.IsDate(strActualPayData) == false)
+                        if (UtilityClass.IsDate(strActualPayDate) == false)
                         {
                             strMessage = "實計付款日期格式錯誤(應為：yyyy/mm/dd)!";
                         }
@@ -549,17 +549,17 @@ namespace ManagementSystem
 
                     // Each failed check overwrites the message, so only the last failing one is
                     // shown.
-                    if (String.IsNullOrEmpty(strPayData))
+                    if (String.IsNullOrEmpty(strPayQuantity))
                     {
                         strMessage = "請輸入付款數量";
                     }
                     else
                     {
-                        strPayData = strPayData.Replace(",", "");
+                        strPayQuantity = strPayQuantity.Replace(",", "");
                         // Percentage quantities such as "30%" skip the number check.
-                        if (strPayData.IndexOf("%") == -1)
+                        if (strPayQuantity.IndexOf("%") == -1)
                         {
-                            if (UtilityClass.IsNumber(strPayData) == false)
+                            if (UtilityClass.IsNumber(strPayQuantity) == false)
                             {
                                 strMessage = "請款數量，數字格式有誤!";
                             }

@@ -22,8 +22,8 @@ namespace ManagementSystem
             string strTotalAmount = "0";
             string strReceiptAmount = "0";
             string strTotalQuantity = "0";
-            string strNextQuantity = "";
-            string strNextReceiptQuantity = "0";
+            string strQuantityUnit = "";
+            string strRemainReceiptQuantity = "0";
             string strUnitPrice = "0";
             string strQuantity = "0";
             string strAmount = "0";
@@ -59,25 +59,25 @@ namespace ManagementSystem
                         {
                             // Each non-empty quantity decides its own unit: a figure with "%" is a
                             // percentage, otherwise it is a plain number. The last non-empty row
-                            // sets strNextQuantity, and that picks how the total is formatted.
+                            // sets strQuantityUnit, and that picks how the total is formatted.
                             if (strQuantity.IndexOf("%") == -1)
                             {
                                 strTotalQuantity = (Convert.ToDouble(string.IsNullOrEmpty(strTotalQuantity) ? "0" : strTotalQuantity) + Convert.ToDouble(strQuantity.Replace(",", ""))).ToString();
-                                strNextQuantity = "D";
+                                strQuantityUnit = "D";
                             }
                             else
                             {
                                 strTotalQuantity = (Convert.ToDouble(string.IsNullOrEmpty(strTotalQuantity) ? "0" : strTotalQuantity) + Convert.ToDouble(strQuantity.Replace("%", ""))).ToString();
-                                strNextQuantity = "P";
+                                strQuantityUnit = "P";
                             }
                         }
                         strAmount = (string)oDGVRow.Cells["cAmount"].Value;
                         strTotalAmount = (Convert.ToDouble(strTotalAmount) + Convert.ToDouble(string.IsNullOrEmpty(strAmount) ? "0" : strAmount.Replace(",", ""))).ToString();
                     }
                     // For "P" the total gets its "%" back. For "D" it is formatted to 2 decimals.
-                    // If every quantity is empty, strNextQuantity stays empty and the total is
+                    // If every quantity is empty, strQuantityUnit stays empty and the total is
                     // left unformatted.
-                    switch (strNextQuantity)
+                    switch (strQuantityUnit)
                     {
                         case "P":
                             strTotalQuantity = (strTotalQuantity + "%");
@@ -128,7 +128,7 @@ namespace ManagementSystem
                         // Both running values start from the order totals and go down by each row,
                         // giving the remaining quantity and balance after each phase.
                         strReceiptAmount = strTotalAmount;
-                        strNextReceiptQuantity = strTotalQuantity;
+                        strRemainReceiptQuantity = strTotalQuantity;
                         foreach (DataGridViewRow oDGVRow in dgvOrderContent.Rows)
                         {
                             oComboBoxCell = (DataGridViewComboBoxCell)oDGVRow.Cells["cOrderContent"];
@@ -161,13 +161,13 @@ namespace ManagementSystem
                                 // 100% total and a 30% row leave "70%" on that phase.
                                 if (!strTotalQuantity.IndexOf("%").Equals(-1))
                                 {
-                                    strNextReceiptQuantity = (Convert.ToDouble(string.IsNullOrEmpty(strNextReceiptQuantity) ? "0" : strNextReceiptQuantity.Replace("%", "")) - Convert.ToDouble(string.IsNullOrEmpty(strQuantity) ? "0" : strQuantity.Replace("%", ""))).ToString() + "%";
-                                    oDataGridViewRow.Cells[7].Value = strNextReceiptQuantity;
+                                    strRemainReceiptQuantity = (Convert.ToDouble(string.IsNullOrEmpty(strRemainReceiptQuantity) ? "0" : strRemainReceiptQuantity.Replace("%", "")) - Convert.ToDouble(string.IsNullOrEmpty(strQuantity) ? "0" : strQuantity.Replace("%", ""))).ToString() + "%";
+                                    oDataGridViewRow.Cells[7].Value = strRemainReceiptQuantity;
                                 }
                                 else
                                 {
-                                    strNextReceiptQuantity = (Convert.ToDouble(string.IsNullOrEmpty(strNextReceiptQuantity) ? "0" : strNextReceiptQuantity.Replace(",", "")) - Convert.ToDouble(string.IsNullOrEmpty(strQuantity) ? "0" : strQuantity.Replace(",", ""))).ToString();
-                                    oDataGridViewRow.Cells[7].Value = UtilityClass.MarkNumber(strNextReceiptQuantity, 2);
+                                    strRemainReceiptQuantity = (Convert.ToDouble(string.IsNullOrEmpty(strRemainReceiptQuantity) ? "0" : strRemainReceiptQuantity.Replace(",", "")) - Convert.ToDouble(string.IsNullOrEmpty(strQuantity) ? "0" : strQuantity.Replace(",", ""))).ToString();
+                                    oDataGridViewRow.Cells[7].Value = UtilityClass.MarkNumber(strRemainReceiptQuantity, 2);
                                 }
                                 strAmount = (string)oDGVRow.Cells["cAmount"].Value;
                                 // This is the tax contained in the row amount, not a unit price.
@@ -195,16 +195,15 @@ namespace ManagementSystem
                         // Asks for the headcount billed per month, with 1 as the default. If the
                         // dialog is cancelled, dblMonthQuantity stays 0. Every generated row then
                         // has quantity 0 and none is added.
-                        InputDialog justForm = new InputDialog();
-                        justForm.lbQuestionMessage.Text = "請輸入每月請款人力數!";
-                        justForm.txtInput.Text = "1";
-                        justForm.StartPosition = FormStartPosition.CenterParent;
-                        DialogResult dialogResult = justForm.ShowDialog();
-                        if (dialogResult == DialogResult.OK)
+                        InputDialog frmMonthQuantity = new InputDialog();
+                        frmMonthQuantity.lbQuestionMessage.Text = "請輸入每月請款人力數!";
+                        frmMonthQuantity.txtInput.Text = "1";
+                        frmMonthQuantity.StartPosition = FormStartPosition.CenterParent;
+                        if (frmMonthQuantity.ShowDialog() == DialogResult.OK)
                         {
-                            dblMonthQuantity = Convert.ToDouble(justForm.GetMsg());
+                            dblMonthQuantity = Convert.ToDouble(frmMonthQuantity.GetMsg());
                         }
-                        justForm.Dispose();
+                        frmMonthQuantity.Dispose();
                         foreach (DataGridViewRow oDGVRow in dgvOrderContent.Rows)
                         {
                             // Each order line is split on its own: its quantity is the headcount
@@ -427,13 +426,13 @@ namespace ManagementSystem
 
         /// <summary>
         /// The row is rejected only when exactly one of price or quantity is missing. When both are
-        /// missing, intNum reaches 2 and the row passes. Errors are logged and the row is not
+        /// missing, intMissing reaches 2 and the row passes. Errors are logged and the row is not
         /// blocked.
         /// </summary>
         private void dgvOutSourcingContent_RowValidating(object sender, DataGridViewCellCancelEventArgs e)
         {
             string strMessage = "";
-            int intNum = 0;
+            int intMissing = 0;
             try
             {
                 DataGridViewComboBoxCell dgvComboBoxCell = (DataGridViewComboBoxCell)this.dgvOutSourcingContent.Rows[e.RowIndex].Cells["cOutOrderContent"];
@@ -442,14 +441,14 @@ namespace ManagementSystem
                     if (string.IsNullOrEmpty((string)dgvOutSourcingContent.Rows[e.RowIndex].Cells["cOutUnitPrice"].Value))
                     {
                         strMessage = "請輸入委外單價";
-                        intNum++;
+                        intMissing++;
                     }
                     if (string.IsNullOrEmpty((string)dgvOutSourcingContent.Rows[e.RowIndex].Cells["cOutQuantity"].Value))
                     {
                         strMessage = "請輸入委外數量";
-                        intNum++;
+                        intMissing++;
                     }
-                    if (strMessage != "" && intNum < 2)
+                    if (strMessage != "" && intMissing < 2)
                     {
                         dgvOutSourcingContent.Rows[e.RowIndex].ErrorText = strMessage;
                         e.Cancel = true;
@@ -610,12 +609,12 @@ namespace ManagementSystem
                 {
                     if (oDataTable.Rows.Count > 0)
                     {
-                        string gValue = oDataTable.Rows[0]["ReceiptItem"].ToString();
+                        string strReceiptItem = oDataTable.Rows[0]["ReceiptItem"].ToString();
                         DataGridViewComboBoxCell oComboBoxCell = (DataGridViewComboBoxCell)this.dgvReceiptPlan.Rows[e.RowIndex].Cells["cReceiptItem"];
                         oComboBoxCell.DataSource = UtilityClass.GetSystemArgument("PayItem", "zh-TW").Tables["Arguments"];
                         oComboBoxCell.DisplayMember = "ArgumentValue";
                         oComboBoxCell.ValueMember = "ArgumentID";
-                        oComboBoxCell.Value = gValue;
+                        oComboBoxCell.Value = strReceiptItem;
                     }
                 }
             }
@@ -654,35 +653,35 @@ namespace ManagementSystem
             string strAmount = (string)dgvReceiptPlan.Rows[e.RowIndex].Cells["cReceiptAmount"].Value;
             try
             {
-                DataGridView dgvPayPlan = (DataGridView)sender;
-                if (dgvPayPlan.Columns[e.ColumnIndex] is DataGridViewButtonColumn && e.RowIndex >= 0)
+                DataGridView senderGrid = (DataGridView)sender;
+                if (senderGrid.Columns[e.ColumnIndex] is DataGridViewButtonColumn && e.RowIndex >= 0)
                 {
                     if (string.IsNullOrEmpty(strReceiptNo))
                     {
                         MessageBox.Show("請輸入發票號碼!", "提示");
                         return;
                     }
-                    if (dgvPayPlan.Rows[e.RowIndex].ReadOnly)
+                    if (senderGrid.Rows[e.RowIndex].ReadOnly)
                     {
                         return;
                     }
-                    AccountingEntries frmAE = new AccountingEntries();
-                    frmAE.strOwnerForm = "PayPlanManagement_Receive";
-                    frmAE.Owner = this;
-                    frmAE.StartPosition = FormStartPosition.CenterParent;
-                    frmAE.strFrmStatus = "ADD";
-                    frmAE.txtProjectName.Text = txtProjectName.Text;
-                    frmAE.txtProjectNumber.Text = txtProjectNumber.Text;
+                    AccountingEntries frmAccountingEntries = new AccountingEntries();
+                    frmAccountingEntries.strOwnerForm = "PayPlanManagement_Receive";
+                    frmAccountingEntries.Owner = this;
+                    frmAccountingEntries.StartPosition = FormStartPosition.CenterParent;
+                    frmAccountingEntries.strFrmStatus = "ADD";
+                    frmAccountingEntries.txtProjectName.Text = txtProjectName.Text;
+                    frmAccountingEntries.txtProjectNumber.Text = txtProjectNumber.Text;
                     // The debit and credit accounts come from a per-form XML template. Without the
                     // file the entry form opens empty.
                     string strXmlFilePath = ConfigurationManager.AppSettings["XMLFilePath"].ToString() + this.Name.ToString() + "_Receipt.xml";
                     if (System.IO.File.Exists(strXmlFilePath))
                     {
-                        XDocument oXdoc = XDocument.Load(strXmlFilePath);
-                        foreach (XElement oXe in oXdoc.Descendants("Accounting"))
+                        XDocument xmlDoc = XDocument.Load(strXmlFilePath);
+                        foreach (XElement oXe in xmlDoc.Descendants("Accounting"))
                         {
                             DataGridViewRow oDGVRow = new DataGridViewRow();
-                            oDGVRow.CreateCells(frmAE.dgvDataMaintain);
+                            oDGVRow.CreateCells(frmAccountingEntries.dgvDataMaintain);
                             strSubjectID = oXe.Element("SubAccounting").Attribute("DC").Value.ToString();
                             switch (strSubjectID)
                             {
@@ -708,14 +707,14 @@ namespace ManagementSystem
                             {
                                 dgvReceiptPlan.Rows[e.RowIndex].Cells["cActualReceiptDate"].Value = DateTime.Now.ToString("yyyy/MM/dd");
                             }
-                            frmAE.dgvDataMaintain.Rows.Add(oDGVRow);
+                            frmAccountingEntries.dgvDataMaintain.Rows.Add(oDGVRow);
                         }
                         // The clicked cell's arguments are passed along only when the template
                         // exists.
-                        frmAE.dgeArgs = e;
+                        frmAccountingEntries.dgeArgs = e;
                     }
-                    frmAE.ShowDialog();
-                    frmAE.Dispose();
+                    frmAccountingEntries.ShowDialog();
+                    frmAccountingEntries.Dispose();
                 }
             }
             catch (Exception ex)
