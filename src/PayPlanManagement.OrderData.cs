@@ -75,7 +75,7 @@ namespace ManagementSystem
                         dgvReceiptPlan.AllowUserToAddRows = false;
                         dolPayPercent = string.IsNullOrEmpty(strPayPercent) ? 0 : Convert.ToDouble(strPayPercent.Replace("%", "")) / 100;
                         dolTax = Convert.ToDouble(strPayQuantity) * dolPayPercent * 0.05;
-                        dolPayAmount = Convert.ToDouble(strPayQuantity) * Convert.ToDouble(dolPayPercent) + dolTax;
+                        dolPayAmount = Convert.ToDouble(strPayQuantity) * dolPayPercent + dolTax;
                         dgvReceiptPlan.Rows[e.RowIndex].Cells[12].Value = UtilityClass.MarkNumber(dolTax);
                         dgvReceiptPlan.Rows[e.RowIndex].Cells[13].Value = UtilityClass.MarkNumber(dolPayAmount);
                         for (int i = 0; i < dgvReceiptPlan.Rows.Count; i++)
@@ -90,7 +90,7 @@ namespace ManagementSystem
                     {
                         dolPayPercent = Convert.ToDouble(dgvReceiptPlan.Rows[e.RowIndex].Cells[6].Value);
                         dolTax = Convert.ToDouble(strPayQuantity) * dolPayPercent * 0.05;
-                        dolPayAmount = Convert.ToDouble(strPayQuantity) * Convert.ToDouble(dolPayPercent) + dolTax;
+                        dolPayAmount = Convert.ToDouble(strPayQuantity) * dolPayPercent + dolTax;
                         dgvReceiptPlan.Rows[e.RowIndex].Cells[12].Value = UtilityClass.MarkNumber(dolTax);
                         dgvReceiptPlan.Rows[e.RowIndex].Cells[13].Value = UtilityClass.MarkNumber(dolPayAmount);
                         for (int i = 0; i < dgvReceiptPlan.Rows.Count; i++)
@@ -184,7 +184,7 @@ namespace ManagementSystem
                         dgvToPayPlan.Columns["cPayItem"].ReadOnly = true;
                         dgvToPayPlan.AllowUserToAddRows = false;
                         dolPayPercent = string.IsNullOrEmpty(strPayPercent) ? 0 : Convert.ToDouble(strPayPercent.Replace("%", "")) / 100;
-                        dolPayAmount = Convert.ToDouble(strPayQuantity) * Convert.ToDouble(dolPayPercent);
+                        dolPayAmount = Convert.ToDouble(strPayQuantity) * dolPayPercent;
                         dgvToPayPlan.Rows[e.RowIndex].Cells[10].Value = UtilityClass.MarkNumber(dolPayAmount);
                         for (int i = 0; i < dgvToPayPlan.Rows.Count; i++)
                         {
@@ -197,7 +197,7 @@ namespace ManagementSystem
                     else
                     {
                         dolPayPercent = Convert.ToDouble(dgvToPayPlan.Rows[e.RowIndex].Cells[6].Value);
-                        dolPayAmount = Convert.ToDouble(strPayQuantity) * Convert.ToDouble(dolPayPercent);
+                        dolPayAmount = Convert.ToDouble(strPayQuantity) * dolPayPercent;
                         dgvToPayPlan.Rows[e.RowIndex].Cells[10].Value = UtilityClass.MarkNumber(dolPayAmount);
                         for (int i = 0; i < dgvToPayPlan.Rows.Count; i++)
                         {
