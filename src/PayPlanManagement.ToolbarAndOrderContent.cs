@@ -242,17 +242,17 @@ namespace ManagementSystem
         private void btnGetCustomer_Click(object sender, EventArgs e)  
         {  
             //客戶查詢視窗  
-            PickCustomer frmSalesAction = new PickCustomer();  
-            frmSalesAction.txtCustomerName.Text = this.txtCustomerName.Text.Trim();  
+            PickCustomer frmPickCustomer = new PickCustomer();  
+            frmPickCustomer.txtCustomerName.Text = this.txtCustomerName.Text.Trim();  
             //將frmSalesAction的存取修飾詞設為public才可存取  
-            frmSalesAction.strOwnerForm = "PayPlanManagement";  
+            frmPickCustomer.strOwnerForm = "PayPlanManagement";  
             //將輸出的類別frmSalesAction轉型為Form型別  
-            frmSalesAction.Owner = this;  
+            frmPickCustomer.Owner = this;  
             //設定frmSalesAction視窗的啟始位置為主視窗的中央  
-            frmSalesAction.StartPosition = FormStartPosition.CenterParent;  
+            frmPickCustomer.StartPosition = FormStartPosition.CenterParent;  
             //以Modal的方式秀出frmSalesAction視窗  
-            frmSalesAction.ShowDialog();  
-            frmSalesAction.Dispose();
+            frmPickCustomer.ShowDialog();  
+            frmPickCustomer.Dispose();
         }  
    
         private void tsbClean_Click(object sender, EventArgs e)  
@@ -434,20 +434,20 @@ namespace ManagementSystem
                     return;
                 string strOrderContent = dtOrderContent.Rows[0]["OrderContent"].ToString();  
                 //將結果放置在DataGridView的cell中  
-                DataGridViewComboBoxCell cc = (DataGridViewComboBoxCell)dgvOrderContent.Rows[e.RowIndex].Cells["cOrderContent"];  
-                cc.DataSource = UtilityClass.GetSystemArgument("PayItem", "zh-TW").Tables["Arguments"];  
-                cc.DisplayMember = "ArgumentValue";  
+                DataGridViewComboBoxCell cellOrderContent = (DataGridViewComboBoxCell)dgvOrderContent.Rows[e.RowIndex].Cells["cOrderContent"];  
+                cellOrderContent.DataSource = UtilityClass.GetSystemArgument("PayItem", "zh-TW").Tables["Arguments"];  
+                cellOrderContent.DisplayMember = "ArgumentValue";  
                 //值的部分不要顯示  
-                cc.ValueMember = "ArgumentID";  
+                cellOrderContent.ValueMember = "ArgumentID";  
                 //傳回來的項次找到相對於combo box中的內容  
-                cc.Value = strOrderContent;  
+                cellOrderContent.Value = strOrderContent;  
             }  
         }  
    
         private void dgvOrderContent_CellEndEdit(object sender, DataGridViewCellEventArgs e)  
         {  
             //取得在採購內容項目中的單價  
-            string OrderUnitPrice = "";  
+            string strUnitPrice = "";  
             //取得數量  
             string strQuantity = "";  
             //取得稅金  
@@ -458,13 +458,13 @@ namespace ManagementSystem
             if (dgvOrderContent.Columns[e.ColumnIndex].Name == "cUnitPrice")  
             {  
                 //取得採購項目的單價  
-                OrderUnitPrice = (string)dgvOrderContent.Rows[e.RowIndex].Cells["cUnitPrice"].Value;  
-                if (string.IsNullOrEmpty(OrderUnitPrice))  
+                strUnitPrice = (string)dgvOrderContent.Rows[e.RowIndex].Cells["cUnitPrice"].Value;  
+                if (string.IsNullOrEmpty(strUnitPrice))  
                 {  
                     return;  
                 }  
                 //去除逗點並將轉換為數值格式  
-                dgvOrderContent.Rows[e.RowIndex].Cells["cUnitPrice"].Value = UtilityClass.MarkNumber(OrderUnitPrice);  
+                dgvOrderContent.Rows[e.RowIndex].Cells["cUnitPrice"].Value = UtilityClass.MarkNumber(strUnitPrice);  
             }  
             //判斷DataGridView的Name是否為"cQuantity"  
             if (dgvOrderContent.Columns[e.ColumnIndex].Name == "cQuantity")  
@@ -494,18 +494,18 @@ namespace ManagementSystem
             if (dgvOrderContent.Columns[e.ColumnIndex].Name.ToString() == "cQuantity" | dgvOrderContent.Columns[e.ColumnIndex].Name.ToString() == "cUnitPrice")  
             {  
                 //取得採購項目的單價  
-                OrderUnitPrice = (string)dgvOrderContent.Rows[e.RowIndex].Cells["cUnitPrice"].Value;  
+                strUnitPrice = (string)dgvOrderContent.Rows[e.RowIndex].Cells["cUnitPrice"].Value;  
                 //取得採購項目數量  
                 strQuantity = (string)dgvOrderContent.Rows[e.RowIndex].Cells["cQuantity"].Value;  
                 //取得採購項目的稅金  
                 strTax = (string)dgvOrderContent.Rows[e.RowIndex].Cells["cTax"].Value;  
-                if (!string.IsNullOrEmpty(OrderUnitPrice) & !string.IsNullOrEmpty(strQuantity))  
+                if (!string.IsNullOrEmpty(strUnitPrice) & !string.IsNullOrEmpty(strQuantity))  
                 {  
                     //判斷數量欄位中是否有"%"符號  
                     if (strQuantity.IndexOf("%") == -1)  
                     {  
                         //沒有代表數量為批發無折扣算法，開始計算金額=數量*單價  
-                        strAmount = (Convert.ToDouble(OrderUnitPrice.Replace(",", "")) * Convert.ToDouble(strQuantity.Replace(",", ""))).ToString();  
+                        strAmount = (Convert.ToDouble(strUnitPrice.Replace(",", "")) * Convert.ToDouble(strQuantity.Replace(",", ""))).ToString();  
                         //開始計算金額內的5%稅  
                         double dTax = Convert.ToDouble(strAmount.Replace(",", "")) * 0.05;  
                         //5%稅寫入表格  
@@ -516,7 +516,7 @@ namespace ManagementSystem
                     else  
                     {  
                         //表示數量欄位中有"%"符號字樣代表數量為批發有折扣算法，開始計算金額=數量/100*單價  
-                        strAmount = (Convert.ToDouble(OrderUnitPrice.Replace(",", "")) * Convert.ToDouble(strQuantity.Replace("%", "")) / 100).ToString();  
+                        strAmount = (Convert.ToDouble(strUnitPrice.Replace(",", "")) * Convert.ToDouble(strQuantity.Replace("%", "")) / 100).ToString();  
                         //開始計算金額內的5%稅  
                         double dTax = Convert.ToDouble(strAmount.Replace(",", "")) * 0.05;  
                         //5%稅寫入表格  
@@ -533,20 +533,20 @@ namespace ManagementSystem
         private void dgvOrderContent_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)  
         {  
             //取得在採購內容項目中的單價  
-            string OrderUnitPrice = "";  
+            string strUnitPrice = "";  
             //取得採購項目的數量  
             string strQuantity = "";  
             //判斷DataGridView的Name是否為"cUnitPrice"  
             if (dgvOrderContent.Columns[e.ColumnIndex].Name == "cUnitPrice")  
             {  
                 //取得在採購內容項目中的單價  
-                OrderUnitPrice = (string)dgvOrderContent.Rows[e.RowIndex].Cells["cUnitPrice"].Value;  
-                if (string.IsNullOrEmpty(OrderUnitPrice))  
+                strUnitPrice = (string)dgvOrderContent.Rows[e.RowIndex].Cells["cUnitPrice"].Value;  
+                if (string.IsNullOrEmpty(strUnitPrice))  
                 {  
                     return;  
                 }  
                 //去除逗點並將轉換為數值格式  
-                dgvOrderContent.Rows[e.RowIndex].Cells["cUnitPrice"].Value = OrderUnitPrice.Replace(",", "");  
+                dgvOrderContent.Rows[e.RowIndex].Cells["cUnitPrice"].Value = strUnitPrice.Replace(",", "");  
             }  
             //判斷DataGridView的Name是否為"cQuantity"  
             if (dgvOrderContent.Columns[e.ColumnIndex].Name == "cQuantity")  
@@ -567,16 +567,16 @@ namespace ManagementSystem
             //讓dgvOrderContent的cOrderItem欄位的值會與他的RowIndex對應  
             this.dgvOrderContent.Rows[e.RowIndex].Cells["cOrderItem"].Value = (e.RowIndex + 1).ToString();  
             //產生項次的combo box  
-            DataGridViewComboBoxCell c = (DataGridViewComboBoxCell)dgvOrderContent.Rows[e.RowIndex].Cells["cOrderContent"];  
-            //若c的內容沒有值  
-            if (c.Items.Count == 0)  
+            DataGridViewComboBoxCell cellOrderContent = (DataGridViewComboBoxCell)dgvOrderContent.Rows[e.RowIndex].Cells["cOrderContent"];  
+            //若cellOrderContent的內容沒有值  
+            if (cellOrderContent.Items.Count == 0)  
             {  
                 //產生採購項目combo box內容  
-                c.DataSource = UtilityClass.GetSystemArgument("PayItem", "zh-TW").Tables["Arguments"];  
+                cellOrderContent.DataSource = UtilityClass.GetSystemArgument("PayItem", "zh-TW").Tables["Arguments"];  
                 //column.datasource這兩個地方的內容一定是DataTable形態的  
-                c.DisplayMember = "ArgumentValue";  
+                cellOrderContent.DisplayMember = "ArgumentValue";  
                 //值的部分不要顯示  
-                c.ValueMember = "ArgumentID";  
+                cellOrderContent.ValueMember = "ArgumentID";  
             }  
         }  
    

@@ -447,29 +447,29 @@ namespace ManagementSystem
                         // that item's display value, taken from ArgumentValue.
                         foreach (DataRow drArgument in tbArgument.Rows)
                         {
-                            foreach (DataGridViewRow dgvInvest in dgvOrderContent.Rows)
+                            foreach (DataGridViewRow dgvrOrder in dgvOrderContent.Rows)
                             {
-                                cmbDataGridView = (DataGridViewComboBoxCell)dgvInvest.Cells["cOrderContent"];
+                                cmbDataGridView = (DataGridViewComboBoxCell)dgvrOrder.Cells["cOrderContent"];
                                 // An unselected combo cell has a null value. That null, or an
                                 // empty value, is treated as "", which an ArgumentID matches only
                                 // when it is itself empty.
                                 strOrderContent = (string)cmbDataGridView.Value;
 
                                 if (drArgument["ArgumentID"].ToString() == (string.IsNullOrEmpty(strOrderContent) ? "" : strOrderContent))
-                                { orderAmount += Convert.ToDouble(dgvInvest.Cells["cAmount"].Value.ToString().Replace(",", "")); }
+                                { orderAmount += Convert.ToDouble(dgvrOrder.Cells["cAmount"].Value.ToString().Replace(",", "")); }
 
                             }
 
                             // Every receipt plan row is visited, including the new-row placeholder
                             // once real rows exist. That row's null item only counts if an
                             // ArgumentID is empty.
-                            foreach (DataGridViewRow dgvReceipt in dgvReceiptPlan.Rows)
+                            foreach (DataGridViewRow dgvrPlan in dgvReceiptPlan.Rows)
                             {
-                                cmbDataGridView = (DataGridViewComboBoxCell)dgvReceipt.Cells["cReceiptItem"];
+                                cmbDataGridView = (DataGridViewComboBoxCell)dgvrPlan.Cells["cReceiptItem"];
                                 strReceiptContent = (string)cmbDataGridView.Value;
 
                                 if (drArgument["ArgumentID"].ToString() == (string.IsNullOrEmpty(strReceiptContent) ? "" : strReceiptContent))
-                                { receiptAmount += Convert.ToDouble(dgvReceipt.Cells["cReceiptAmount"].Value.ToString().Replace(",", "")); }
+                                { receiptAmount += Convert.ToDouble(dgvrPlan.Cells["cReceiptAmount"].Value.ToString().Replace(",", "")); }
 
                             }
 
@@ -504,23 +504,23 @@ namespace ManagementSystem
 
                         foreach (DataRow drArgument in tbArgument.Rows)
                         {
-                            foreach (DataGridViewRow dgvInvest in dgvOutSourcingContent.Rows)
+                            foreach (DataGridViewRow dgvrOrder in dgvOutSourcingContent.Rows)
                             {
-                                cmbDataGridView = (DataGridViewComboBoxCell)dgvInvest.Cells["cOutOrderContent"];
+                                cmbDataGridView = (DataGridViewComboBoxCell)dgvrOrder.Cells["cOutOrderContent"];
                                 strOrderContent = (string)cmbDataGridView.Value;
 
                                 if (drArgument["ArgumentID"].ToString() == (string.IsNullOrEmpty(strOrderContent) ? "" : strOrderContent))
-                                { orderAmount += Convert.ToDouble(dgvInvest.Cells["cOutAmount"].Value.ToString().Replace(",", "")); }
+                                { orderAmount += Convert.ToDouble(dgvrOrder.Cells["cOutAmount"].Value.ToString().Replace(",", "")); }
 
                             }
 
-                            foreach (DataGridViewRow dgvReceipt in dgvToPayPlan.Rows)
+                            foreach (DataGridViewRow dgvrPlan in dgvToPayPlan.Rows)
                             {
-                                cmbDataGridView = (DataGridViewComboBoxCell)dgvReceipt.Cells["cPayItem"];
+                                cmbDataGridView = (DataGridViewComboBoxCell)dgvrPlan.Cells["cPayItem"];
                                 strReceiptContent = (string)cmbDataGridView.Value;
 
                                 if (drArgument["ArgumentID"].ToString() == (string.IsNullOrEmpty(strReceiptContent) ? "" : strReceiptContent))
-                                { receiptAmount += Convert.ToDouble(dgvReceipt.Cells["cPayAmount"].Value.ToString().Replace(",", "")); }
+                                { receiptAmount += Convert.ToDouble(dgvrPlan.Cells["cPayAmount"].Value.ToString().Replace(",", "")); }
 
                             }
 
