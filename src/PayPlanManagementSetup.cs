@@ -21,15 +21,15 @@ namespace ManagementSystem
         private void btnReceiptPlanSetup_Click(object sender, EventArgs e)
         {
             //設定匯入的Excel欄位
-            XMLSetting fSet = new XMLSetting();
-            fSet.Owner = this;
+            XMLSetting frmXMLSetting = new XMLSetting();
+            frmXMLSetting.Owner = this;
             // The suffix keeps receipt-plan settings apart from payment-plan settings under the
             // same owner name.
-            fSet.strOwnerForm = strOwnerForm + "_Receipt";
-            fSet.strXMLName = strXMLName + "_Receipt";
-            fSet.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            fSet.ShowDialog();
-            fSet.Dispose();
+            frmXMLSetting.strOwnerForm = strOwnerForm + "_Receipt";
+            frmXMLSetting.strXMLName = strXMLName + "_Receipt";
+            frmXMLSetting.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            frmXMLSetting.ShowDialog();
+            frmXMLSetting.Dispose();
 
             // This dialog closes once the settings form returns, so each open edits one plan type
             // only.
@@ -39,15 +39,15 @@ namespace ManagementSystem
         private void btnPayPlan_Click(object sender, EventArgs e)
         {
             //設定匯入的Excel欄位
-            XMLSetting fSet = new XMLSetting();
-            fSet.Owner = this;
+            XMLSetting frmXMLSetting = new XMLSetting();
+            frmXMLSetting.Owner = this;
             // Same base names as the receipt button, with "_Pay" so the two plan types never share
             // settings.
-            fSet.strOwnerForm = strOwnerForm + "_Pay";
-            fSet.strXMLName = strXMLName + "_Pay";
-            fSet.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            fSet.ShowDialog();
-            fSet.Dispose();
+            frmXMLSetting.strOwnerForm = strOwnerForm + "_Pay";
+            frmXMLSetting.strXMLName = strXMLName + "_Pay";
+            frmXMLSetting.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            frmXMLSetting.ShowDialog();
+            frmXMLSetting.Dispose();
 
             this.Close();
         }

@@ -108,15 +108,15 @@ namespace ManagementSystem
                 switch (strOwnerForm)
                 {
                     case "PayPlanManagement":
-                        PayPlanManagement frmTEST =
+                        PayPlanManagement frmPayPlanManagement =
                             (PayPlanManagement)(this.Owner);
-                        frmTEST.ReturnCustomer(strSaveText.Split(new char[] { '|' }));
+                        frmPayPlanManagement.ReturnCustomer(strSaveText.Split(new char[] { '|' }));
                         break;
 
                     case "CashFlowForecastEdit":
-                        CashFlowForecastEdit frmCFFE =
+                        CashFlowForecastEdit frmCashFlowForecastEdit =
                             (CashFlowForecastEdit)(this.Owner);
-                        frmCFFE.ReturnCustomer(strSaveText.Split(new char[] { '|' }));
+                        frmCashFlowForecastEdit.ReturnCustomer(strSaveText.Split(new char[] { '|' }));
                         break;
                 }
 
