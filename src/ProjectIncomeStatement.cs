@@ -135,8 +135,8 @@ namespace ManagementSystem
         private void IncomeCount()
         {
             StringBuilder sbSql = new StringBuilder();
-            string strOldSubject = "";
-            string strNewSubjcet = "";
+            string strAccountingSubID = "";
+            string strAccountingSubName = "";
             string strResult = "0";
             string strCredit = "";
             string strDebit = "";
@@ -167,7 +167,7 @@ namespace ManagementSystem
                             // comes in one unbroken run. This running total works only because of
                             // the ORDER BY; without it, an account would show up as several grid
                             // rows.
-                            if (strOldSubject == drJournal["AccountingSubID"].ToString())
+                            if (strAccountingSubID == drJournal["AccountingSubID"].ToString())
                             {
                                 // An empty cell counts as 0. A non-empty cell is decrypted with
                                 // strKey, and its thousands separators are removed so that
@@ -190,9 +190,9 @@ namespace ManagementSystem
                             else
                             {
                                 // When the account ID changes, the finished total of the previous
-                                // account is written out. On the first row, strOldSubject is still
+                                // account is written out. On the first row, strAccountingSubID is still
                                 // empty, so nothing is written.
-                                if (!String.IsNullOrEmpty(strOldSubject))
+                                if (!String.IsNullOrEmpty(strAccountingSubID))
                                 {
                                     // Accounts whose entries net to exactly zero get no grid row,
                                     // add nothing to the sum and are left out of the income chart.
@@ -201,8 +201,8 @@ namespace ManagementSystem
                                         DataGridViewRow dgvRow = new DataGridViewRow();
                                         dgvRow.CreateCells(dgvIncome);
 
-                                        dgvRow.Cells[0].Value = strOldSubject;
-                                        dgvRow.Cells[1].Value = strNewSubjcet;
+                                        dgvRow.Cells[0].Value = strAccountingSubID;
+                                        dgvRow.Cells[1].Value = strAccountingSubName;
                                         dgvRow.Cells[2].Value = UtilityClass.MarkNumber(strResult);
                                         dgvIncome.Rows.Add(dgvRow);
 
@@ -215,8 +215,8 @@ namespace ManagementSystem
 
                                 }
 
-                                strOldSubject = drJournal["AccountingSubID"].ToString();
-                                strNewSubjcet = drJournal["AccountingSubName"].ToString();
+                                strAccountingSubID = drJournal["AccountingSubID"].ToString();
+                                strAccountingSubName = drJournal["AccountingSubName"].ToString();
 
                                 strCredit = String.IsNullOrEmpty(drJournal["Credit"].ToString()) ? "0" : UtilityClass.DecryptDES(drJournal["Credit"].ToString(), strKey).Replace(",", "");
                                 strDebit = String.IsNullOrEmpty(drJournal["Debit"].ToString()) ? "0" : UtilityClass.DecryptDES(drJournal["Debit"].ToString(), strKey).Replace(",", "");
@@ -234,15 +234,15 @@ namespace ManagementSystem
 
                         // The loop only writes a total when the next account begins, so the last
                         // account's total is written here after the loop.
-                        if (!String.IsNullOrEmpty(strOldSubject))
+                        if (!String.IsNullOrEmpty(strAccountingSubID))
                         {
                             if (strResult != "0")
                             {
                                 DataGridViewRow dgvRow = new DataGridViewRow();
                                 dgvRow.CreateCells(dgvIncome);
 
-                                dgvRow.Cells[0].Value = strOldSubject;
-                                dgvRow.Cells[1].Value = strNewSubjcet;
+                                dgvRow.Cells[0].Value = strAccountingSubID;
+                                dgvRow.Cells[1].Value = strAccountingSubName;
                                 dgvRow.Cells[2].Value = UtilityClass.MarkNumber(strResult);
                                 dgvIncome.Rows.Add(dgvRow);
 
@@ -270,8 +270,8 @@ namespace ManagementSystem
         private void ExpenseCount()
         {
             StringBuilder sbSql = new StringBuilder();
-            string strOldSubject = "";
-            string strNewSubjcet = "";
+            string strAccountingSubID = "";
+            string strAccountingSubName = "";
             string strResult = "0";
             string strCredit = "";
             string strDebit = "";
@@ -296,7 +296,7 @@ namespace ManagementSystem
                             // The grouping here follows the same rules as IncomeCount: consecutive
                             // rows per account, zero-total accounts omitted, and the last account
                             // written after the loop.
-                            if (strOldSubject == drJournal["AccountingSubID"].ToString())
+                            if (strAccountingSubID == drJournal["AccountingSubID"].ToString())
                             {
                                 strCredit = String.IsNullOrEmpty(drJournal["Credit"].ToString()) ? "0" : UtilityClass.DecryptDES(drJournal["Credit"].ToString(), strKey).Replace(",", "");
                                 strDebit = String.IsNullOrEmpty(drJournal["Debit"].ToString()) ? "0" : UtilityClass.DecryptDES(drJournal["Debit"].ToString(), strKey).Replace(",", "");
@@ -315,15 +315,15 @@ namespace ManagementSystem
                             }
                             else
                             {
-                                if (!String.IsNullOrEmpty(strOldSubject))
+                                if (!String.IsNullOrEmpty(strAccountingSubID))
                                 {
                                     if (strResult != "0")
                                     {
                                         DataGridViewRow dgvRow = new DataGridViewRow();
                                         dgvRow.CreateCells(dgvExpense);
 
-                                        dgvRow.Cells[0].Value = strOldSubject;
-                                        dgvRow.Cells[1].Value = strNewSubjcet;
+                                        dgvRow.Cells[0].Value = strAccountingSubID;
+                                        dgvRow.Cells[1].Value = strAccountingSubName;
                                         dgvRow.Cells[2].Value = UtilityClass.MarkNumber(strResult);
                                         dgvExpense.Rows.Add(dgvRow);
 
@@ -334,8 +334,8 @@ namespace ManagementSystem
 
                                 }
 
-                                strOldSubject = drJournal["AccountingSubID"].ToString();
-                                strNewSubjcet = drJournal["AccountingSubName"].ToString();
+                                strAccountingSubID = drJournal["AccountingSubID"].ToString();
+                                strAccountingSubName = drJournal["AccountingSubName"].ToString();
 
                                 strCredit = String.IsNullOrEmpty(drJournal["Credit"].ToString()) ? "0" : UtilityClass.DecryptDES(drJournal["Credit"].ToString(), strKey).Replace(",", "");
                                 strDebit = String.IsNullOrEmpty(drJournal["Debit"].ToString()) ? "0" : UtilityClass.DecryptDES(drJournal["Debit"].ToString(), strKey).Replace(",", "");
@@ -351,15 +351,15 @@ namespace ManagementSystem
                             }
                         }
 
-                        if (!String.IsNullOrEmpty(strOldSubject))
+                        if (!String.IsNullOrEmpty(strAccountingSubID))
                         {
                             if (strResult != "0")
                             {
                                 DataGridViewRow dgvRow = new DataGridViewRow();
                                 dgvRow.CreateCells(dgvExpense);
 
-                                dgvRow.Cells[0].Value = strOldSubject;
-                                dgvRow.Cells[1].Value = strNewSubjcet;
+                                dgvRow.Cells[0].Value = strAccountingSubID;
+                                dgvRow.Cells[1].Value = strAccountingSubName;
                                 dgvRow.Cells[2].Value = UtilityClass.MarkNumber(strResult);
                                 dgvExpense.Rows.Add(dgvRow);
 
