@@ -461,17 +461,17 @@ namespace ManagementSystem
                                 // Debit line: the account comes from the template, and the
                                 // instalment amount goes in the debit column.
                                 case "D":
-                                    dr.Cells[1].Value = xntGetAll.Element("SubAccounting").Value.ToString();
-                                    dr.Cells[2].Value = xntGetAll.Element("SubAccounting").Attribute("SubName").Value.ToString();
-                                    dr.Cells[4].Value = strPayAmount;
+                                    dr.Cells[(int)frmAccountingEntries.ACCOUNTINGSUBID].Value = xntGetAll.Element("SubAccounting").Value.ToString();
+                                    dr.Cells[(int)frmAccountingEntries.ACCOUNTINGSUBNAME].Value = xntGetAll.Element("SubAccounting").Attribute("SubName").Value.ToString();
+                                    dr.Cells[(int)frmAccountingEntries.DEBIT].Value = strPayAmount;
                                     break;
                                 // Credit line: the same amount goes in the credit column, with the
                                 // invoice number as memo text.
                                 case "C":
-                                    dr.Cells[1].Value = xntGetAll.Element("SubAccounting").Value.ToString();
-                                    dr.Cells[2].Value = xntGetAll.Element("SubAccounting").Attribute("SubName").Value.ToString();
-                                    dr.Cells[3].Value = "發票號碼：" + strInvoice;
-                                    dr.Cells[5].Value = strPayAmount;
+                                    dr.Cells[(int)frmAccountingEntries.ACCOUNTINGSUBID].Value = xntGetAll.Element("SubAccounting").Value.ToString();
+                                    dr.Cells[(int)frmAccountingEntries.ACCOUNTINGSUBNAME].Value = xntGetAll.Element("SubAccounting").Attribute("SubName").Value.ToString();
+                                    dr.Cells[(int)frmAccountingEntries.MEMO].Value = "發票號碼：" + strInvoice;
+                                    dr.Cells[(int)frmAccountingEntries.CREDIT].Value = strPayAmount;
                                     break;
                             }
 

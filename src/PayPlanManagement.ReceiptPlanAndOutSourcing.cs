@@ -648,7 +648,7 @@ namespace ManagementSystem
             {
                 return;
             }
-            string strSubjectID = "";
+            string strDC = "";
             string strReceiptNo = (string)dgvReceiptPlan.Rows[e.RowIndex].Cells["cReceiptNo"].Value;
             string strAmount = (string)dgvReceiptPlan.Rows[e.RowIndex].Cells["cReceiptAmount"].Value;
             try
@@ -682,22 +682,23 @@ namespace ManagementSystem
                         {
                             DataGridViewRow oDGVRow = new DataGridViewRow();
                             oDGVRow.CreateCells(frmAccountingEntries.dgvDataMaintain);
-                            strSubjectID = oXe.Element("SubAccounting").Attribute("DC").Value.ToString();
-                            switch (strSubjectID)
+                            strDC = oXe.Element("SubAccounting").Attribute("DC").Value.ToString();
+                            switch (strDC)
                             {
-                                // Debit lines put the amount in column 4 and credit lines in
-                                // column 5. Both copy the invoice number into the description.
+                                // Debit lines put the amount in the debit column and credit lines in
+                                // the credit column. Both copy the invoice number into the
+                                // description.
                                 case "D":
-                                    oDGVRow.Cells[1].Value = oXe.Element("SubAccounting").Value.ToString();
-                                    oDGVRow.Cells[2].Value = oXe.Element("SubAccounting").Attribute("SubName").Value.ToString();
-                                    oDGVRow.Cells[3].Value = "發票號碼：" + strReceiptNo;
-                                    oDGVRow.Cells[4].Value = strAmount;
+                                    oDGVRow.Cells[(int)frmAccountingEntries.ACCOUNTINGSUBID].Value = oXe.Element("SubAccounting").Value.ToString();
+                                    oDGVRow.Cells[(int)frmAccountingEntries.ACCOUNTINGSUBNAME].Value = oXe.Element("SubAccounting").Attribute("SubName").Value.ToString();
+                                    oDGVRow.Cells[(int)frmAccountingEntries.MEMO].Value = "發票號碼：" + strReceiptNo;
+                                    oDGVRow.Cells[(int)frmAccountingEntries.DEBIT].Value = strAmount;
                                     break;
                                 case "C":
-                                    oDGVRow.Cells[1].Value = oXe.Element("SubAccounting").Value.ToString();
-                                    oDGVRow.Cells[2].Value = oXe.Element("SubAccounting").Attribute("SubName").Value.ToString();
-                                    oDGVRow.Cells[3].Value = "發票號碼：" + strReceiptNo;
-                                    oDGVRow.Cells[5].Value = strAmount;
+                                    oDGVRow.Cells[(int)frmAccountingEntries.ACCOUNTINGSUBID].Value = oXe.Element("SubAccounting").Value.ToString();
+                                    oDGVRow.Cells[(int)frmAccountingEntries.ACCOUNTINGSUBNAME].Value = oXe.Element("SubAccounting").Attribute("SubName").Value.ToString();
+                                    oDGVRow.Cells[(int)frmAccountingEntries.MEMO].Value = "發票號碼：" + strReceiptNo;
+                                    oDGVRow.Cells[(int)frmAccountingEntries.CREDIT].Value = strAmount;
                                     break;
                             }
                             // blIsAdded is reset for every template line.
