@@ -447,29 +447,29 @@ namespace ManagementSystem
                     if (File.Exists(strXMLPath))
                     {
                         XDocument xmlDoc = XDocument.Load(strXMLPath);
-                        foreach (var xntGetAll in xmlDoc.Descendants("Accounting"))
+                        foreach (var itemAccounting in xmlDoc.Descendants("Accounting"))
                         {
                             DataGridViewRow dr = new DataGridViewRow();
                             dr.CreateCells(frmAccountingEntries.dgvDataMaintain);
 
                             // Each Accounting element needs a SubAccounting child with a DC
                             // attribute, or the access throws and the error is only logged.
-                            strDC = xntGetAll.Element("SubAccounting").Attribute("DC").Value.ToString();
+                            strDC = itemAccounting.Element("SubAccounting").Attribute("DC").Value.ToString();
 
                             switch (strDC)
                             {
                                 // Debit line: the account comes from the template, and the
                                 // instalment amount goes in the debit column.
                                 case "D":
-                                    dr.Cells[(int)frmAccountingEntries.ACCOUNTINGSUBID].Value = xntGetAll.Element("SubAccounting").Value.ToString();
-                                    dr.Cells[(int)frmAccountingEntries.ACCOUNTINGSUBNAME].Value = xntGetAll.Element("SubAccounting").Attribute("SubName").Value.ToString();
+                                    dr.Cells[(int)frmAccountingEntries.ACCOUNTINGSUBID].Value = itemAccounting.Element("SubAccounting").Value.ToString();
+                                    dr.Cells[(int)frmAccountingEntries.ACCOUNTINGSUBNAME].Value = itemAccounting.Element("SubAccounting").Attribute("SubName").Value.ToString();
                                     dr.Cells[(int)frmAccountingEntries.DEBIT].Value = strPayAmount;
                                     break;
                                 // Credit line: the same amount goes in the credit column, with the
                                 // invoice number as memo text.
                                 case "C":
-                                    dr.Cells[(int)frmAccountingEntries.ACCOUNTINGSUBID].Value = xntGetAll.Element("SubAccounting").Value.ToString();
-                                    dr.Cells[(int)frmAccountingEntries.ACCOUNTINGSUBNAME].Value = xntGetAll.Element("SubAccounting").Attribute("SubName").Value.ToString();
+                                    dr.Cells[(int)frmAccountingEntries.ACCOUNTINGSUBID].Value = itemAccounting.Element("SubAccounting").Value.ToString();
+                                    dr.Cells[(int)frmAccountingEntries.ACCOUNTINGSUBNAME].Value = itemAccounting.Element("SubAccounting").Attribute("SubName").Value.ToString();
                                     dr.Cells[(int)frmAccountingEntries.MEMO].Value = "發票號碼：" + strInvoice;
                                     dr.Cells[(int)frmAccountingEntries.CREDIT].Value = strPayAmount;
                                     break;
