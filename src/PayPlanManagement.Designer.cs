@@ -7,7 +7,7 @@ namespace ManagementSystem
     public partial class PayPlanManagement : Form
     {
         /// <summary>
-        /// Designer layout; handlers wired here must exist in the form's other partial file.
+        /// Designer layout; handlers wired here must exist in the form's other partial files.
         /// </summary>
         private void InitializeComponent()
         {
