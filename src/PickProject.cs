@@ -52,6 +52,10 @@ namespace ManagementSystem
                 // escaped, so % and _ typed by the user still act as LIKE patterns.
                 strProjectNumber = (strProjectNumber ?? "").Replace("'", "''");
                 strProjectName = (strProjectName ?? "").Replace("'", "''");
+                // Number matches as a prefix ("A1" becomes "A1%"), name as a substring ("X" becomes
+                // "%X%"); an empty box adds no condition.
+                strProjectNumber = (string.IsNullOrEmpty(strProjectNumber)) ? "" : strProjectNumber + "%";
+                strProjectName = (string.IsNullOrEmpty(strProjectName)) ? "" : "%" + strProjectName + "%";
 
                 System.Text.StringBuilder strSQL = new System.Text.StringBuilder("");
                 strSQL.Append("Select ProjectNumber, ProjectCName ");
@@ -61,9 +65,6 @@ namespace ManagementSystem
                 strSQL.Append("Where 1 = 1 ");
                 if (strProjectNumber != "")
                 {
-                    // Without a % from the caller, LIKE matches only the exact number; the clear
-                    // button passes the emptied boxes, while the search button, the closed-data
-                    // box and the text-changed handlers add wildcards.
                     strSQL.Append("And ProjectNumber like '" + strProjectNumber + "' ");
                 }
                 if (strProjectName != "")
@@ -189,8 +190,6 @@ namespace ManagementSystem
         {
             string strProjectNumber = txtProjectNumber.Text.Trim();
             string strProjectName = txtProjectName.Text.Trim();
-            strProjectNumber = (string.IsNullOrEmpty(strProjectNumber)) ? "" : strProjectNumber + "%";
-            strProjectName = (string.IsNullOrEmpty(strProjectName)) ? "" : "%" + strProjectName + "%";
 
             SearchEvent(strProjectNumber, strProjectName);
         }
@@ -200,11 +199,6 @@ namespace ManagementSystem
             string strProjectNumber = txtProjectNumber.Text.Trim();
             string strProjectName = txtProjectName.Text.Trim();
 
-            // Number matches as a prefix ("A1" becomes "A1%"), name as a substring ("X" becomes
-            // "%X%").
-            strProjectNumber = (string.IsNullOrEmpty(strProjectNumber)) ? "" : strProjectNumber + "%";
-            strProjectName = (string.IsNullOrEmpty(strProjectName)) ? "" : "%" + strProjectName + "%";
-
             SearchEvent(strProjectNumber, strProjectName);
         }
 
@@ -212,9 +206,6 @@ namespace ManagementSystem
         {
             string strProjectNumber = txtProjectNumber.Text.Trim();
             string strProjectName = txtProjectName.Text.Trim();
-
-            strProjectNumber = (string.IsNullOrEmpty(strProjectNumber)) ? "" : strProjectNumber + "%";
-            strProjectName = (string.IsNullOrEmpty(strProjectName)) ? "" : "%" + strProjectName + "%";
 
             SearchEvent(strProjectNumber, strProjectName);
         }
@@ -238,9 +229,6 @@ namespace ManagementSystem
         {
             string strProjectNumber = txtProjectNumber.Text.Trim();
             string strProjectName = txtProjectName.Text.Trim();
-            // The same wildcards as the text-changed handlers keep a partial entry matching.
-            strProjectNumber = (string.IsNullOrEmpty(strProjectNumber)) ? "" : strProjectNumber + "%";
-            strProjectName = (string.IsNullOrEmpty(strProjectName)) ? "" : "%" + strProjectName + "%";
             SearchEvent(strProjectNumber, strProjectName);
         }
 
